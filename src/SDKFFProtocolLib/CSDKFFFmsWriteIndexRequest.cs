@@ -1,8 +1,5 @@
 using System;
-using DeviceDriver.Utilities;
 using log4net;
-using DeviceDriver.Fms;
-using DeviceDriver.CommunicationError;
 
 namespace DeviceDriver.SDKFFProtocolLib
 {

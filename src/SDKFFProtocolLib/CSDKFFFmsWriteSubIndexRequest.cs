@@ -1,7 +1,4 @@
-using DeviceDriver.Utilities;
 using log4net;
-using DeviceDriver.Fms;
-using DeviceDriver.CommunicationError;
 
 namespace DeviceDriver.SDKFFProtocolLib
 {

@@ -1,5 +1,4 @@
 using System;
-using DeviceDriver.Utilities;
 using log4net;
 
 namespace DeviceDriver.SDKFFProtocolLib

@@ -1,12 +1,5 @@
-using System.Windows.Forms;
 using System.Resources;
-using FieldComm.Utils;
-using FF_DDDLEngine;
-using DDLToken = DDLFlexEngSharp.CDDLToken;
-using DDLVar = DDLFlexEngSharp.CDDLVar;
-using DDSDataTypes = FF_DDDLEngine.DDSDataTypes_cs;
 using DeviceDriver;
-using FF_DDDLEngine.FFCommunication.FF_Comm_Utils;
 
 namespace DeviceDriver.Types
 {

@@ -1,8 +1,3 @@
-using System.Windows.Forms;
-using FDI.Common;
-using DeviceDriverAccessInterface;
-using DeviceDriver.Environment;
-using DeviceDriver.Parms;
 
 namespace DeviceDriver.Types
 {
