@@ -8,9 +8,7 @@ namespace Types
 namespace AttributeComputation
 {
 using DeviceDriver.AttributeIdTable;
-using DeviceDriver.ParameterIdTable;
 using DeviceDriver.Types;
-using DeviceDriver.Debugging; 
 using global::Types;
 	
 	public partial class CAttributeComputation: IAttributeComputationDirect_ForDDMethods
@@ -19,7 +17,6 @@ using global::Types;
 		/// Indexed by the eAttributeIdx value cast to int, so each attribute has its own entry
 		/// holding its StartCompute delegate.
 		/// </summary>
-		internal static readonly tAttribute_const[] Attribute_const;
 		//attrIdx___analog_input_block_1_UNIT1___unit_ai_xd_cil_unit_relation_attr
 		private static void StartCompute_attrIdx___analog_input_block_1_UNIT1___unit_ai_xd_cil_unit_relation_attr_cond(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx, bool informObserver, ref ushort newUnit, ref ushort oldUnit)
 		{
@@ -55,7 +52,7 @@ using global::Types;
 			{ 
 				// The outdated flag is cleared before observers are told, so they see the
 				// attribute as current.
-				me.AttributeDelFlags(attr, idx, tAttributeFlags.afOutdatedValue); 
+				me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 				me.AttributeInformObservers(attr, idx); 
 			};
 			
@@ -75,7 +72,7 @@ using global::Types;
 				// unit was stored, nothing is converted, but observers are still informed below.
 				if ((oldUnit != newUnit) && (oldUnit != 0)) 
 				{ 
-				if (idx == eOnOfflineIdx._ONLINE)
+				if (idx == eOnOfflineIdx.OFFLINE_INDEX)
 				{
 					// During an upload or download, no values are converted or written. The unit
 					// attribute is still updated and observers are still informed.
@@ -84,7 +81,7 @@ using global::Types;
 						 // Each dependent value goes through the same three steps: read the stored
 						 // value as a double, convert it between oldUnit and newUnit, and write it
 						 // back with SetValue. A new parameter that depends on this unit needs all
-						 // three steps here. It also needs a Destroy call in the offline branch.
+						 // three steps here. It also needs a Destroy call in the online branch.
 						 double dblValue = Convert.ToDouble(((IAttrValueSingleValueBase) me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM8_OUT2_VALUE__ParamValueAttr,idx)).GetValueAnyType());
 						 // CUnitConversion.UnitConversion takes the new unit first and the old
 						 // unit last.
@@ -130,11 +127,11 @@ using global::Types;
 					}
 				else
 				{
-					// When not online, values are not converted. Each dependent parameter is
+					// When not offline, values are not converted. Each dependent parameter is
 					// passed to Destroy instead, unless RefreshMode is enRefreshOff.
-					if (me.m_DeviceInteraction.RefreshMode != eRefreshMode.enRefreshOff)
+					if (me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE)
 					{
-					 // This list must name the same parameters as the online conversion above.
+					 // This list must name the same parameters as the offline conversion above.
 					 me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_1_PARAM8_OUT2_VALUE, idx);
 					 me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_1_PARAM11_OUT_SCALE1_EU_100, idx);
 					 me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_1_PARAM11_OUT_SCALE2_EU_0, idx);
@@ -154,7 +151,7 @@ using global::Types;
 				}; 
 				// This runs whether or not the unit changed, so observers are informed on every
 				// computation.
-				me.AttributeDelFlags(attr, idx, tAttributeFlags.afOutdatedValue); 
+				me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 				me.AttributeInformObservers(attr, idx); };
 		}
 		
@@ -182,7 +179,7 @@ using global::Types;
 			((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = newUnit;
 			if (informObserver) 
 			{ 
-				me.AttributeDelFlags(attr, idx, tAttributeFlags.afOutdatedValue); 
+				me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 				me.AttributeInformObservers(attr, idx); 
 			};
 			
@@ -200,12 +197,12 @@ using global::Types;
 				// A change from a stored unit of 0 never triggers conversion.
 				if ((oldUnit != newUnit) && (oldUnit != 0)) 
 				{ 
-				if (idx == eOnOfflineIdx._ONLINE)
+				if (idx == eOnOfflineIdx.OFFLINE_INDEX)
 				{
 					if (!me.m_DeviceInteraction.UpDownloadActive )
 					{
 						 // These four parameters are the ones converted for this attribute. The
-						 // offline branch below destroys the same four.
+						 // online branch below destroys the same four.
 						 double dblValue = Convert.ToDouble(((IAttrValueSingleValueBase) me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_2_PARAM9_SIMULATE4_TRANSDUCER_VALUE__ParamValueAttr,idx)).GetValueAnyType());
 						 double convValue = CUnitConversion.UnitConversion(newUnit, dblValue ,oldUnit);
 						 me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_2_PARAM9_SIMULATE4_TRANSDUCER_VALUE, idx, convValue, null);
@@ -222,7 +219,7 @@ using global::Types;
 					}
 				else
 				{
-					if (me.m_DeviceInteraction.RefreshMode != eRefreshMode.enRefreshOff)
+					if (me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE)
 					{
 					 me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_2_PARAM9_SIMULATE4_TRANSDUCER_VALUE, idx);
 					 me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_2_PARAM9_SIMULATE2_SIMULATE_VALUE, idx);
@@ -232,7 +229,7 @@ using global::Types;
 					}
 				}
 				}; 
-				me.AttributeDelFlags(attr, idx, tAttributeFlags.afOutdatedValue); 
+				me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 				me.AttributeInformObservers(attr, idx); };
 		}
 		
@@ -259,7 +256,7 @@ using global::Types;
 			((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = newUnit;
 			if (informObserver) 
 			{ 
-				me.AttributeDelFlags(attr, idx, tAttributeFlags.afOutdatedValue); 
+				me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 				me.AttributeInformObservers(attr, idx); 
 			};
 			

@@ -24,15 +24,15 @@ namespace DeviceDriver.AttributeComputation
 			// parameter held as another type throws InvalidCastException before any handling value
 			// is written.
 			if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 0x00000080) != 0))
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_Enabled;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			// This runs after exactly one branch has written the handling value, and before
 			// observers are informed. Any observer that reads the attribute therefore sees it
 			// without this flag.
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.FLAG_toPCFilledForSetOrGet);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			// Observers are informed on every run, even when the handling value did not change.
 			me.AttributeInformObservers(attr, idx);
 		}
@@ -47,13 +47,13 @@ namespace DeviceDriver.AttributeComputation
 			// Download value 1 locks first. The remaining parameters are read only when it is not
 			// 1.
 			if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 0x00000080) != 0))
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_Enabled;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			// Clear the flag before informing observers, as for every setting in this class.
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.FLAG_toPCFilledForSetOrGet);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -65,12 +65,12 @@ namespace DeviceDriver.AttributeComputation
 		{
 			
 			if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 0x00000080) != 0))
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_Enabled;
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.FLAG_toPCFilledForSetOrGet);
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -81,12 +81,12 @@ namespace DeviceDriver.AttributeComputation
 		{
 			
 			if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 0x00000080) != 0))
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_Enabled;
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.FLAG_toPCFilledForSetOrGet);
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -97,12 +97,12 @@ namespace DeviceDriver.AttributeComputation
 		{
 			
 			if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 0x00000080) != 0))
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_Enabled;
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.FLAG_toPCFilledForSetOrGet);
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -113,12 +113,12 @@ namespace DeviceDriver.AttributeComputation
 		{
 			
 			if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 0x00000080) != 0))
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_Enabled;
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.FLAG_toPCFilledForSetOrGet);
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -129,12 +129,12 @@ namespace DeviceDriver.AttributeComputation
 		{
 			
 			if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 0x00000080) != 0))
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_Enabled;
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.FLAG_toPCFilledForSetOrGet);
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -145,12 +145,12 @@ namespace DeviceDriver.AttributeComputation
 		{
 			
 			if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 0x00000080) != 0))
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_Enabled;
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.FLAG_toPCFilledForSetOrGet);
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -161,12 +161,12 @@ namespace DeviceDriver.AttributeComputation
 		{
 			
 			if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 0x00000080) != 0))
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_Enabled;
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.FLAG_toPCFilledForSetOrGet);
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -178,12 +178,12 @@ namespace DeviceDriver.AttributeComputation
 		{
 			
 			if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 0x00000080) != 0))
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_Enabled;
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.FLAG_toPCFilledForSetOrGet);
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -198,14 +198,14 @@ namespace DeviceDriver.AttributeComputation
 			// The download check still comes first. The data set state and write lock are read
 			// only when the download parameter is not 1.
 			if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1))
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_Enabled;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			// The flag is cleared only after the handling value is set, matching the other
 			// settings, so observers never see the new value with the flag still present.
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.FLAG_toPCFilledForSetOrGet);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -217,12 +217,12 @@ namespace DeviceDriver.AttributeComputation
 		{
 			
 			if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 0x00000080) != 0))
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_Enabled;
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.FLAG_toPCFilledForSetOrGet);
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -233,12 +233,12 @@ namespace DeviceDriver.AttributeComputation
 		{
 			
 			if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 0x00000080) != 0))
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_Enabled;
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.FLAG_toPCFilledForSetOrGet);
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -249,12 +249,12 @@ namespace DeviceDriver.AttributeComputation
 		{
 			
 			if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 0x00000080) != 0))
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_Enabled;
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.FLAG_toPCFilledForSetOrGet);
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -265,12 +265,12 @@ namespace DeviceDriver.AttributeComputation
 		{
 			
 			if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 0x00000080) != 0))
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_Enabled;
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.FLAG_toPCFilledForSetOrGet);
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -283,13 +283,13 @@ namespace DeviceDriver.AttributeComputation
 			
 			// An active download locks this setting before any other parameter is read.
 			if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 0x00000080) != 0)
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_OperationLockedByUser;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_Enabled;
+			((CAttrValueHandling)(object)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			// Clear the flag before informing observers, so they see the final state.
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.FLAG_toPCFilledForSetOrGet);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 	}

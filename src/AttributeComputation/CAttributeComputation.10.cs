@@ -1,7 +1,6 @@
 namespace DeviceDriver.AttributeComputation
 {
 	using DeviceDriver.Types;
-	using DeviceDriver.VarState;
 	using global::Types;
 	
 	public partial class CAttributeComputation :
@@ -17,7 +16,7 @@ namespace DeviceDriver.AttributeComputation
 			// A running download overrides every other condition. Only the exact value 1 counts;
 			// any other value falls through to the data set and lock checks.
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (uint)1) {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			} else {
 				// Since && binds tighter than ||, this reads as data set state 0, or write lock 1
 				// together with bit 0x80 of the sensor block's actual mode. A write lock with that
@@ -25,14 +24,14 @@ namespace DeviceDriver.AttributeComputation
 				// 0x88 simulates.
 				if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (uint)0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (uint)1 && (((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)0x80) != 0)
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 				} else {
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 				}
 			}
 			// eModified is cleared before observers are informed, so an observer that reads the
 			// flags already finds it gone. Every method here keeps this order.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eModified);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			// Observers are told on each computation, even when the handling value ends up the
 			// same as before.
 			me.AttributeInformObservers(attr, idx);
@@ -46,18 +45,18 @@ namespace DeviceDriver.AttributeComputation
 			// Each cast throws InvalidCastException if the parameter holds a different value type,
 			// and nothing in these methods catches it.
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (uint)1) {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			} else {
 				// Any nonzero data set state, 1 or 2 alike, leaves the outcome to the lock and
 				// mode test.
 				if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (uint)0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (uint)1 && (((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)0x80) != 0)
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 				} else {
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 				}
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eModified);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		
@@ -68,11 +67,11 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM50_DEVTEMP_VALUE2_VALUE_cil_handling_attr (CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
 			if (((CAttrValueEnum2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM16_PRIMARY_VALUE_UNIT, idx)).value > (uint)0) {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			} else {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eModified);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		
@@ -82,16 +81,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM54_DEVTEMP_MAX_INDICATOR_cil_handling_attr (CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (uint)1) {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			} else {
 				if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (uint)0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (uint)1 && (((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)0x80) != 0)
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 				} else {
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 				}
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eModified);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		
@@ -101,16 +100,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM55_DEVTEMP_MIN_INDICATOR_cil_handling_attr (CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (uint)1) {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			} else {
 				if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (uint)0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (uint)1 && (((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)0x80) != 0)
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 				} else {
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 				}
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eModified);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		
@@ -121,16 +120,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_CHAR0_sens2_trans1_BLOCK_TAG_cil_handling_attr (CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (uint)1) {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			} else {
 				if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (uint)0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (uint)1 && (((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)0x80) != 0)
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 				} else {
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 				}
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eModified);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		
@@ -141,18 +140,18 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_display_transducer_0_PARAM2_TAG_DESC_cil_handling_attr (CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (uint)1) {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			} else {
 				// The write lock is read from the resource block and the mode from the display
 				// block, so a change to either can flip this result.
 				if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (uint)0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (uint)1 && (((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_display_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)0x80) != 0)
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 				} else {
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 				}
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eModified);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		
@@ -163,16 +162,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_display_transducer_0_PARAM3_STRATEGY_cil_handling_attr (CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (uint)1) {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			} else {
 				if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (uint)0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (uint)1 && (((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_display_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)0x80) != 0)
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 				} else {
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 				}
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eModified);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		
@@ -183,16 +182,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_display_transducer_0_PARAM4_ALERT_KEY_cil_handling_attr (CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (uint)1) {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			} else {
 				if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (uint)0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (uint)1 && (((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_display_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)0x80) != 0)
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 				} else {
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 				}
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eModified);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		
@@ -205,11 +204,11 @@ namespace DeviceDriver.AttributeComputation
 			// Only the exact value 1 simulates. Any other lock value, 0 or 2 alike, gives
 			// eMustSend.
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (uint)1) {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			} else {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eModified);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		
@@ -220,16 +219,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_display_transducer_0_PARAM5_MODE_BLK3_PERMITTED_cil_handling_attr (CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (uint)1) {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			} else {
 				if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (uint)0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (uint)1 && (((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_display_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)0x80) != 0)
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 				} else {
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 				}
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eModified);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		
@@ -240,16 +239,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_display_transducer_0_PARAM5_MODE_BLK4_NORMAL_cil_handling_attr (CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (uint)1) {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			} else {
 				if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (uint)0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (uint)1 && (((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_display_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)0x80) != 0)
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 				} else {
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 				}
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eModified);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		
@@ -260,18 +259,18 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_display_transducer_0_PARAM8_BLOCK_ALM1_UNACKNOWLEDGED_cil_handling_attr (CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (uint)1) {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			} else {
 				// Same precedence as elsewhere, but without the mode term. Data set state 0 or
 				// write lock 1 is enough to simulate.
 				if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (uint)0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (uint)1)
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 				} else {
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 				}
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eModified);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		
@@ -281,16 +280,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_display_transducer_0_PARAM14_DISP_ALTERNATING_TIME_cil_handling_attr (CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (uint)1) {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			} else {
 				if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (uint)0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (uint)1)
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 				} else {
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 				}
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eModified);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		
@@ -300,16 +299,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_display_transducer_0_PARAM17_DISP_SOURCE_1_cil_handling_attr (CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (uint)1) {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			} else {
 				if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (uint)0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (uint)1)
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 				} else {
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 				}
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eModified);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		
@@ -319,16 +318,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_display_transducer_0_PARAM18_DISP_VALUE_1_DESC_cil_handling_attr (CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (uint)1) {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			} else {
 				if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (uint)0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (uint)1)
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 				} else {
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 				}
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eModified);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		
@@ -338,16 +337,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_display_transducer_0_PARAM19_DISP_VALUE_1_FORMAT_cil_handling_attr (CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (uint)1) {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			} else {
 				if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (uint)0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (uint)1)
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 				} else {
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 				}
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eModified);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		
@@ -357,16 +356,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_display_transducer_0_PARAM22_DISP_SOURCE_2_cil_handling_attr (CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == (uint)1) {
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			} else {
 				if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (uint)0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (uint)1)
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eSimulateOutputHandling;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 				} else {
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eMustSend;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 				}
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eModified);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 	}

@@ -19,7 +19,6 @@ Also CPS values are interpreted and saved in DD Units.
 
 using System;
 using Types;
-using Interfaces;
 using DeviceDriver.Types;
 using DeviceDriver.DeviceInteraction;
 
@@ -43,20 +42,20 @@ namespace DeviceDriver.AttributeComputation
             if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1))
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadWrite;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             //--- propagate the change to PCD  and inform observers 
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttributeFlagSimDisabled);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Every branch reaches this point, so the flag is cleared and observers are notified
             // even when the handling value did not change. The flag is removed before observers
             // are told, so they never see the new handling value together with a stale simulation
@@ -74,20 +73,20 @@ namespace DeviceDriver.AttributeComputation
             if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1))
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadWrite;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             //--- propagate the change to PCD  and inform observers 
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttributeFlagSimDisabled);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // The flag is cleared before notification so observers read a consistent attribute
             // state. This runs for readonly and read-write alike.
             me.AttributeInformObservers(attr, idx);                                    // inform all GDM (GUI)
@@ -102,20 +101,20 @@ namespace DeviceDriver.AttributeComputation
             if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1))
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadWrite;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             //--- propagate the change to PCD  and inform observers 
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttributeFlagSimDisabled);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // This runs unconditionally after the handling value has been assigned. Keep the flag
             // removal ahead of the observer call.
             me.AttributeInformObservers(attr, idx);                                    // inform all GDM (GUI)
@@ -130,20 +129,20 @@ namespace DeviceDriver.AttributeComputation
             if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1))
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadWrite;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             //--- propagate the change to PCD  and inform observers 
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttributeFlagSimDisabled);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Observers are informed only after the handling value and flags are final.
             me.AttributeInformObservers(attr, idx);                                    // inform all GDM (GUI)
         }
@@ -157,20 +156,20 @@ namespace DeviceDriver.AttributeComputation
             if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1))
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadWrite;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             //--- propagate the change to PCD  and inform observers 
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttributeFlagSimDisabled);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // The flag is cleared before observers are notified, on every path.
             me.AttributeInformObservers(attr, idx);                                    // inform all GDM (GUI)
         }
@@ -188,21 +187,21 @@ namespace DeviceDriver.AttributeComputation
             if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&
  (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_display_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadWrite;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             //--- propagate the change to PCD  and inform observers 
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttributeFlagSimDisabled);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Runs after every branch, including readonly during a download.
             me.AttributeInformObservers(attr, idx);                                    // inform all GDM (GUI)
         }
@@ -221,21 +220,21 @@ namespace DeviceDriver.AttributeComputation
             if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&
  (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadWrite;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             //--- propagate the change to PCD  and inform observers 
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttributeFlagSimDisabled);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // The simulation flag is removed first, then observers are informed of the final
             // state.
             me.AttributeInformObservers(attr, idx);                                    // inform all GDM (GUI)
@@ -250,21 +249,21 @@ namespace DeviceDriver.AttributeComputation
             if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&
  (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadWrite;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             //--- propagate the change to PCD  and inform observers 
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttributeFlagSimDisabled);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Always executed, so observers are notified even when the handling value is
             // unchanged.
             me.AttributeInformObservers(attr, idx);                                    // inform all GDM (GUI)
@@ -280,21 +279,21 @@ namespace DeviceDriver.AttributeComputation
             if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&
  (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadWrite;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             //--- propagate the change to PCD  and inform observers 
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttributeFlagSimDisabled);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Clear the flag before notifying, so that notified observers see the cleared flag.
             me.AttributeInformObservers(attr, idx);                                    // inform all GDM (GUI)
         }
@@ -309,14 +308,14 @@ namespace DeviceDriver.AttributeComputation
             if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1)
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadWrite;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             //--- propagate the change to PCD  and inform observers 
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttributeFlagSimDisabled);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Observers are notified after the lock-only decision, in the same order as the other
             // methods.
             me.AttributeInformObservers(attr, idx);                                    // inform all GDM (GUI)
@@ -331,21 +330,21 @@ namespace DeviceDriver.AttributeComputation
             if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&
  (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadWrite;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             //--- propagate the change to PCD  and inform observers 
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttributeFlagSimDisabled);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Flag removal comes before notification, on every path.
             me.AttributeInformObservers(attr, idx);                                    // inform all GDM (GUI)
         }
@@ -358,21 +357,21 @@ namespace DeviceDriver.AttributeComputation
             if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&
  (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadWrite;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             //--- propagate the change to PCD  and inform observers 
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttributeFlagSimDisabled);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Runs whichever handling value was chosen.
             me.AttributeInformObservers(attr, idx);                                    // inform all GDM (GUI)
         }
@@ -387,20 +386,20 @@ namespace DeviceDriver.AttributeComputation
             if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1))
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadWrite;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             //--- propagate the change to PCD  and inform observers 
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttributeFlagSimDisabled);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Observers are notified after the flag is cleared, matching the other methods.
             me.AttributeInformObservers(attr, idx);                                    // inform all GDM (GUI)
         }
@@ -414,21 +413,21 @@ namespace DeviceDriver.AttributeComputation
             if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&
  (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadWrite;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             //--- propagate the change to PCD  and inform observers 
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttributeFlagSimDisabled);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Executed on every path after the handling value has been assigned.
             me.AttributeInformObservers(attr, idx);                                    // inform all GDM (GUI)
         }
@@ -442,21 +441,21 @@ namespace DeviceDriver.AttributeComputation
             if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&
  (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadWrite;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             //--- propagate the change to PCD  and inform observers 
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttributeFlagSimDisabled);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // The flag is cleared first so that observers see the final attribute state.
             me.AttributeInformObservers(attr, idx);                                    // inform all GDM (GUI)
         }
@@ -470,21 +469,21 @@ namespace DeviceDriver.AttributeComputation
             if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&
  (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadWrite;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             //--- propagate the change to PCD  and inform observers 
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttributeFlagSimDisabled);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Always reached, whichever branch assigned the handling value.
             me.AttributeInformObservers(attr, idx);                                    // inform all GDM (GUI)
         }
@@ -498,21 +497,21 @@ namespace DeviceDriver.AttributeComputation
             if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&
  (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadonly;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.HandlingReadWrite;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             //--- propagate the change to PCD  and inform observers 
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.AttributeFlagSimDisabled);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Clear the simulation flag, then inform observers, as every method in this file does.
             me.AttributeInformObservers(attr, idx);                                    // inform all GDM (GUI)
         }

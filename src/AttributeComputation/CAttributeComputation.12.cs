@@ -1,27 +1,14 @@
 using System.ComponentModel.Design;    
-using System.Windows.Forms;
 using DeviceDriver.Types;
-using DeviceDriver.Devices;
 using DeviceDriver.DeviceInteraction;
-using DeviceDriver.CMWrapper;
 using System.Runtime.CompilerServices;
 using Microsoft.CSharp.RuntimeBinder;
 
 using tAttrValueHandling = DeviceDriver.Types.CAttrValueHandling;
-using eParamState = Types.eParamState;
 
 using tAVH = DeviceDriver.Types.CAttrValueHandling;
-using tAVST = DeviceDriver.Types.CAttrValueHandlingSubType;
-using tAVC = DeviceDriver.Types.CAttrValueConnection;
-using tAVSW = DeviceDriver.Types.CAttrValueSwitch;
-using tAVI32 = DeviceDriver.Types.CAttrValueInteger32;
-using tAVU32 = DeviceDriver.Types.CAttrValueUnsigned32;
-using tAVU16 = DeviceDriver.Types.CAttrValueUnsigned16;
-using tAVPA = DeviceDriver.Types.CAttrValuePhysicalVariable;
-using tAVF = DeviceDriver.Types.CAttrValueFloat;
 using tAVBE = DeviceDriver.Types.CAttrValueBitEnum1;
 using tAVB = DeviceDriver.Types.CAttrValueBoolean;
-using tAVS = DeviceDriver.Types.CAttrValueString;
 using tAVE = DeviceDriver.Types.CAttrValueEnum1;
 
 namespace DeviceDriver.AttributeComputation {
@@ -45,17 +32,17 @@ namespace DeviceDriver.AttributeComputation {
 // reference exception rather than a default.
 if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE/*DTMObjects_0:LOCAL1_DOWNLOAD_ACTIVE*/, idx) as tAVE).value == (uint) 1   ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE/*__DDC_addons:0:LOCAL4:__DDC:_DATASETSTATE*/, idx) as tAVE).value == (uint) 0  ||  ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK/*__resource_block_2:0:PARAM34_WRITE_LOCK*/, idx) as tAVE).value == (uint) 1  &&   ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL/*adv_diag_transducer:0:PARAM5_MODE_BLK2_ACTUAL*/, idx) as tAVBE).value & (uint) 0x80) !=  (uint) 0 )  ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else {
 // "ReadWrite"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_WRITE;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadWrite;
 };
 // The flag is cleared only after the handling value has been written. Clearing it earlier would
 // let a reader see the attribute as current while it still holds the old handling.
-me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.ATTRIBUTE_FLAG_HANDLING_NEED_RECALC/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
+me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
 // Observers are told last, so they always read the handling that was just stored and never a
 // half-updated one.
 me.AttributeInformObservers(attr, idx);
@@ -76,16 +63,16 @@ me.AttributeInformObservers(attr, idx);
 // parameters are not read during a download.
 if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE/*DTMObjects_0:LOCAL1_DOWNLOAD_ACTIVE*/, idx) as tAVE).value == (uint) 1   ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE/*__DDC_addons:0:LOCAL4:__DDC:_DATASETSTATE*/, idx) as tAVE).value == (uint) 0  ||  ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK/*__resource_block_2:0:PARAM34_WRITE_LOCK*/, idx) as tAVE).value == (uint) 1  &&   ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL/*adv_diag_transducer:0:PARAM5_MODE_BLK2_ACTUAL*/, idx) as tAVBE).value & (uint) 0x80) !=  (uint) 0 )  ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else {
 // "ReadWrite"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_WRITE;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadWrite;
 };
 // The recalc flag is cleared after the value is set and before observers are told.
-me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.ATTRIBUTE_FLAG_HANDLING_NEED_RECALC/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
+me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
 me.AttributeInformObservers(attr, idx);
 
  }
@@ -104,15 +91,15 @@ me.AttributeInformObservers(attr, idx);
 // read-only, while 0x08 with the lock at 1 gives read-write.
 if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE/*DTMObjects_0:LOCAL1_DOWNLOAD_ACTIVE*/, idx) as tAVE).value == (uint) 1   ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE/*__DDC_addons:0:LOCAL4:__DDC:_DATASETSTATE*/, idx) as tAVE).value == (uint) 0  ||  ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK/*__resource_block_2:0:PARAM34_WRITE_LOCK*/, idx) as tAVE).value == (uint) 1  &&   ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL/*adv_diag_transducer:0:PARAM5_MODE_BLK2_ACTUAL*/, idx) as tAVBE).value & (uint) 0x80) !=  (uint) 0 )  ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else {
 // "ReadWrite"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_WRITE;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadWrite;
 };
-me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.ATTRIBUTE_FLAG_HANDLING_NEED_RECALC/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
+me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
 me.AttributeInformObservers(attr, idx);
 
  }
@@ -130,15 +117,15 @@ me.AttributeInformObservers(attr, idx);
 // not affect the result.
 if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE/*DTMObjects_0:LOCAL1_DOWNLOAD_ACTIVE*/, idx) as tAVE).value == (uint) 1   ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE/*__DDC_addons:0:LOCAL4:__DDC:_DATASETSTATE*/, idx) as tAVE).value == (uint) 0  ||  ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK/*__resource_block_2:0:PARAM34_WRITE_LOCK*/, idx) as tAVE).value == (uint) 1  &&   ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL/*adv_diag_transducer:0:PARAM5_MODE_BLK2_ACTUAL*/, idx) as tAVBE).value & (uint) 0x80) !=  (uint) 0 )  ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else {
 // "ReadWrite"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_WRITE;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadWrite;
 };
-me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.ATTRIBUTE_FLAG_HANDLING_NEED_RECALC/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
+me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
 me.AttributeInformObservers(attr, idx);
 
  }
@@ -154,15 +141,15 @@ me.AttributeInformObservers(attr, idx);
 
 if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE/*DTMObjects_0:LOCAL1_DOWNLOAD_ACTIVE*/, idx) as tAVE).value == (uint) 1   ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE/*__DDC_addons:0:LOCAL4:__DDC:_DATASETSTATE*/, idx) as tAVE).value == (uint) 0  ||  ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK/*__resource_block_2:0:PARAM34_WRITE_LOCK*/, idx) as tAVE).value == (uint) 1  &&   ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL/*adv_diag_transducer:0:PARAM5_MODE_BLK2_ACTUAL*/, idx) as tAVBE).value & (uint) 0x80) !=  (uint) 0 )  ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else {
 // "ReadWrite"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_WRITE;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadWrite;
 };
-me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.ATTRIBUTE_FLAG_HANDLING_NEED_RECALC/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
+me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
 me.AttributeInformObservers(attr, idx);
 
  }
@@ -178,15 +165,15 @@ me.AttributeInformObservers(attr, idx);
 
 if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE/*DTMObjects_0:LOCAL1_DOWNLOAD_ACTIVE*/, idx) as tAVE).value == (uint) 1   ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE/*__DDC_addons:0:LOCAL4:__DDC:_DATASETSTATE*/, idx) as tAVE).value == (uint) 0  ||  ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK/*__resource_block_2:0:PARAM34_WRITE_LOCK*/, idx) as tAVE).value == (uint) 1  &&   ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL/*adv_diag_transducer:0:PARAM5_MODE_BLK2_ACTUAL*/, idx) as tAVBE).value & (uint) 0x80) !=  (uint) 0 )  ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else {
 // "ReadWrite"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_WRITE;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadWrite;
 };
-me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.ATTRIBUTE_FLAG_HANDLING_NEED_RECALC/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
+me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
 me.AttributeInformObservers(attr, idx);
 
  }
@@ -202,15 +189,15 @@ me.AttributeInformObservers(attr, idx);
 
 if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE/*DTMObjects_0:LOCAL1_DOWNLOAD_ACTIVE*/, idx) as tAVE).value == (uint) 1   ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE/*__DDC_addons:0:LOCAL4:__DDC:_DATASETSTATE*/, idx) as tAVE).value == (uint) 0  ||  ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK/*__resource_block_2:0:PARAM34_WRITE_LOCK*/, idx) as tAVE).value == (uint) 1  &&   ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL/*adv_diag_transducer:0:PARAM5_MODE_BLK2_ACTUAL*/, idx) as tAVBE).value & (uint) 0x80) !=  (uint) 0 )  ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else {
 // "ReadWrite"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_WRITE;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadWrite;
 };
-me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.ATTRIBUTE_FLAG_HANDLING_NEED_RECALC/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
+me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
 me.AttributeInformObservers(attr, idx);
 
  }
@@ -226,15 +213,15 @@ me.AttributeInformObservers(attr, idx);
 
 if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE/*DTMObjects_0:LOCAL1_DOWNLOAD_ACTIVE*/, idx) as tAVE).value == (uint) 1   ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE/*__DDC_addons:0:LOCAL4:__DDC:_DATASETSTATE*/, idx) as tAVE).value == (uint) 0  ||  ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK/*__resource_block_2:0:PARAM34_WRITE_LOCK*/, idx) as tAVE).value == (uint) 1  &&   ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL/*adv_diag_transducer:0:PARAM5_MODE_BLK2_ACTUAL*/, idx) as tAVBE).value & (uint) 0x80) !=  (uint) 0 )  ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else {
 // "ReadWrite"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_WRITE;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadWrite;
 };
-me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.ATTRIBUTE_FLAG_HANDLING_NEED_RECALC/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
+me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
 me.AttributeInformObservers(attr, idx);
 
  }
@@ -250,15 +237,15 @@ me.AttributeInformObservers(attr, idx);
 
 if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE/*DTMObjects_0:LOCAL1_DOWNLOAD_ACTIVE*/, idx) as tAVE).value == (uint) 1   ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE/*__DDC_addons:0:LOCAL4:__DDC:_DATASETSTATE*/, idx) as tAVE).value == (uint) 0  ||  ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK/*__resource_block_2:0:PARAM34_WRITE_LOCK*/, idx) as tAVE).value == (uint) 1  &&   ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL/*adv_diag_transducer:0:PARAM5_MODE_BLK2_ACTUAL*/, idx) as tAVBE).value & (uint) 0x80) !=  (uint) 0 )  ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else {
 // "ReadWrite"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_WRITE;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadWrite;
 };
-me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.ATTRIBUTE_FLAG_HANDLING_NEED_RECALC/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
+me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
 me.AttributeInformObservers(attr, idx);
 
  }
@@ -274,15 +261,15 @@ me.AttributeInformObservers(attr, idx);
 
 if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE/*DTMObjects_0:LOCAL1_DOWNLOAD_ACTIVE*/, idx) as tAVE).value == (uint) 1   ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE/*__DDC_addons:0:LOCAL4:__DDC:_DATASETSTATE*/, idx) as tAVE).value == (uint) 0  ||  ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK/*__resource_block_2:0:PARAM34_WRITE_LOCK*/, idx) as tAVE).value == (uint) 1  &&   ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL/*adv_diag_transducer:0:PARAM5_MODE_BLK2_ACTUAL*/, idx) as tAVBE).value & (uint) 0x80) !=  (uint) 0 )  ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else {
 // "ReadWrite"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_WRITE;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadWrite;
 };
-me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.ATTRIBUTE_FLAG_HANDLING_NEED_RECALC/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
+me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
 me.AttributeInformObservers(attr, idx);
 
  }
@@ -298,15 +285,15 @@ me.AttributeInformObservers(attr, idx);
 
 if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE/*DTMObjects_0:LOCAL1_DOWNLOAD_ACTIVE*/, idx) as tAVE).value == (uint) 1   ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE/*__DDC_addons:0:LOCAL4:__DDC:_DATASETSTATE*/, idx) as tAVE).value == (uint) 0  ||  ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK/*__resource_block_2:0:PARAM34_WRITE_LOCK*/, idx) as tAVE).value == (uint) 1  &&   ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL/*adv_diag_transducer:0:PARAM5_MODE_BLK2_ACTUAL*/, idx) as tAVBE).value & (uint) 0x80) !=  (uint) 0 )  ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else {
 // "ReadWrite"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_WRITE;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadWrite;
 };
-me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.ATTRIBUTE_FLAG_HANDLING_NEED_RECALC/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
+me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
 me.AttributeInformObservers(attr, idx);
 
  }
@@ -321,15 +308,15 @@ me.AttributeInformObservers(attr, idx);
 
 if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE/*DTMObjects_0:LOCAL1_DOWNLOAD_ACTIVE*/, idx) as tAVE).value == (uint) 1   ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE/*__DDC_addons:0:LOCAL4:__DDC:_DATASETSTATE*/, idx) as tAVE).value == (uint) 0  ||  ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK/*__resource_block_2:0:PARAM34_WRITE_LOCK*/, idx) as tAVE).value == (uint) 1  &&   ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL/*adv_diag_transducer:0:PARAM5_MODE_BLK2_ACTUAL*/, idx) as tAVBE).value & (uint) 0x80) !=  (uint) 0 )  ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else {
 // "ReadWrite"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_WRITE;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadWrite;
 };
-me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.ATTRIBUTE_FLAG_HANDLING_NEED_RECALC/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
+me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
 me.AttributeInformObservers(attr, idx);
 
  }
@@ -345,15 +332,15 @@ me.AttributeInformObservers(attr, idx);
 
 if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE/*DTMObjects_0:LOCAL1_DOWNLOAD_ACTIVE*/, idx) as tAVE).value == (uint) 1   ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE/*__DDC_addons:0:LOCAL4:__DDC:_DATASETSTATE*/, idx) as tAVE).value == (uint) 0  ||  ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK/*__resource_block_2:0:PARAM34_WRITE_LOCK*/, idx) as tAVE).value == (uint) 1  &&   ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL/*adv_diag_transducer:0:PARAM5_MODE_BLK2_ACTUAL*/, idx) as tAVBE).value & (uint) 0x80) !=  (uint) 0 )  ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else {
 // "ReadWrite"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_WRITE;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadWrite;
 };
-me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.ATTRIBUTE_FLAG_HANDLING_NEED_RECALC/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
+me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
 me.AttributeInformObservers(attr, idx);
 
  }
@@ -369,15 +356,15 @@ me.AttributeInformObservers(attr, idx);
 
 if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE/*DTMObjects_0:LOCAL1_DOWNLOAD_ACTIVE*/, idx) as tAVE).value == (uint) 1   ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE/*__DDC_addons:0:LOCAL4:__DDC:_DATASETSTATE*/, idx) as tAVE).value == (uint) 0  ||  ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK/*__resource_block_2:0:PARAM34_WRITE_LOCK*/, idx) as tAVE).value == (uint) 1  &&   ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL/*adv_diag_transducer:0:PARAM5_MODE_BLK2_ACTUAL*/, idx) as tAVBE).value & (uint) 0x80) !=  (uint) 0 )  ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else {
 // "ReadWrite"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_WRITE;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadWrite;
 };
-me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.ATTRIBUTE_FLAG_HANDLING_NEED_RECALC/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
+me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
 me.AttributeInformObservers(attr, idx);
 
  }
@@ -393,15 +380,15 @@ me.AttributeInformObservers(attr, idx);
 
 if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE/*DTMObjects_0:LOCAL1_DOWNLOAD_ACTIVE*/, idx) as tAVE).value == (uint) 1   ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE/*__DDC_addons:0:LOCAL4:__DDC:_DATASETSTATE*/, idx) as tAVE).value == (uint) 0  ||  ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK/*__resource_block_2:0:PARAM34_WRITE_LOCK*/, idx) as tAVE).value == (uint) 1  &&   ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL/*adv_diag_transducer:0:PARAM5_MODE_BLK2_ACTUAL*/, idx) as tAVBE).value & (uint) 0x80) !=  (uint) 0 )  ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else {
 // "ReadWrite"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_WRITE;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadWrite;
 };
-me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.ATTRIBUTE_FLAG_HANDLING_NEED_RECALC/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
+me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
 me.AttributeInformObservers(attr, idx);
 
  }
@@ -417,15 +404,15 @@ me.AttributeInformObservers(attr, idx);
 
 if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE/*DTMObjects_0:LOCAL1_DOWNLOAD_ACTIVE*/, idx) as tAVE).value == (uint) 1   ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else if( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE/*__DDC_addons:0:LOCAL4:__DDC:_DATASETSTATE*/, idx) as tAVE).value == (uint) 0  ||  ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK/*__resource_block_2:0:PARAM34_WRITE_LOCK*/, idx) as tAVE).value == (uint) 1  &&   ( (me.m_DeviceInteraction.DevParameterGetValue( eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL/*adv_diag_transducer:0:PARAM5_MODE_BLK2_ACTUAL*/, idx) as tAVBE).value & (uint) 0x80) !=  (uint) 0 )  ) {
 // "ReadOnly"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_ONLY;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadOnly;
 }else {
 // "ReadWrite"
-((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.READ_WRITE;
+((me.AttributeGetValue(attr, idx)  as tAVH).value) = global::Types.eHandling.ReadWrite;
 };
-me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.ATTRIBUTE_FLAG_HANDLING_NEED_RECALC/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
+me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask/*ATTRIBUTE_FLAG_HANDLING_NEED_RECALC*/);
 // The observers are notified only after the flag is cleared, so a recompute they trigger sees the
 // attribute as already up to date.
 me.AttributeInformObservers(attr, idx);

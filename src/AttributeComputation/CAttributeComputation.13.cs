@@ -34,20 +34,20 @@ namespace DeviceDriver.AttributeComputation
           // InvalidCastException here instead of giving a handling value.
           if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else if (((int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((int) ((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_enabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
           }
           // Every branch above writes a value, so the not-computed flag is cleared only once the
           // attribute holds a fresh result. Clearing it before the notification means an observer
           // that reads the attribute in response no longer finds it marked not computed.
-          me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_NotComputed);
+          me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
           // Observers are told on every run, even when the result matches the earlier one, because
           // no comparison with the old value is made.
           me.AttributeInformObservers(attr, idx);
@@ -64,17 +64,17 @@ namespace DeviceDriver.AttributeComputation
         {
           if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else if (((int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((int) ((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_enabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
           }
-          me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_NotComputed);
+          me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
           me.AttributeInformObservers(attr, idx);
         }
 
@@ -89,17 +89,17 @@ namespace DeviceDriver.AttributeComputation
         {
           if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else if (((int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((int) ((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_enabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
           }
-          me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_NotComputed);
+          me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
           me.AttributeInformObservers(attr, idx);
         }
 
@@ -114,17 +114,17 @@ namespace DeviceDriver.AttributeComputation
         {
           if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else if (((int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((int) ((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_enabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
           }
-          me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_NotComputed);
+          me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
           me.AttributeInformObservers(attr, idx);
         }
 
@@ -139,17 +139,17 @@ namespace DeviceDriver.AttributeComputation
         {
           if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else if (((int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((int) ((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_enabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
           }
-          me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_NotComputed);
+          me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
           me.AttributeInformObservers(attr, idx);
         }
 
@@ -164,17 +164,17 @@ namespace DeviceDriver.AttributeComputation
         {
           if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else if (((int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((int) ((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_enabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
           }
-          me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_NotComputed);
+          me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
           me.AttributeInformObservers(attr, idx);
         }
 
@@ -189,17 +189,17 @@ namespace DeviceDriver.AttributeComputation
         {
           if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else if (((int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((int) ((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_enabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
           }
-          me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_NotComputed);
+          me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
           me.AttributeInformObservers(attr, idx);
         }
 
@@ -214,17 +214,17 @@ namespace DeviceDriver.AttributeComputation
         {
           if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else if (((int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((int) ((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_enabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
           }
-          me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_NotComputed);
+          me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
           me.AttributeInformObservers(attr, idx);
         }
 
@@ -239,17 +239,17 @@ namespace DeviceDriver.AttributeComputation
         {
           if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else if (((int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((int) ((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_enabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
           }
-          me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_NotComputed);
+          me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
           me.AttributeInformObservers(attr, idx);
         }
 
@@ -264,17 +264,17 @@ namespace DeviceDriver.AttributeComputation
         {
           if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else if (((int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((int) ((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_enabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
           }
-          me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_NotComputed);
+          me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
           me.AttributeInformObservers(attr, idx);
         }
 
@@ -289,17 +289,17 @@ namespace DeviceDriver.AttributeComputation
         {
           if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else if (((int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((int) ((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_enabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
           }
-          me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_NotComputed);
+          me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
           me.AttributeInformObservers(attr, idx);
         }
 
@@ -314,17 +314,17 @@ namespace DeviceDriver.AttributeComputation
         {
           if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else if (((int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((int) ((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_enabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
           }
-          me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_NotComputed);
+          me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
           me.AttributeInformObservers(attr, idx);
         }
 
@@ -339,17 +339,17 @@ namespace DeviceDriver.AttributeComputation
         {
           if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else if (((int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((int) ((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_enabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
           }
-          me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_NotComputed);
+          me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
           me.AttributeInformObservers(attr, idx);
         }
 
@@ -364,17 +364,17 @@ namespace DeviceDriver.AttributeComputation
         {
           if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else if (((int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((int) ((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_enabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
           }
-          me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_NotComputed);
+          me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
           me.AttributeInformObservers(attr, idx);
         }
 
@@ -389,17 +389,17 @@ namespace DeviceDriver.AttributeComputation
         {
           if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else if (((int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((int) ((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_enabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
           }
-          me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_NotComputed);
+          me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
           me.AttributeInformObservers(attr, idx);
         }
 
@@ -416,17 +416,17 @@ namespace DeviceDriver.AttributeComputation
         {
           if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else if (((int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (int) ((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && ((int) ((CAttrValueBitEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_disabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
           }
           else
           {
-            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Hand_enabled;
+            ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
           }
-          me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrFlag_NotComputed);
+          me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
           me.AttributeInformObservers(attr, idx);
         }
     }

@@ -26,20 +26,20 @@ namespace DeviceDriver.AttributeComputation
       // mode 0x88 the result is 0x80, so it is read-only.
       if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80) != 0))
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isVisible;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
       }
       // The dirty flag is cleared only after the handling value has been written, and before
       // observers are told. Any observer that reads the attribute back then finds it computed and
       // not pending again.
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.isDirty);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       // Observers are notified for this attr and idx only. Every parameter read above used the
       // same idx, so the online and offline results are computed independently and never mix.
       me.AttributeInformObservers(attr, idx);
@@ -52,17 +52,17 @@ namespace DeviceDriver.AttributeComputation
       // handlers. Keep them identical when changing the condition.
       if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80) != 0))
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isVisible;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.isDirty);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
 
@@ -71,17 +71,17 @@ namespace DeviceDriver.AttributeComputation
     {
       if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80) != 0))
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isVisible;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.isDirty);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
 
@@ -94,17 +94,17 @@ namespace DeviceDriver.AttributeComputation
     {
       if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80) != 0))
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isVisible;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.isDirty);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
 
@@ -117,17 +117,17 @@ namespace DeviceDriver.AttributeComputation
     {
       if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80) != 0))
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isVisible;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.isDirty);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
 
@@ -140,17 +140,17 @@ namespace DeviceDriver.AttributeComputation
     {
       if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_adv_diag_transducer_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80) != 0))
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isVisible;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.isDirty);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
 
@@ -162,17 +162,17 @@ namespace DeviceDriver.AttributeComputation
       // block's mode.
       if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80) != 0))
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isVisible;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.isDirty);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
 
@@ -181,17 +181,17 @@ namespace DeviceDriver.AttributeComputation
     {
       if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80) != 0))
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isVisible;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.isDirty);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
 
@@ -200,17 +200,17 @@ namespace DeviceDriver.AttributeComputation
     {
       if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80) != 0))
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isVisible;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.isDirty);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
 
@@ -222,13 +222,13 @@ namespace DeviceDriver.AttributeComputation
       // Only a write lock value of exactly 1 makes it read-only.
       if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1)
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isVisible;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.isDirty);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
 
@@ -241,17 +241,17 @@ namespace DeviceDriver.AttributeComputation
     {
       if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80) != 0))
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isVisible;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.isDirty);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
 
@@ -264,17 +264,17 @@ namespace DeviceDriver.AttributeComputation
     {
       if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80) != 0))
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isVisible;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.isDirty);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
 
@@ -286,17 +286,17 @@ namespace DeviceDriver.AttributeComputation
     {
       if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80) != 0))
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isVisible;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.isDirty);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
 
@@ -308,13 +308,13 @@ namespace DeviceDriver.AttributeComputation
       // leaves it visible.
       if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM9_SIMULATE5_ENABLE_DISABLE, idx)).value == 2)
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isVisible;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.isDirty);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
 
@@ -326,13 +326,13 @@ namespace DeviceDriver.AttributeComputation
       // in step if that rule changes.
       if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM9_SIMULATE5_ENABLE_DISABLE, idx)).value == 2)
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isVisible;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.isDirty);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
 
@@ -350,22 +350,22 @@ namespace DeviceDriver.AttributeComputation
         // the analog input actual mode.
         if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
         {
-          ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+          ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
         }
         else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80) != 0))
         {
-          ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+          ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
         }
         else
         {
-          ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isVisible;
+          ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
         }
       }
       else
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isVisible;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.isDirty);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
 
@@ -377,17 +377,17 @@ namespace DeviceDriver.AttributeComputation
     {
       if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80) != 0))
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isReadOnly;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       }
       else
       {
-        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.isVisible;
+        ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.isDirty);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     #endregion

@@ -1,11 +1,6 @@
-using Utilities;
 using Types;
-using Attributes;
 using DeviceDriver.Types;
 using DeviceDriver.DeviceInteraction;
-using DeviceDriver.AttributeHandling;
-using DeviceDriver.ReadWriteDescriptions;
-using MethodInformationAccess;
 
 namespace DeviceDriver.AttributeComputation
 {
@@ -29,7 +24,7 @@ namespace DeviceDriver.AttributeComputation
 			if (DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE.value == 1  )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#0
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else if ( (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0  )|| (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1  && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)  ) )
 			{
@@ -37,19 +32,19 @@ namespace DeviceDriver.AttributeComputation
 				// the actual block mode is set. For example, a mode value of 0x88 has bit 128 set
 				// and locks the entry, while 0x08 does not.
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#1
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else
 			{
 				// eNormal is reached only when no download is running, the data set state is not
 				// 0, and the write lock/mode pair does not lock.
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#2
-				handling.value=eHandling.eNormal;
+				handling.value=eHandling.ReadWrite;
 			}
 			// The recompute flag is cleared before observers are told. Listeners that read the
 			// attribute during the notification therefore see it as up to date and do not start
 			// this computation again.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eAttrRecompute); 
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 			
 			// Observers are told on every run, even when the handling value did not change.
 			me.AttributeInformObservers(attr ,idx);
@@ -64,20 +59,20 @@ namespace DeviceDriver.AttributeComputation
 			if (DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE.value == 1  )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#3
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else if ( (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0  )|| (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1  && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)  ) )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#4
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#5
-				handling.value=eHandling.eNormal;
+				handling.value=eHandling.ReadWrite;
 			}
 			// The flag is cleared before notifying, as in the other handlers.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eAttrRecompute); 
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 			
 			me.AttributeInformObservers(attr ,idx);
 		}
@@ -91,19 +86,19 @@ namespace DeviceDriver.AttributeComputation
 			if (DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE.value == 1  )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#6
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else if ( (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0  )|| (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1  && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)  ) )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#7
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#8
-				handling.value=eHandling.eNormal;
+				handling.value=eHandling.ReadWrite;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eAttrRecompute); 
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 			
 			me.AttributeInformObservers(attr ,idx);
 		}
@@ -117,19 +112,19 @@ namespace DeviceDriver.AttributeComputation
 			if (DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE.value == 1  )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#9
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else if ( (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0  )|| (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1  && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)  ) )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#10
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#11
-				handling.value=eHandling.eNormal;
+				handling.value=eHandling.ReadWrite;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eAttrRecompute); 
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 			
 			me.AttributeInformObservers(attr ,idx);
 		}
@@ -143,19 +138,19 @@ namespace DeviceDriver.AttributeComputation
 			if (DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE.value == 1  )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#12
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else if ( (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0  )|| (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1  && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)  ) )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#13
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#14
-				handling.value=eHandling.eNormal;
+				handling.value=eHandling.ReadWrite;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eAttrRecompute); 
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 			
 			me.AttributeInformObservers(attr ,idx);
 		}
@@ -169,19 +164,19 @@ namespace DeviceDriver.AttributeComputation
 			if (DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE.value == 1  )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#15
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else if ( (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0  )|| (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1  && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)  ) )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#16
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#17
-				handling.value=eHandling.eNormal;
+				handling.value=eHandling.ReadWrite;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eAttrRecompute); 
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 			
 			me.AttributeInformObservers(attr ,idx);
 		}
@@ -195,19 +190,19 @@ namespace DeviceDriver.AttributeComputation
 			if (DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE.value == 1  )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#18
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else if ( (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0  )|| (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1  && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)  ) )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#19
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#20
-				handling.value=eHandling.eNormal;
+				handling.value=eHandling.ReadWrite;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eAttrRecompute); 
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 			
 			me.AttributeInformObservers(attr ,idx);
 		}
@@ -221,19 +216,19 @@ namespace DeviceDriver.AttributeComputation
 			if (DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE.value == 1  )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#21
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else if ( (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0  )|| (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1  && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)  ) )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#22
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#23
-				handling.value=eHandling.eNormal;
+				handling.value=eHandling.ReadWrite;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eAttrRecompute); 
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 			
 			me.AttributeInformObservers(attr ,idx);
 		}
@@ -247,19 +242,19 @@ namespace DeviceDriver.AttributeComputation
 			if (DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE.value == 1  )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#24
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else if ( (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0  )|| (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1  && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)  ) )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#25
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#26
-				handling.value=eHandling.eNormal;
+				handling.value=eHandling.ReadWrite;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eAttrRecompute); 
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 			
 			me.AttributeInformObservers(attr ,idx);
 		}
@@ -273,19 +268,19 @@ namespace DeviceDriver.AttributeComputation
 			if (DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE.value == 1  )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#27
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else if ( (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0  )|| (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1  && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)  ) )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#28
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#29
-				handling.value=eHandling.eNormal;
+				handling.value=eHandling.ReadWrite;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eAttrRecompute); 
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 			
 			me.AttributeInformObservers(attr ,idx);
 		}
@@ -299,19 +294,19 @@ namespace DeviceDriver.AttributeComputation
 			if (DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE.value == 1  )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#30
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else if ( (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0  )|| (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1  && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)  ) )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#31
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#32
-				handling.value=eHandling.eNormal;
+				handling.value=eHandling.ReadWrite;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eAttrRecompute); 
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 			
 			me.AttributeInformObservers(attr ,idx);
 		}
@@ -325,19 +320,19 @@ namespace DeviceDriver.AttributeComputation
 			if (DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE.value == 1  )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#33
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else if ( (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0  )|| (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1  && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)  ) )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#34
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#35
-				handling.value=eHandling.eNormal;
+				handling.value=eHandling.ReadWrite;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eAttrRecompute); 
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 			
 			me.AttributeInformObservers(attr ,idx);
 		}
@@ -351,19 +346,19 @@ namespace DeviceDriver.AttributeComputation
 			if (DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE.value == 1  )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#36
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else if ( (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0  )|| (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1  && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)  ) )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#37
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#38
-				handling.value=eHandling.eNormal;
+				handling.value=eHandling.ReadWrite;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eAttrRecompute); 
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 			
 			me.AttributeInformObservers(attr ,idx);
 		}
@@ -377,19 +372,19 @@ namespace DeviceDriver.AttributeComputation
 			if (DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE.value == 1  )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#39
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else if ( (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0  )|| (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1  && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)  ) )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#40
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#41
-				handling.value=eHandling.eNormal;
+				handling.value=eHandling.ReadWrite;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eAttrRecompute); 
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 			
 			me.AttributeInformObservers(attr ,idx);
 		}
@@ -403,19 +398,19 @@ namespace DeviceDriver.AttributeComputation
 			if (DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE.value == 1  )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#42
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else if ( (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0  )|| (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1  && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)  ) )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#43
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#44
-				handling.value=eHandling.eNormal;
+				handling.value=eHandling.ReadWrite;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eAttrRecompute); 
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 			
 			me.AttributeInformObservers(attr ,idx);
 		}
@@ -432,23 +427,23 @@ namespace DeviceDriver.AttributeComputation
 			if (DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE.value == 1  )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#45
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else if ( (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0  )|| (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 ) )
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#46
-				handling.value=eHandling.eOff;
+				handling.value=eHandling.ReadOnly;
 			}
 			else
 			{
 				CAttrValueHandling handling = ((CAttrValueHandling)me.AttributeGetValue (attr, idx));//#47
 				// eNormal only when no download is running, the data set state is not 0, and the
 				// write lock is not 1.
-				handling.value=eHandling.eNormal;
+				handling.value=eHandling.ReadWrite;
 			}
 			// The recompute flag is cleared before observers are informed, so a listener reading
 			// the attribute does not trigger this computation again.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.eAttrRecompute); 
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); 
 			
 			me.AttributeInformObservers(attr ,idx);
 		}

@@ -1,12 +1,6 @@
-using CommonDefinitions;
-using CommonDefinitions.CommunicationConfiguration;
-using CommonDefinitions.DeviceConfiguration;
 using DeviceDriver.Types;
-using DeviceDriver.ExternalCommunication;
 using Types;
-using DeviceDriver.Logging;
 using DeviceDriver.DeviceInteraction;
-using CommonDefinitions.Utilities;
 
 namespace DeviceDriver.AttributeComputation {
 	public partial class CAttributeComputation : IAttributeComputationDirect_ForDDMethods {
@@ -14,7 +8,6 @@ namespace DeviceDriver.AttributeComputation {
 		/// Source of every device parameter these functions read. It must be set before any of the
 		/// compute functions run, since none of them checks it for null.
 		/// </summary>
-		CProducerConsumer m_DeviceInteraction = null;
 
 
 		/// <summary>
@@ -32,17 +25,17 @@ namespace DeviceDriver.AttributeComputation {
 			// value type throws InvalidCastException instead of falling back to a default
 			// handling.
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE,idx)).value == 1)
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == 0)
 				|| ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == 1)
 				&& ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & 0x80)!=0)))
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_RE_WRITE;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
     		// The queued-request flag is cleared only after the handling value has been stored,
     		// and before observers are told. A computation an observer starts in response can then
     		// be queued again rather than being taken as already pending.
-    		me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAG_REQUEST_ALREADY_QUEUED);
+    		me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			// Observers are told on every run, even when the handling has not changed from its
 			// previous value.
 			me.AttributeInformObservers(attr, idx);
@@ -53,86 +46,86 @@ namespace DeviceDriver.AttributeComputation {
 		/// </summary>
 		static void StartCompute_attrIdx___analog_input_block_0_PARAM26_HI_HI_LIM_cil_handling_attr(CAttributeComputation me, Types.eAttributeIdx attr, eOnOfflineIdx idx) { 
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE,idx)).value == 1)
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == 0)
 				|| ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == 1)
 				&& ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & 0x80)!=0)))
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_RE_WRITE;
-    		me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAG_REQUEST_ALREADY_QUEUED);
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+    		me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		} 
 		static void StartCompute_attrIdx___analog_input_block_0_PARAM27_HI_PRI_cil_handling_attr(CAttributeComputation me, Types.eAttributeIdx attr, eOnOfflineIdx idx) { 
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE,idx)).value == 1)
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == 0)
 				|| ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == 1)
 				&& ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & 0x80)!=0)))
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_RE_WRITE;
-    		me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAG_REQUEST_ALREADY_QUEUED);
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+    		me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		} 
 		static void StartCompute_attrIdx___analog_input_block_0_PARAM28_HI_LIM_cil_handling_attr(CAttributeComputation me, Types.eAttributeIdx attr, eOnOfflineIdx idx) { 
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE,idx)).value == 1)
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == 0)
 				|| ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == 1)
 				&& ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & 0x80)!=0)))
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_RE_WRITE;
-    		me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAG_REQUEST_ALREADY_QUEUED);
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+    		me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		} 
 		static void StartCompute_attrIdx___analog_input_block_0_PARAM29_LO_PRI_cil_handling_attr(CAttributeComputation me, Types.eAttributeIdx attr, eOnOfflineIdx idx) { 
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE,idx)).value == 1)
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == 0)
 				|| ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == 1)
 				&& ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & 0x80)!=0)))
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_RE_WRITE;
-    		me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAG_REQUEST_ALREADY_QUEUED);
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+    		me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		} 
 		static void StartCompute_attrIdx___analog_input_block_0_PARAM30_LO_LIM_cil_handling_attr(CAttributeComputation me, Types.eAttributeIdx attr, eOnOfflineIdx idx) { 
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE,idx)).value == 1)
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == 0)
 				|| ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == 1)
 				&& ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & 0x80)!=0)))
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_RE_WRITE;
-    		me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAG_REQUEST_ALREADY_QUEUED);
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+    		me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		} 
 		static void StartCompute_attrIdx___analog_input_block_0_PARAM31_LO_LO_PRI_cil_handling_attr(CAttributeComputation me, Types.eAttributeIdx attr, eOnOfflineIdx idx) { 
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE,idx)).value == 1)
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == 0)
 				|| ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == 1)
 				&& ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & 0x80)!=0)))
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_RE_WRITE;
-    		me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAG_REQUEST_ALREADY_QUEUED);
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+    		me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		} 
 		static void StartCompute_attrIdx___analog_input_block_0_PARAM32_LO_LO_LIM_cil_handling_attr(CAttributeComputation me, Types.eAttributeIdx attr, eOnOfflineIdx idx) { 
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE,idx)).value == 1)
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == 0)
 				|| ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == 1)
 				&& ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & 0x80)!=0)))
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_RE_WRITE;
-    		me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAG_REQUEST_ALREADY_QUEUED);
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+    		me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		} 
 		/// <summary>
@@ -142,13 +135,13 @@ namespace DeviceDriver.AttributeComputation {
 		/// </summary>
 		static void StartCompute_attrIdx___analog_input_block_0_PARAM33_HI_HI_ALM1_UNACKNOWLEDGED_cil_handling_attr(CAttributeComputation me, Types.eAttributeIdx attr, eOnOfflineIdx idx) { 
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE,idx)).value == 1)
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == 0)
 				|| ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == 1)))
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_RE_WRITE;
-    		me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAG_REQUEST_ALREADY_QUEUED);
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+    		me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		} 
 		/// <summary>
@@ -157,13 +150,13 @@ namespace DeviceDriver.AttributeComputation {
 		/// </summary>
 		static void StartCompute_attrIdx___analog_input_block_0_PARAM34_HI_ALM1_UNACKNOWLEDGED_cil_handling_attr(CAttributeComputation me, Types.eAttributeIdx attr, eOnOfflineIdx idx) { 
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE,idx)).value == 1)
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == 0)
 				|| ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == 1)))
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_RE_WRITE;
-    		me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAG_REQUEST_ALREADY_QUEUED);
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+    		me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		} 
 		/// <summary>
@@ -172,13 +165,13 @@ namespace DeviceDriver.AttributeComputation {
 		/// </summary>
 		static void StartCompute_attrIdx___analog_input_block_0_PARAM35_LO_ALM1_UNACKNOWLEDGED_cil_handling_attr(CAttributeComputation me, Types.eAttributeIdx attr, eOnOfflineIdx idx) { 
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE,idx)).value == 1)
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == 0)
 				|| ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == 1)))
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_RE_WRITE;
-    		me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAG_REQUEST_ALREADY_QUEUED);
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+    		me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		} 
 		/// <summary>
@@ -187,13 +180,13 @@ namespace DeviceDriver.AttributeComputation {
 		/// </summary>
 		static void StartCompute_attrIdx___analog_input_block_0_PARAM36_LO_LO_ALM1_UNACKNOWLEDGED_cil_handling_attr(CAttributeComputation me, Types.eAttributeIdx attr, eOnOfflineIdx idx) { 
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE,idx)).value == 1)
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == 0)
 				|| ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == 1)))
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_RE_WRITE;
-    		me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAG_REQUEST_ALREADY_QUEUED);
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+    		me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		} 
 		/// <summary>
@@ -202,14 +195,14 @@ namespace DeviceDriver.AttributeComputation {
 		/// </summary>
 		static void StartCompute_attrIdx___analog_input_block_0_PARAM37_FSAFE_TYPE_cil_handling_attr(CAttributeComputation me, Types.eAttributeIdx attr, eOnOfflineIdx idx) { 
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE,idx)).value == 1)
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == 0)
 				|| ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == 1)
 				&& ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & 0x80)!=0)))
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_RE_WRITE;
-    		me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAG_REQUEST_ALREADY_QUEUED);
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+    		me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		} 
 		/// <summary>
@@ -218,14 +211,14 @@ namespace DeviceDriver.AttributeComputation {
 		/// </summary>
 		static void StartCompute_attrIdx___analog_input_block_0_PARAM38_FSAFE_VAL_cil_handling_attr(CAttributeComputation me, Types.eAttributeIdx attr, eOnOfflineIdx idx) { 
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE,idx)).value == 1)
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == 0)
 				|| ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == 1)
 				&& ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & 0x80)!=0)))
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_RE_WRITE;
-    		me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAG_REQUEST_ALREADY_QUEUED);
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+    		me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		} 
 		/// <summary>
@@ -235,14 +228,14 @@ namespace DeviceDriver.AttributeComputation {
 		/// </summary>
 		static void StartCompute_attrIdx___analog_input_block_0_PARAM39_HIHI_OUT_D1_STATUS_cil_handling_attr(CAttributeComputation me, Types.eAttributeIdx attr, eOnOfflineIdx idx) { 
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE,idx)).value == 1)
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == 0)
 				|| ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == 1)
 				&& ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & 0x80)!=0)))
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_RE_WRITE;
-    		me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAG_REQUEST_ALREADY_QUEUED);
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+    		me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		} 
 		/// <summary>
@@ -250,14 +243,14 @@ namespace DeviceDriver.AttributeComputation {
 		/// </summary>
 		static void StartCompute_attrIdx___analog_input_block_0_PARAM39_HIHI_OUT_D2_VALUE_cil_handling_attr(CAttributeComputation me, Types.eAttributeIdx attr, eOnOfflineIdx idx) { 
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE,idx)).value == 1)
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == 0)
 				|| ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == 1)
 				&& ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & 0x80)!=0)))
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_RE_WRITE;
-    		me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAG_REQUEST_ALREADY_QUEUED);
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+    		me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		} 
 		/// <summary>
@@ -266,13 +259,13 @@ namespace DeviceDriver.AttributeComputation {
 		/// </summary>
 		static void StartCompute_attrIdx___analog_input_block_0_PARAM40_HI_OUT_D1_STATUS_cil_handling_attr(CAttributeComputation me, Types.eAttributeIdx attr, eOnOfflineIdx idx) { 
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE,idx)).value == 1)
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == 0)
 				|| ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == 1)
 				&& ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & 0x80)!=0)))
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_READ_ONLY;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DDU_RE_WRITE;
-    		me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAG_REQUEST_ALREADY_QUEUED);
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+    		me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		} 	}}

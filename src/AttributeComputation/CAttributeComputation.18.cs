@@ -3,13 +3,8 @@
 
 using DeviceDriver.DeviceInteraction;
 using DeviceDriver.Types;
-using DeviceDriver.DDFunctions;
 using DeviceDriver.AttributeComputation;
-using CdistobjidxIntf;
 
-using DeviceDriver.FFAL;
-using DeviceDriver.ff;
-using SDKTYPELIBLib;
 using Types;
 
 #endregion
@@ -42,10 +37,10 @@ namespace DeviceDriver.AttributeComputation
 		{
 			// The comparison is an exact match with 2, so values such as 0 or 1 all leave the
 			// value editable.
-			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM9_SIMULATE5_ENABLE_DISABLE, idx) as CAttrValueEnum1).value == 2) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff; else (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadWrite;
+			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM9_SIMULATE5_ENABLE_DISABLE, idx) as CAttrValueEnum1).value == 2) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly; else (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadWrite;
 			// This must come before the observer call. Swapping the two would let observers see
 			// the attribute still marked pending.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.COMP_PENDING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			// Observers are told last, so anything they read back already holds the new handling
 			// value and no longer carries COMP_PENDING.
 			me.AttributeInformObservers(attr, idx);
@@ -63,17 +58,17 @@ namespace DeviceDriver.AttributeComputation
 			// 0x04 & 8 = 0 makes the setting ReadWrite at once. The dangling else pairs with this
 			// outer if, not the inner one.
 			if (((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM6_BLOCK_ERR, idx) as CAttrValueBitEnum2).value & 8) != 0)
-				if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff;
+				if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly;
  				else if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CAttrValueEnum1).value == 0 ||
  						(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CAttrValueEnum1).value == 1 && 
  					((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL, idx) as CAttrValueBitEnum1).value & 128) != 0)
- 					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff;
+ 					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly;
  				else (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadWrite; 
 			else (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadWrite;
 			
 			// The pending flag is cleared only after the handling value has been written on every
 			// branch, so no path leaves the attribute pending.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.COMP_PENDING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -88,15 +83,15 @@ namespace DeviceDriver.AttributeComputation
 			// An active download always wins and makes the setting writeOff, whatever the dataset,
 			// lock or mode say. The dataset and lock tests below are only reached when the
 			// download flag is not 1.
-			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff;
+			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly;
 			else if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CAttrValueEnum1).value == 0 ||
 						(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CAttrValueEnum1).value == 1 && 
 					((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL, idx) as CAttrValueBitEnum1).value & 128) != 0)
-					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff; 
+					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly; 
 			else (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadWrite;
 			
 			// The same clear-then-notify order applies here as in the simulation rules.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.COMP_PENDING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -106,14 +101,14 @@ namespace DeviceDriver.AttributeComputation
 		/// </summary>
 		private static void StartCompute_attrIdx___analog_input_block_1_PARAM10_XD_SCALE2_EU_0_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx) 
 		{
-			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff;
+			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly;
 			else if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CAttrValueEnum1).value == 0 ||
 						(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CAttrValueEnum1).value == 1 && 
 					((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL, idx) as CAttrValueBitEnum1).value & 128) != 0)
-					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff; 
+					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly; 
 			else (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadWrite;
 			
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.COMP_PENDING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -123,14 +118,14 @@ namespace DeviceDriver.AttributeComputation
 		/// </summary>
 		private static void StartCompute_attrIdx___analog_input_block_1_PARAM10_XD_SCALE3_UNITS_INDEX_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx) 
 		{
-			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff;
+			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly;
 			else if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CAttrValueEnum1).value == 0 ||
 						(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CAttrValueEnum1).value == 1 && 
 					((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL, idx) as CAttrValueBitEnum1).value & 128) != 0)
-					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff; 
+					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly; 
 			else (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadWrite;
 			
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.COMP_PENDING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -138,14 +133,14 @@ namespace DeviceDriver.AttributeComputation
 		{
 			// Every reading is taken with the same online/offline index as the attribute, so an
 			// offline dataset is judged only against offline values.
-			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff;
+			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly;
 			else if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CAttrValueEnum1).value == 0 ||
 						(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CAttrValueEnum1).value == 1 && 
 					((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL, idx) as CAttrValueBitEnum1).value & 128) != 0)
-					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff; 
+					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly; 
 			else (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadWrite;
 			
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.COMP_PENDING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -155,53 +150,53 @@ namespace DeviceDriver.AttributeComputation
 		/// </summary>
 		private static void StartCompute_attrIdx___analog_input_block_1_PARAM11_OUT_SCALE1_EU_100_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx) 
 		{
-			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff;
+			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly;
 			else if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CAttrValueEnum1).value == 0 ||
 						(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CAttrValueEnum1).value == 1 && 
 					((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL, idx) as CAttrValueBitEnum1).value & 128) != 0)
-					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff; 
+					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly; 
 			else (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadWrite;
 			
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.COMP_PENDING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
 		private static void StartCompute_attrIdx___analog_input_block_1_PARAM11_OUT_SCALE2_EU_0_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx) 
 		{
-			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff;
+			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly;
 			else if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CAttrValueEnum1).value == 0 ||
 						(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CAttrValueEnum1).value == 1 && 
 					((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL, idx) as CAttrValueBitEnum1).value & 128) != 0)
-					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff; 
+					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly; 
 			else (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadWrite;
 			
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.COMP_PENDING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
 		private static void StartCompute_attrIdx___analog_input_block_1_PARAM11_OUT_SCALE3_UNITS_INDEX_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx) 
 		{
-			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff;
+			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly;
 			else if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CAttrValueEnum1).value == 0 ||
 						(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CAttrValueEnum1).value == 1 && 
 					((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL, idx) as CAttrValueBitEnum1).value & 128) != 0)
-					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff; 
+					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly; 
 			else (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadWrite;
 			
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.COMP_PENDING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
 		private static void StartCompute_attrIdx___analog_input_block_1_PARAM11_OUT_SCALE4_DECIMAL_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx) 
 		{
-			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff;
+			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly;
 			else if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CAttrValueEnum1).value == 0 ||
 						(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CAttrValueEnum1).value == 1 && 
 					((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL, idx) as CAttrValueBitEnum1).value & 128) != 0)
-					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff; 
+					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly; 
 			else (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadWrite;
 			
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.COMP_PENDING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -211,27 +206,27 @@ namespace DeviceDriver.AttributeComputation
 		/// </summary>
 		private static void StartCompute_attrIdx___analog_input_block_1_PARAM12_GRANT_DENY1_GRANT_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx) 
 		{
-			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff;
+			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly;
 			else if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CAttrValueEnum1).value == 0 ||
 						(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CAttrValueEnum1).value == 1 && 
 					((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL, idx) as CAttrValueBitEnum1).value & 128) != 0)
-					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff; 
+					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly; 
 			else (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadWrite;
 			
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.COMP_PENDING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
 		private static void StartCompute_attrIdx___analog_input_block_1_PARAM12_GRANT_DENY2_DENY_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx) 
 		{
-			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff;
+			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly;
 			else if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CAttrValueEnum1).value == 0 ||
 						(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CAttrValueEnum1).value == 1 && 
 					((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL, idx) as CAttrValueBitEnum1).value & 128) != 0)
-					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff; 
+					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly; 
 			else (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadWrite;
 			
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.COMP_PENDING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -240,27 +235,27 @@ namespace DeviceDriver.AttributeComputation
 		/// </summary>
 		private static void StartCompute_attrIdx___analog_input_block_1_PARAM13_IO_OPTS_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx) 
 		{
-			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff;
+			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly;
 			else if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CAttrValueEnum1).value == 0 ||
 						(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CAttrValueEnum1).value == 1 && 
 					((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL, idx) as CAttrValueBitEnum1).value & 128) != 0)
-					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff; 
+					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly; 
 			else (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadWrite;
 			
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.COMP_PENDING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
 		private static void StartCompute_attrIdx___analog_input_block_1_PARAM14_STATUS_OPTS_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx) 
 		{
-			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff;
+			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly;
 			else if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CAttrValueEnum1).value == 0 ||
 						(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CAttrValueEnum1).value == 1 && 
 					((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL, idx) as CAttrValueBitEnum1).value & 128) != 0)
-					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff; 
+					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly; 
 			else (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadWrite;
 			
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.COMP_PENDING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -269,14 +264,14 @@ namespace DeviceDriver.AttributeComputation
 		/// </summary>
 		private static void StartCompute_attrIdx___analog_input_block_1_PARAM15_CHANNEL_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx) 
 		{
-			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff;
+			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly;
 			else if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CAttrValueEnum1).value == 0 ||
 						(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CAttrValueEnum1).value == 1 && 
 					((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL, idx) as CAttrValueBitEnum1).value & 128) != 0)
-					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff; 
+					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly; 
 			else (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadWrite;
 			
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.COMP_PENDING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -285,14 +280,14 @@ namespace DeviceDriver.AttributeComputation
 		/// </summary>
 		private static void StartCompute_attrIdx___analog_input_block_1_PARAM16_L_TYPE_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx) 
 		{
-			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff;
+			if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx) as CAttrValueEnum1).value == 1) (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly;
 			else if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CAttrValueEnum1).value == 0 ||
 						(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CAttrValueEnum1).value == 1 && 
 					((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL, idx) as CAttrValueBitEnum1).value & 128) != 0)
-					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.writeOff; 
+					(me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadOnly; 
 			else (me.AttributeGetValue(attr, idx) as CAttrValueHandling).value = eHandling.ReadWrite;
 			
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.COMP_PENDING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 

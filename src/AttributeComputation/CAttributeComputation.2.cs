@@ -1,6 +1,5 @@
 using DeviceDriver;
 using SDKFFPROTOCOLLib;
-using SDKTYPELIBLib;
 using Types;
 using DeviceDriver.Types;
 
@@ -51,7 +50,7 @@ namespace DeviceDriver.AttributeComputation
 			// There is no default branch. A unit code outside the seven listed, say 1100, leaves
 			// the label from the previous computation in place. The up-to-date flag is still
 			// cleared and watchers are still told, even though the label did not change.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.enumAttributeFlagUpToDate);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			// Watchers are told only after the new string id is written and the flag is cleared.
 			// Anything they read back during notification therefore sees the updated label and the
 			// cleared flag.
@@ -88,7 +87,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = 11;
 				break;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.enumAttributeFlagUpToDate);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -122,7 +121,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = 11;
 				break;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.enumAttributeFlagUpToDate);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -155,7 +154,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = 11;
 				break;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.enumAttributeFlagUpToDate);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -189,7 +188,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = 6;
 				break;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.enumAttributeFlagUpToDate);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -224,7 +223,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = 11;
 				break;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.enumAttributeFlagUpToDate);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -258,7 +257,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = 11;
 				break;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.enumAttributeFlagUpToDate);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -292,7 +291,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = 11;
 				break;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.enumAttributeFlagUpToDate);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -325,7 +324,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = 11;
 				break;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.enumAttributeFlagUpToDate);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -358,7 +357,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = 11;
 				break;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.enumAttributeFlagUpToDate);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -392,7 +391,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = 11;
 				break;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.enumAttributeFlagUpToDate);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -425,7 +424,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = 11;
 				break;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.enumAttributeFlagUpToDate);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -458,7 +457,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = 11;
 				break;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.enumAttributeFlagUpToDate);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -491,7 +490,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = 11;
 				break;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.enumAttributeFlagUpToDate);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -525,7 +524,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = 11;
 				break;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.enumAttributeFlagUpToDate);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -558,7 +557,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = 11;
 				break;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.enumAttributeFlagUpToDate);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -592,7 +591,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = 11;
 				break;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.enumAttributeFlagUpToDate);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -625,7 +624,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = 11;
 				break;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.enumAttributeFlagUpToDate);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 	}

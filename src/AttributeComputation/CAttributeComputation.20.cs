@@ -6,14 +6,9 @@ using DDFloat = System.Single;
 using DDInt = System.Int32;
 using DDString = System.String;
 
-using DeviceDriver.ExecLog;
-using DeviceDriver.Methods;
 using DeviceDriver.Types;
-using DeviceDriver.Calculate;
-using DeviceDriver.Actions;
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.DeviceInteraction;
-using DeviceDriver.DT_2B96B0_C757_0340;
 
 namespace DeviceDriver.AttributeComputation
 {
@@ -41,7 +36,7 @@ namespace DeviceDriver.AttributeComputation
             // index.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1) // download aktiv
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (
                         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
@@ -50,15 +45,15 @@ namespace DeviceDriver.AttributeComputation
                         )
                     )
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_enable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // Cleared only after the handling value is written. A cast that does not match the
             // stored value type throws before this point and leaves the attribute invalid.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags_I.F_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Notification comes last so observers read the settled value without the invalid
             // flag.
             me.AttributeInformObservers(attr, idx);
@@ -83,7 +78,7 @@ namespace DeviceDriver.AttributeComputation
             // test.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1) // download aktiv
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (
                         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
@@ -92,15 +87,15 @@ namespace DeviceDriver.AttributeComputation
                         )
                     )
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_enable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // Executed for enable and disable alike, so a recomputation always leaves the
             // attribute valid unless an exception occurred earlier.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags_I.F_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Stays after the flag change; swapping the two would notify observers while the
             // attribute is still invalid.
             me.AttributeInformObservers(attr, idx);
@@ -123,7 +118,7 @@ namespace DeviceDriver.AttributeComputation
             // 0x10 gives 0x10 & 0x80 = 0, so the parameter remains editable despite the lock.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1) // download aktiv
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (
                         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
@@ -132,14 +127,14 @@ namespace DeviceDriver.AttributeComputation
                         )
                     )
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_enable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // Clears the invalid flag unconditionally once a handling value exists.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags_I.F_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Observers are notified on every computation, even when the handling value did not
             // change.
             me.AttributeInformObservers(attr, idx);
@@ -162,7 +157,7 @@ namespace DeviceDriver.AttributeComputation
             // so a dataset state of 0 does not matter during a download.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1) // download aktiv
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (
                         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
@@ -171,14 +166,14 @@ namespace DeviceDriver.AttributeComputation
                         )
                     )
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_enable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // Reached on every path that does not throw, leaving the attribute valid.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags_I.F_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Notify after the flag is cleared so listeners see a consistent state.
             me.AttributeInformObservers(attr, idx);
         }
@@ -200,7 +195,7 @@ namespace DeviceDriver.AttributeComputation
             // lock. WRITE_LOCK and the mode are then not read.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1) // download aktiv
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (
                         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
@@ -209,14 +204,14 @@ namespace DeviceDriver.AttributeComputation
                         )
                     )
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_enable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // The flag is removed only after both branches have assigned a value.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags_I.F_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Last step, after value and flag are final.
             me.AttributeInformObservers(attr, idx);
         }
@@ -238,7 +233,7 @@ namespace DeviceDriver.AttributeComputation
             // bit 0x80 of analog_input_block_1's MODE_BLK2_ACTUAL set. Otherwise enable.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1) // download aktiv
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (
                         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
@@ -247,14 +242,14 @@ namespace DeviceDriver.AttributeComputation
                         )
                     )
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_enable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // Runs regardless of which handling value was chosen.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags_I.F_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Observers are informed after the invalid flag is gone.
             me.AttributeInformObservers(attr, idx);
         }
@@ -277,7 +272,7 @@ namespace DeviceDriver.AttributeComputation
             // disables when the lock is 1.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1) // download aktiv
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (
                         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
@@ -286,14 +281,14 @@ namespace DeviceDriver.AttributeComputation
                         )
                     )
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_enable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // Clears the invalid flag for this idx only; the other index keeps its own flags.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags_I.F_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Notification for the same attr and idx just computed.
             me.AttributeInformObservers(attr, idx);
         }
@@ -315,7 +310,7 @@ namespace DeviceDriver.AttributeComputation
             // device is unlocked.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1) // download aktiv
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (
                         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
@@ -324,14 +319,14 @@ namespace DeviceDriver.AttributeComputation
                         )
                     )
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_enable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // Clears the flag after the value is set on every path that completes.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags_I.F_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Notify last so the new value is visible together with the cleared flag.
             me.AttributeInformObservers(attr, idx);
         }
@@ -353,7 +348,7 @@ namespace DeviceDriver.AttributeComputation
             // 0x80. If none matches, the parameter is enabled.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1) // download aktiv
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (
                         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
@@ -362,14 +357,14 @@ namespace DeviceDriver.AttributeComputation
                         )
                     )
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_enable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // Unconditional, since every branch above writes a handling value.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags_I.F_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Follows the flag change so observers never read an invalid attribute.
             me.AttributeInformObservers(attr, idx);
         }
@@ -391,7 +386,7 @@ namespace DeviceDriver.AttributeComputation
             // actual mode must also be set.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1) // download aktiv
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (
                         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
@@ -400,14 +395,14 @@ namespace DeviceDriver.AttributeComputation
                         )
                     )
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_enable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // Runs once the handling value is written on either path.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags_I.F_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // The final step of the computation.
             me.AttributeInformObservers(attr, idx);
         }
@@ -429,7 +424,7 @@ namespace DeviceDriver.AttributeComputation
             // analog_input_block_1, not from the block the parameter name might suggest.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1) // download aktiv
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (
                         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
@@ -438,14 +433,14 @@ namespace DeviceDriver.AttributeComputation
                         )
                     )
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_enable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // Clears the invalid flag whatever the result was.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags_I.F_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Notify after the flag is cleared.
             me.AttributeInformObservers(attr, idx);
         }
@@ -468,7 +463,7 @@ namespace DeviceDriver.AttributeComputation
             // mode.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1) // download aktiv
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (
                         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
@@ -477,14 +472,14 @@ namespace DeviceDriver.AttributeComputation
                         )
                     )
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_enable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // Leaves the attribute valid after either outcome.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags_I.F_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Observers are informed last.
             me.AttributeInformObservers(attr, idx);
         }
@@ -507,7 +502,7 @@ namespace DeviceDriver.AttributeComputation
             // resource_block_2_0, the same parameter every computation here reads.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1) // download aktiv
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (
                         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
@@ -516,13 +511,13 @@ namespace DeviceDriver.AttributeComputation
                         )
                     )
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_enable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags_I.F_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
         #endregion //AttributeComputation
@@ -543,7 +538,7 @@ namespace DeviceDriver.AttributeComputation
             // MODE_BLK2_ACTUAL, so the block_1 mode cannot lock these parameters.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1) // download aktiv
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (
                         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
@@ -552,14 +547,14 @@ namespace DeviceDriver.AttributeComputation
                         )
                     )
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_enable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // Clears the invalid flag after the value is set.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags_I.F_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Notify after the flag change.
             me.AttributeInformObservers(attr, idx);
         }
@@ -581,7 +576,7 @@ namespace DeviceDriver.AttributeComputation
             // first match decides.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1) // download aktiv
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (
                         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
@@ -590,14 +585,14 @@ namespace DeviceDriver.AttributeComputation
                         )
                     )
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_enable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // Runs on both branches once a value exists.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags_I.F_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Final notification for this attr and idx.
             me.AttributeInformObservers(attr, idx);
         }
@@ -620,15 +615,15 @@ namespace DeviceDriver.AttributeComputation
             // download as long as WRITE_LOCK is not exactly 1.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_enable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // Runs after either branch, so the invalid flag is cleared whichever value was
             // written. If a cast above throws, this line is skipped and the flag stays set.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags_I.F_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Observers are told only after the value and the flag are both final, so they never
             // see the new handling value still marked invalid.
             me.AttributeInformObservers(attr, idx);
@@ -651,7 +646,7 @@ namespace DeviceDriver.AttributeComputation
             // then WRITE_LOCK 1 with bit 0x80 of analog_input_block_2's actual mode.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1) // download aktiv
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (
                         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 ||
@@ -660,14 +655,14 @@ namespace DeviceDriver.AttributeComputation
                         )
                     )
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_disable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.eHandling_enable;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // Cleared after the value is set on every path that completes.
-            me.AttributeDelFlags(attr, idx, (tAttributeFlags)tAttributeFlags_I.F_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Observers see the final value with the invalid flag already removed.
             me.AttributeInformObservers(attr, idx);
         }

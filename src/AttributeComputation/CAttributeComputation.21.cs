@@ -1,8 +1,8 @@
 using System.Runtime.CompilerServices;
-using global::Ifas; using global::System; using global::Ifas; using global::Dravevio.ObjectSupport; using global::DeviceDriver.DeviceInteraction; using global::DeviceDriver.Types; using global::DeviceDriver.Types; using global::DeviceDriver.DDL; using global::DeviceDriver.Unit; using global::Types; using global::Softing.FFLib.FF_Com_Interface; using global::Softing.Fdtcc.CommDtm.Hart7; using global::DeviceValues; using global::DeviceValues;
+using global::System; using global::DeviceDriver.DeviceInteraction; using global::DeviceDriver.Types; using global::DeviceDriver.Types; using global::Types;
 namespace DeviceDriver.AttributeComputation
 {
-public partial class CAttributeComputation : DeviceDriver.IAttributeComputationDirect_ForDDMethods
+public partial class CAttributeComputation : IAttributeComputationDirect_ForDDMethods
 {
 /// <summary>
 /// Sets the handling attribute of this block's normal mode from the download flag, the data set

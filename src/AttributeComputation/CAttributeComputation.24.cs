@@ -20,17 +20,17 @@ namespace DeviceDriver.AttributeComputation
             // WRITE_LOCK 1 with ACTUAL 0x88 becomes NotExecutable. Adding parentheses to group the
             // || first would change which states can be edited.
             if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
             else
                 if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 ||  ((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1 && (((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128)!= 0)
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
                 else
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.Executable;
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadWrite;
             // The InComputation flag is cleared only after the handling value has been written. An
             // observer that checks the flag therefore never sees it cleared while the old handling
             // is still in place. Each branch above assigns a value, so the flag is cleared on
             // every path through the method.
-            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.AttributeFlags_InComputation);
+            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.attr_dirty_flag_mask);
             // Observers are notified last, after the value is set and the flag is cleared, so a
             // callback reads the final state. If an exception is thrown earlier, for example by a
             // cast on an unexpected parameter type, the flag is not cleared and no notification is
@@ -48,10 +48,10 @@ namespace DeviceDriver.AttributeComputation
             // DOWNLOAD_ACTIVE, DATASETSTATE and the actual mode. WRITE_LOCK 1 blocks it
             // unconditionally, and any other value leaves it Executable.
             if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1)
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
             else
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.Executable;
-            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.AttributeFlags_InComputation);
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadWrite;
+            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);            
         }
         
@@ -62,13 +62,13 @@ namespace DeviceDriver.AttributeComputation
         static void StartCompute_attrIdx___analog_input_block_3_PARAM5_MODE_BLK3_PERMITTED_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
         {
             if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
             else
                 if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 ||  ((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1 && (((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128)!= 0)
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
                 else
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.Executable;
-            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.AttributeFlags_InComputation);
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadWrite;
+            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);            
         }
         
@@ -78,13 +78,13 @@ namespace DeviceDriver.AttributeComputation
         static void StartCompute_attrIdx___analog_input_block_3_PARAM5_MODE_BLK4_NORMAL_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
         {
             if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
             else
                 if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 ||  ((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1 && (((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128)!= 0)
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
                 else
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.Executable;
-            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.AttributeFlags_InComputation);
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadWrite;
+            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);            
         }
         
@@ -95,13 +95,13 @@ namespace DeviceDriver.AttributeComputation
         static void StartCompute_attrIdx___analog_input_block_3_PARAM8_OUT2_VALUE_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
         {
             if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
             else
                 if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 ||  ((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1 && (((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128)!= 0)
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
                 else
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.Executable;
-            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.AttributeFlags_InComputation);
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadWrite;
+            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);            
         }
         
@@ -114,10 +114,10 @@ namespace DeviceDriver.AttributeComputation
             // including 0 or any value outside the enumeration, leaves it Executable. Download,
             // data set and write lock play no part here.
             if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_3_PARAM9_SIMULATE5_ENABLE_DISABLE, idx))).value == 2)
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
             else
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.Executable;
-            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.AttributeFlags_InComputation);
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadWrite;
+            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);            
         }
         
@@ -130,10 +130,10 @@ namespace DeviceDriver.AttributeComputation
             // NotExecutable only when ENABLE_DISABLE is exactly 2. If the two rules drift apart,
             // the status and value can differ in whether they may be edited.
             if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_3_PARAM9_SIMULATE5_ENABLE_DISABLE, idx))).value == 2)
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
             else
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.Executable;
-            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.AttributeFlags_InComputation);
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadWrite;
+            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);            
         }
         
@@ -154,16 +154,16 @@ namespace DeviceDriver.AttributeComputation
                 // first, then the data set, then write lock combined with bit 128 of the actual
                 // mode. It applies only inside the BLOCK_ERR branch.
                 if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
                 else
                     if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 ||  ((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1 && (((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128)!= 0)
-                        ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                        ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
                     else
-                        ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.Executable;
+                        ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadWrite;
             }
             else
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.Executable;
-            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.AttributeFlags_InComputation);
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadWrite;
+            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);            
         }
         
@@ -174,13 +174,13 @@ namespace DeviceDriver.AttributeComputation
         static void StartCompute_attrIdx___analog_input_block_3_PARAM10_XD_SCALE1_EU_100_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
         {
             if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
             else
                 if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 ||  ((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1 && (((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128)!= 0)
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
                 else
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.Executable;
-            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.AttributeFlags_InComputation);
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadWrite;
+            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);            
         }
         
@@ -190,13 +190,13 @@ namespace DeviceDriver.AttributeComputation
         static void StartCompute_attrIdx___analog_input_block_3_PARAM10_XD_SCALE2_EU_0_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
         {
             if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
             else
                 if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 ||  ((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1 && (((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128)!= 0)
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
                 else
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.Executable;
-            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.AttributeFlags_InComputation);
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadWrite;
+            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);            
         }
         
@@ -206,13 +206,13 @@ namespace DeviceDriver.AttributeComputation
         static void StartCompute_attrIdx___analog_input_block_3_PARAM10_XD_SCALE3_UNITS_INDEX_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
         {
             if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
             else
                 if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 ||  ((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1 && (((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128)!= 0)
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
                 else
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.Executable;
-            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.AttributeFlags_InComputation);
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadWrite;
+            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);            
         }
         
@@ -222,13 +222,13 @@ namespace DeviceDriver.AttributeComputation
         static void StartCompute_attrIdx___analog_input_block_3_PARAM10_XD_SCALE4_DECIMAL_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
         {
             if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
             else
                 if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 ||  ((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1 && (((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128)!= 0)
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
                 else
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.Executable;
-            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.AttributeFlags_InComputation);
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadWrite;
+            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);            
         }
         
@@ -239,13 +239,13 @@ namespace DeviceDriver.AttributeComputation
         static void StartCompute_attrIdx___analog_input_block_3_PARAM11_OUT_SCALE1_EU_100_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
         {
             if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
             else
                 if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 ||  ((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1 && (((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128)!= 0)
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
                 else
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.Executable;
-            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.AttributeFlags_InComputation);
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadWrite;
+            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);            
         }
         
@@ -255,13 +255,13 @@ namespace DeviceDriver.AttributeComputation
         static void StartCompute_attrIdx___analog_input_block_3_PARAM11_OUT_SCALE2_EU_0_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
         {
             if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
             else
                 if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 ||  ((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1 && (((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128)!= 0)
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
                 else
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.Executable;
-            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.AttributeFlags_InComputation);
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadWrite;
+            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);            
         }
         
@@ -271,13 +271,13 @@ namespace DeviceDriver.AttributeComputation
         static void StartCompute_attrIdx___analog_input_block_3_PARAM11_OUT_SCALE3_UNITS_INDEX_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
         {
             if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
             else
                 if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 ||  ((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1 && (((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128)!= 0)
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
                 else
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.Executable;
-            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.AttributeFlags_InComputation);
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadWrite;
+            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);            
         }
         
@@ -287,13 +287,13 @@ namespace DeviceDriver.AttributeComputation
         static void StartCompute_attrIdx___analog_input_block_3_PARAM11_OUT_SCALE4_DECIMAL_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
         {
             if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
             else
                 if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 ||  ((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1 && (((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128)!= 0)
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
                 else
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.Executable;
-            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.AttributeFlags_InComputation);
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadWrite;
+            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);            
         }
         
@@ -304,13 +304,13 @@ namespace DeviceDriver.AttributeComputation
         static void StartCompute_attrIdx___analog_input_block_3_PARAM12_GRANT_DENY1_GRANT_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
         {
             if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
             else
                 if(((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 ||  ((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1 && (((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128)!= 0)
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.NotExecutable;
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadOnly;
                 else
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.Executable;
-            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.AttributeFlags_InComputation);
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = TD.eHandling.ReadWrite;
+            me.AttributeDelFlags(attr, idx, TD.tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);            
         }
     }

@@ -1,11 +1,7 @@
-using DeviceDriver.AttributesManagement;
 using DeviceDriver.DeviceInteraction;
-using DeviceDriver.IndividualAttributes;
 using DeviceDriver.Types;
 using Types;
 
-using field = DeviceDriver.Types.tCDIFieldAttributes;
-using status = DeviceDriver.Errors.CErrors.eStatus;
 
 
 namespace DeviceDriver.AttributeComputation
@@ -17,7 +13,6 @@ namespace DeviceDriver.AttributeComputation
 		/// `me` must not be null. Each read passes the attribute's own idx, so the online and
 		/// offline copies are decided from their own parameter values.
 		/// </summary>
-		CProducerConsumer m_DeviceInteraction;
 
 		/// <summary>
 		/// This setting belongs to block 3, so its lock test reads block 3's MODE_BLK2_ACTUAL. The
@@ -33,20 +28,20 @@ namespace DeviceDriver.AttributeComputation
 			// start 'conditional_interfering_attribute' 'variable'
 			if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1 ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&  ( ((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)128 ) != 0) ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.READ_WRITE;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
 
 			// end 'conditional_interfering_attribute'
 
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.INTERFERING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			// The INTERFERING flag is cleared before observers are told, so an observer reacting
 			// here finds the attribute no longer marked. If a parameter cast above throws, neither
 			// step runs and the flag stays set. Every branch above assigns the handling, so the
@@ -63,20 +58,20 @@ namespace DeviceDriver.AttributeComputation
 			// start 'conditional_interfering_attribute' 'variable'
 			if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1 ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&  ( ((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)128 ) != 0) ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.READ_WRITE;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
 
 			// end 'conditional_interfering_attribute'
 
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.INTERFERING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -88,20 +83,20 @@ namespace DeviceDriver.AttributeComputation
 			// start 'conditional_interfering_attribute' 'variable'
 			if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1 ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&  ( ((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)128 ) != 0) ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.READ_WRITE;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
 
 			// end 'conditional_interfering_attribute'
 
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.INTERFERING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -113,20 +108,20 @@ namespace DeviceDriver.AttributeComputation
 			// start 'conditional_interfering_attribute' 'variable'
 			if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1 ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&  ( ((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)128 ) != 0) ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.READ_WRITE;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
 
 			// end 'conditional_interfering_attribute'
 
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.INTERFERING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -139,16 +134,16 @@ namespace DeviceDriver.AttributeComputation
 			// start 'conditional_interfering_attribute' 'variable'
 			if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.READ_WRITE;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
 
 			// end 'conditional_interfering_attribute'
 
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.INTERFERING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			// Only the write lock can disable the target mode, yet the flag is still cleared and
 			// observers are still told on every computation.
 			me.AttributeInformObservers(attr, idx);
@@ -163,20 +158,20 @@ namespace DeviceDriver.AttributeComputation
 			// start 'conditional_interfering_attribute' 'variable'
 			if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1 ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&  ( ((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)128 ) != 0) ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.READ_WRITE;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
 
 			// end 'conditional_interfering_attribute'
 
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.INTERFERING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -188,20 +183,20 @@ namespace DeviceDriver.AttributeComputation
 			// start 'conditional_interfering_attribute' 'variable'
 			if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1 ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&  ( ((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)128 ) != 0) ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.READ_WRITE;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
 
 			// end 'conditional_interfering_attribute'
 
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.INTERFERING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -214,20 +209,20 @@ namespace DeviceDriver.AttributeComputation
 			// start 'conditional_interfering_attribute' 'variable'
 			if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1 ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&  ( ((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)128 ) != 0) ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.READ_WRITE;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
 
 			// end 'conditional_interfering_attribute'
 
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.INTERFERING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -241,16 +236,16 @@ namespace DeviceDriver.AttributeComputation
 			// start 'conditional_interfering_attribute' 'variable'
 			if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM9_SIMULATE5_ENABLE_DISABLE, idx)).value == 2 ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.READ_WRITE;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
 
 			// end 'conditional_interfering_attribute'
 
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.INTERFERING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			// Observers are notified even when the handling is unchanged, because nothing compares
 			// it with the previous value.
 			me.AttributeInformObservers(attr, idx);
@@ -265,16 +260,16 @@ namespace DeviceDriver.AttributeComputation
 			// start 'conditional_interfering_attribute' 'variable'
 			if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM9_SIMULATE5_ENABLE_DISABLE, idx)).value == 2 ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.READ_WRITE;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
 
 			// end 'conditional_interfering_attribute'
 
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.INTERFERING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -293,25 +288,25 @@ namespace DeviceDriver.AttributeComputation
 				// only when BLOCK_ERR has bit 0x08 set.
 				if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1 ))
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 				}
 				else if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&  ( ((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)128 ) != 0) ))
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 				}
 				else
 				{
-					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.READ_WRITE;
+					((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 				}
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.READ_WRITE;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
 
 			// end 'conditional_interfering_attribute'
 
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.INTERFERING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			// Both outer branches end here, so the flag is cleared and observers are told whether
 			// or not BLOCK_ERR bit 0x08 was set.
 			me.AttributeInformObservers(attr, idx);
@@ -326,20 +321,20 @@ namespace DeviceDriver.AttributeComputation
 			// start 'conditional_interfering_attribute' 'variable'
 			if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1 ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&  ( ((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)128 ) != 0) ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.READ_WRITE;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
 
 			// end 'conditional_interfering_attribute'
 
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.INTERFERING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -351,20 +346,20 @@ namespace DeviceDriver.AttributeComputation
 			// start 'conditional_interfering_attribute' 'variable'
 			if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1 ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&  ( ((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)128 ) != 0) ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.READ_WRITE;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
 
 			// end 'conditional_interfering_attribute'
 
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.INTERFERING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -376,20 +371,20 @@ namespace DeviceDriver.AttributeComputation
 			// start 'conditional_interfering_attribute' 'variable'
 			if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1 ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&  ( ((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)128 ) != 0) ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.READ_WRITE;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
 
 			// end 'conditional_interfering_attribute'
 
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.INTERFERING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -401,20 +396,20 @@ namespace DeviceDriver.AttributeComputation
 			// start 'conditional_interfering_attribute' 'variable'
 			if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1 ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&  ( ((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)128 ) != 0) ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.READ_WRITE;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
 
 			// end 'conditional_interfering_attribute'
 
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.INTERFERING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -427,20 +422,20 @@ namespace DeviceDriver.AttributeComputation
 			// start 'conditional_interfering_attribute' 'variable'
 			if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1 ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&  ( ((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)128 ) != 0) ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.READ_WRITE;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
 
 			// end 'conditional_interfering_attribute'
 
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.INTERFERING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -452,20 +447,20 @@ namespace DeviceDriver.AttributeComputation
 			// start 'conditional_interfering_attribute' 'variable'
 			if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1 ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else if (( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 &&  ( ((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_4_PARAM5_MODE_BLK2_ACTUAL, idx)).value & (uint)128 ) != 0) ))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.DISABLED;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.READ_WRITE;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 			}
 
 			// end 'conditional_interfering_attribute'
 
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.INTERFERING);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 

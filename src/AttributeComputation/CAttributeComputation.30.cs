@@ -3,9 +3,8 @@
 
 namespace DeviceDriver.AttributeComputation
 {
-    using Types;
+    using global::Types;
     using DeviceDriverAccess;
-    using FFCIL;
 
     using DeviceDriver.DeviceInteraction;
     using DeviceDriver.Types;
@@ -29,7 +28,7 @@ namespace DeviceDriver.AttributeComputation
             if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0
@@ -40,17 +39,17 @@ namespace DeviceDriver.AttributeComputation
                 )
                 )
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_readOk;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
             }
 
             // This is reached on every branch above, so the recomputation request is dropped
             // whichever handling value was chosen. It is not reached if a parameter read throws,
             // and then the flag stays set.
-            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)CAttributeComputation.eAttributeFlags.flt_RecomputationRequestedUlong);
+            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 
             // This is the last step, so observers are notified only after the new handling value
             // is written and the recomputation flag is gone. Moving it above AttributeDelFlags
@@ -69,7 +68,7 @@ namespace DeviceDriver.AttributeComputation
             if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0
@@ -80,14 +79,14 @@ namespace DeviceDriver.AttributeComputation
                 )
                 )
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_readOk;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
             }
 
-            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)CAttributeComputation.eAttributeFlags.flt_RecomputationRequestedUlong);
+            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 
             me.AttributeInformObservers(attr, idx);
         }
@@ -103,7 +102,7 @@ namespace DeviceDriver.AttributeComputation
             if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0
@@ -114,14 +113,14 @@ namespace DeviceDriver.AttributeComputation
                 )
                 )
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_readOk;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
             }
 
-            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)CAttributeComputation.eAttributeFlags.flt_RecomputationRequestedUlong);
+            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 
             me.AttributeInformObservers(attr, idx);
         }
@@ -136,7 +135,7 @@ namespace DeviceDriver.AttributeComputation
             if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0
@@ -147,14 +146,14 @@ namespace DeviceDriver.AttributeComputation
                 )
                 )
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_readOk;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
             }
 
-            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)CAttributeComputation.eAttributeFlags.flt_RecomputationRequestedUlong);
+            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 
             me.AttributeInformObservers(attr, idx);
         }
@@ -170,7 +169,7 @@ namespace DeviceDriver.AttributeComputation
             if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0
@@ -181,14 +180,14 @@ namespace DeviceDriver.AttributeComputation
                 )
                 )
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_readOk;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
             }
 
-            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)CAttributeComputation.eAttributeFlags.flt_RecomputationRequestedUlong);
+            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 
             me.AttributeInformObservers(attr, idx);
         }
@@ -203,7 +202,7 @@ namespace DeviceDriver.AttributeComputation
             if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0
@@ -214,14 +213,14 @@ namespace DeviceDriver.AttributeComputation
                 )
                 )
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_readOk;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
             }
 
-            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)CAttributeComputation.eAttributeFlags.flt_RecomputationRequestedUlong);
+            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 
             me.AttributeInformObservers(attr, idx);
         }
@@ -236,7 +235,7 @@ namespace DeviceDriver.AttributeComputation
             if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0
@@ -247,14 +246,14 @@ namespace DeviceDriver.AttributeComputation
                 )
                 )
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_readOk;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
             }
 
-            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)CAttributeComputation.eAttributeFlags.flt_RecomputationRequestedUlong);
+            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 
             me.AttributeInformObservers(attr, idx);
         }
@@ -271,7 +270,7 @@ namespace DeviceDriver.AttributeComputation
             if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0
@@ -282,14 +281,14 @@ namespace DeviceDriver.AttributeComputation
                 )
                 )
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_readOk;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
             }
 
-            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)CAttributeComputation.eAttributeFlags.flt_RecomputationRequestedUlong);
+            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 
             me.AttributeInformObservers(attr, idx);
         }
@@ -306,7 +305,7 @@ namespace DeviceDriver.AttributeComputation
             if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0
@@ -317,14 +316,14 @@ namespace DeviceDriver.AttributeComputation
                 )
                 )
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_readOk;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
             }
 
-            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)CAttributeComputation.eAttributeFlags.flt_RecomputationRequestedUlong);
+            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 
             me.AttributeInformObservers(attr, idx);
         }
@@ -340,7 +339,7 @@ namespace DeviceDriver.AttributeComputation
             if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0
@@ -351,14 +350,14 @@ namespace DeviceDriver.AttributeComputation
                 )
                 )
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_readOk;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
             }
 
-            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)CAttributeComputation.eAttributeFlags.flt_RecomputationRequestedUlong);
+            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 
             me.AttributeInformObservers(attr, idx);
         }
@@ -377,16 +376,16 @@ namespace DeviceDriver.AttributeComputation
             if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_readOk;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
             }
 
             // This step is reached on both branches of the write-lock test, so the request is
             // dropped whatever the result.
-            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)CAttributeComputation.eAttributeFlags.flt_RecomputationRequestedUlong);
+            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 
             // Observers are told only after the value is written and the flag is cleared, as in
             // the other computations.
@@ -404,7 +403,7 @@ namespace DeviceDriver.AttributeComputation
             if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0
@@ -415,14 +414,14 @@ namespace DeviceDriver.AttributeComputation
                 )
                 )
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_readOk;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
             }
 
-            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)CAttributeComputation.eAttributeFlags.flt_RecomputationRequestedUlong);
+            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 
             me.AttributeInformObservers(attr, idx);
         }
@@ -438,7 +437,7 @@ namespace DeviceDriver.AttributeComputation
             if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0
@@ -449,14 +448,14 @@ namespace DeviceDriver.AttributeComputation
                 )
                 )
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_readOk;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
             }
 
-            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)CAttributeComputation.eAttributeFlags.flt_RecomputationRequestedUlong);
+            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 
             me.AttributeInformObservers(attr, idx);
         }
@@ -472,7 +471,7 @@ namespace DeviceDriver.AttributeComputation
             if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0
@@ -483,14 +482,14 @@ namespace DeviceDriver.AttributeComputation
                 )
                 )
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_readOk;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
             }
 
-            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)CAttributeComputation.eAttributeFlags.flt_RecomputationRequestedUlong);
+            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 
             me.AttributeInformObservers(attr, idx);
         }
@@ -505,7 +504,7 @@ namespace DeviceDriver.AttributeComputation
             if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0
@@ -516,14 +515,14 @@ namespace DeviceDriver.AttributeComputation
                 )
                 )
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_readOk;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
             }
 
-            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)CAttributeComputation.eAttributeFlags.flt_RecomputationRequestedUlong);
+            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 
             me.AttributeInformObservers(attr, idx);
         }
@@ -539,7 +538,7 @@ namespace DeviceDriver.AttributeComputation
             if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0
@@ -550,14 +549,14 @@ namespace DeviceDriver.AttributeComputation
                 )
                 )
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_readOk;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
             }
 
-            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)CAttributeComputation.eAttributeFlags.flt_RecomputationRequestedUlong);
+            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 
             me.AttributeInformObservers(attr, idx);
         }
@@ -573,7 +572,7 @@ namespace DeviceDriver.AttributeComputation
             if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
-                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else if
                 (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0
@@ -584,14 +583,14 @@ namespace DeviceDriver.AttributeComputation
                 )
                 )
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_noWriteLockR;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
             }
             else
             {
-                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.fresh_readOk;
+                ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
             }
 
-            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)CAttributeComputation.eAttributeFlags.flt_RecomputationRequestedUlong);
+            me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 
             me.AttributeInformObservers(attr, idx);
         }

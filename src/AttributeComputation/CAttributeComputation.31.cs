@@ -1,7 +1,6 @@
 using System;
 
 
-using ControlWizard;
 using DeviceDriver.DeviceInteraction;
 using DeviceDriver.Types;
 using Types;
@@ -37,7 +36,7 @@ namespace DeviceDriver.AttributeComputation
 			// The value-changed flag is cleared only after the new handling is stored. This way
 			// observers notified on the next line never see a pending change that was already
 			// handled.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAGS_VALUE_CHANGED);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			// Observers are informed on every run, even when the computed handling equals the
 			// previous one, because no comparison is made.
 			me.AttributeInformObservers(attr, idx);
@@ -65,7 +64,7 @@ namespace DeviceDriver.AttributeComputation
 			{
 				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)1;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAGS_VALUE_CHANGED);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -88,7 +87,7 @@ namespace DeviceDriver.AttributeComputation
 			{
 				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)1;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAGS_VALUE_CHANGED);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -115,7 +114,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)1;
 			}
 			// The flag is cleared before notification, as in the other methods.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAGS_VALUE_CHANGED);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -138,7 +137,7 @@ namespace DeviceDriver.AttributeComputation
 			{
 				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)1;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAGS_VALUE_CHANGED);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -162,7 +161,7 @@ namespace DeviceDriver.AttributeComputation
 			{
 				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)1;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAGS_VALUE_CHANGED);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -184,7 +183,7 @@ namespace DeviceDriver.AttributeComputation
 			{
 				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)1;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAGS_VALUE_CHANGED);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -207,7 +206,7 @@ namespace DeviceDriver.AttributeComputation
 			{
 				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)1;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAGS_VALUE_CHANGED);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -229,7 +228,7 @@ namespace DeviceDriver.AttributeComputation
 			}
 			// The flag is cleared before notification, as elsewhere, so observers see the settled
 			// handling.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAGS_VALUE_CHANGED);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -252,7 +251,7 @@ namespace DeviceDriver.AttributeComputation
 			{
 				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)1;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAGS_VALUE_CHANGED);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -274,7 +273,7 @@ namespace DeviceDriver.AttributeComputation
 			{
 				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)1;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAGS_VALUE_CHANGED);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -297,7 +296,7 @@ namespace DeviceDriver.AttributeComputation
 			{
 				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)1;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAGS_VALUE_CHANGED);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -320,7 +319,7 @@ namespace DeviceDriver.AttributeComputation
 			{
 				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)1;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAGS_VALUE_CHANGED);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -342,7 +341,7 @@ namespace DeviceDriver.AttributeComputation
 			{
 				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)1;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAGS_VALUE_CHANGED);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -364,7 +363,7 @@ namespace DeviceDriver.AttributeComputation
 			{
 				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)1;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAGS_VALUE_CHANGED);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -386,7 +385,7 @@ namespace DeviceDriver.AttributeComputation
 			{
 				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)1;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAGS_VALUE_CHANGED);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -409,7 +408,7 @@ namespace DeviceDriver.AttributeComputation
 			{
 				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)1;
 			}
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTR_FLAGS_VALUE_CHANGED);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 

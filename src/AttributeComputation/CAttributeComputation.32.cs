@@ -34,7 +34,7 @@ namespace DeviceDriver.AttributeComputation
       }
       // The New flag is cleared before observers are told, so they never see the freshly computed
       // handling still marked New.
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
@@ -52,7 +52,7 @@ namespace DeviceDriver.AttributeComputation
         else
           ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
@@ -69,7 +69,7 @@ namespace DeviceDriver.AttributeComputation
         else
           ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
@@ -86,7 +86,7 @@ namespace DeviceDriver.AttributeComputation
         else
           ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
@@ -103,7 +103,7 @@ namespace DeviceDriver.AttributeComputation
         else
           ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
@@ -120,7 +120,7 @@ namespace DeviceDriver.AttributeComputation
         else
           ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
@@ -137,7 +137,7 @@ namespace DeviceDriver.AttributeComputation
         else
           ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
@@ -154,7 +154,7 @@ namespace DeviceDriver.AttributeComputation
         ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
       else
         ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
@@ -169,7 +169,7 @@ namespace DeviceDriver.AttributeComputation
         ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
       else
         ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
@@ -184,7 +184,7 @@ namespace DeviceDriver.AttributeComputation
         ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
       else
         ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
@@ -199,7 +199,7 @@ namespace DeviceDriver.AttributeComputation
         ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
       else
         ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
@@ -214,7 +214,7 @@ namespace DeviceDriver.AttributeComputation
         ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
       else
         ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
@@ -229,7 +229,7 @@ namespace DeviceDriver.AttributeComputation
         ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
       else
         ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
@@ -249,7 +249,7 @@ namespace DeviceDriver.AttributeComputation
         else
           ((DeviceDriver.Types.CAttrValueHandling )me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
       }
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
@@ -263,7 +263,7 @@ namespace DeviceDriver.AttributeComputation
       // download the list ends with no item marked.
       if (((DeviceDriver.Types.CAttrValueEnum1 )me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 0)
         ((DeviceDriver.Types.CAttrValueListValueBase )me.AttributeGetValue(attr, idx)).SetItem_Flags((UInt16 )(0), (UInt16 )(3), global::Types.tListItemFlags.Changed);
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
@@ -276,7 +276,7 @@ namespace DeviceDriver.AttributeComputation
       // Marks items 0 and 3 only while no download is active, matching transducer 1.
       if (((DeviceDriver.Types.CAttrValueEnum1 )me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 0)
         ((DeviceDriver.Types.CAttrValueListValueBase )me.AttributeGetValue(attr, idx)).SetItem_Flags((UInt16 )(0), (UInt16 )(3), global::Types.tListItemFlags.Changed);
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
@@ -290,7 +290,7 @@ namespace DeviceDriver.AttributeComputation
       // leaves every item cleared.
       if (((DeviceDriver.Types.CAttrValueEnum1 )me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 1)
         ((DeviceDriver.Types.CAttrValueListValueBase )me.AttributeGetValue(attr, idx)).SetItem_Flags((UInt16 )(0), (UInt16 )(1), global::Types.tListItemFlags.Changed);
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     private static void StartCompute_attrIdx___resource_block_2_0_LOCAL1_SIMULATION_cil_validity_attr(DeviceDriver.AttributeComputation.CAttributeComputation me, DeviceDriver.Types.eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
@@ -299,7 +299,7 @@ namespace DeviceDriver.AttributeComputation
         ((DeviceDriver.Types.CAttrValueBoolean )me.AttributeGetValue(attr, idx)).value = true;
       else
         ((DeviceDriver.Types.CAttrValueBoolean )me.AttributeGetValue(attr, idx)).value = true;
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
@@ -314,7 +314,7 @@ namespace DeviceDriver.AttributeComputation
         ((DeviceDriver.Types.CAttrValueBoolean )me.AttributeGetValue(attr, idx)).value = true;
       else
         ((DeviceDriver.Types.CAttrValueBoolean )me.AttributeGetValue(attr, idx)).value = false;
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
@@ -329,7 +329,7 @@ namespace DeviceDriver.AttributeComputation
         ((DeviceDriver.Types.CAttrValueBoolean )me.AttributeGetValue(attr, idx)).value = true;
       else
         ((DeviceDriver.Types.CAttrValueBoolean )me.AttributeGetValue(attr, idx)).value = false;
-      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.New);
+      me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
     #endregion Member Functions

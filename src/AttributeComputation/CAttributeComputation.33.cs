@@ -22,7 +22,7 @@ namespace DeviceDriver.AttributeComputation
          // The tAttributeFlags.idxAttribCacheValid flag is removed only after the new boolean has
          // been written. Observers are informed afterwards, so they never see the flag change
          // ahead of the value. The same order is kept in every method of this file.
-         me.AttributeDelFlags(attr, idx, tAttributeFlags.idxAttribCacheValid);
+         me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
          // Observers are informed on every recompute, even when the boolean is unchanged.
          me.AttributeInformObservers(attr, idx);
       }
@@ -42,7 +42,7 @@ namespace DeviceDriver.AttributeComputation
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = false;
          // The flag is removed and observers are informed only after the value has been written,
          // the same order as in every method here.
-         me.AttributeDelFlags(attr, idx, tAttributeFlags.idxAttribCacheValid);
+         me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
          me.AttributeInformObservers(attr, idx);
       }
       /// <summary>
@@ -59,7 +59,7 @@ namespace DeviceDriver.AttributeComputation
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = true;
          else
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = false;
-         me.AttributeDelFlags(attr, idx, tAttributeFlags.idxAttribCacheValid);
+         me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
          me.AttributeInformObservers(attr, idx);
       }
       /// <summary>
@@ -132,7 +132,7 @@ namespace DeviceDriver.AttributeComputation
          else
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = false;
          // The value and flag for this idx are updated before observers are informed.
-         me.AttributeDelFlags(attr, idx, tAttributeFlags.idxAttribCacheValid);
+         me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
          me.AttributeInformObservers(attr, idx);
       }
       /// <summary>
@@ -148,7 +148,7 @@ namespace DeviceDriver.AttributeComputation
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = true;
          else
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = false;
-         me.AttributeDelFlags(attr, idx, tAttributeFlags.idxAttribCacheValid);
+         me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
          me.AttributeInformObservers(attr, idx);
       }
       /// <summary>
@@ -216,7 +216,7 @@ namespace DeviceDriver.AttributeComputation
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = false;
          // Both branches write the value before the flag is removed and observers are informed, so
          // watchers always see a freshly computed result.
-         me.AttributeDelFlags(attr, idx, tAttributeFlags.idxAttribCacheValid);
+         me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
          me.AttributeInformObservers(attr, idx);
       }
       static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM27_SENSOR_MAX_INDICATOR_cil_validity_attr( CAttributeComputation me
@@ -228,7 +228,7 @@ namespace DeviceDriver.AttributeComputation
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = true;
          else
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = false;
-         me.AttributeDelFlags(attr, idx, tAttributeFlags.idxAttribCacheValid);
+         me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
          me.AttributeInformObservers(attr, idx);
       }
       static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM28_SENSOR_MIN_INDICATOR_cil_validity_attr( CAttributeComputation me
@@ -239,7 +239,7 @@ namespace DeviceDriver.AttributeComputation
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = true;
          else
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = false;
-         me.AttributeDelFlags(attr, idx, tAttributeFlags.idxAttribCacheValid);
+         me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
          me.AttributeInformObservers(attr, idx);
       }
       /// <summary>
@@ -257,7 +257,7 @@ namespace DeviceDriver.AttributeComputation
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = true;
          else
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = false;
-         me.AttributeDelFlags(attr, idx, tAttributeFlags.idxAttribCacheValid);
+         me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
          me.AttributeInformObservers(attr, idx);
       }
       /// <summary>
@@ -278,7 +278,7 @@ namespace DeviceDriver.AttributeComputation
          ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = true;
          else
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = false;
-         me.AttributeDelFlags(attr, idx, tAttributeFlags.idxAttribCacheValid);
+         me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
          me.AttributeInformObservers(attr, idx);
       }
       /// <summary>
@@ -322,7 +322,7 @@ namespace DeviceDriver.AttributeComputation
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = true;
          else
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = false;
-         me.AttributeDelFlags(attr, idx, tAttributeFlags.idxAttribCacheValid);
+         me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
          me.AttributeInformObservers(attr, idx);
       }
       /// <summary>
@@ -372,7 +372,7 @@ namespace DeviceDriver.AttributeComputation
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = false;
          // All reads and the write use the same idx, so values for different eOnOfflineIdx values
          // are computed separately and never mix.
-         me.AttributeDelFlags(attr, idx, tAttributeFlags.idxAttribCacheValid);
+         me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
          me.AttributeInformObservers(attr, idx);
       }
 
@@ -392,7 +392,7 @@ namespace DeviceDriver.AttributeComputation
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = false;
          // This keeps the order used throughout the file: write the value, remove the flag, then
          // inform observers.
-         me.AttributeDelFlags(attr, idx, tAttributeFlags.idxAttribCacheValid);
+         me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
          me.AttributeInformObservers(attr, idx);
       }
       /// <summary>
@@ -409,7 +409,7 @@ namespace DeviceDriver.AttributeComputation
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = true;
          else
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = false;
-         me.AttributeDelFlags(attr, idx, tAttributeFlags.idxAttribCacheValid);
+         me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
          me.AttributeInformObservers(attr, idx);
       }
       /// <summary>
@@ -428,7 +428,7 @@ namespace DeviceDriver.AttributeComputation
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = true;
          else
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = false;
-         me.AttributeDelFlags(attr, idx, tAttributeFlags.idxAttribCacheValid);
+         me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
          me.AttributeInformObservers(attr, idx);
       }
    }

@@ -18,7 +18,7 @@ namespace DeviceDriver.AttributeComputation
             // Both branches have just written a definite value, so the invalid flag is always
             // cleared here. It is cleared before observers are told, so they never read a result
             // still marked invalid.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.FLAG_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Observers are informed on every computation, even when the result matches the
             // previous one.
             me.AttributeInformObservers(attr, idx);
@@ -35,7 +35,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
             // Cleared after the value is set so observers see a valid result.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.FLAG_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
         //end of sensor_transducer_2_0_PARAM23_SENSOR_RANGE1_EU_100-cil_validity_attr
@@ -53,7 +53,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
             // Cleared after the value is set so observers see a valid result.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.FLAG_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
         //end of sensor_transducer_2_0_PARAM25_TWO_WIRE_COMPENSATION-cil_validity_attr
@@ -68,7 +68,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
             // Cleared after the value is set so observers see a valid result.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.FLAG_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
         //end of sensor_transducer_2_0_PARAM38_CVD_COEFF_A-cil_validity_attr
@@ -83,7 +83,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
             // Cleared after the value is set so observers see a valid result.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.FLAG_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
         //end of sensor_transducer_2_0_PARAM44_POLY_COEFF_A-cil_validity_attr
@@ -99,7 +99,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
             // Cleared after the value is set so observers see a valid result.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.FLAG_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
         //end of sensor_transducer_2_0_PARAM51_RJ_TYPE-cil_validity_attr
@@ -122,7 +122,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
             // Reached from all three result paths, so the flag is cleared whichever branch ran.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.FLAG_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
         //end of sensor_transducer_2_0_PARAM53_RJ_EXTERNAL_VALUE-cil_validity_attr
@@ -137,7 +137,7 @@ namespace DeviceDriver.AttributeComputation
             else
                 ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
             // Cleared after the value is set so observers see a valid result.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.FLAG_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
         //end of display_transducer_0_PARAM15_DISP_VALUE_11_STATUS-cil_validity_attr
@@ -150,7 +150,7 @@ namespace DeviceDriver.AttributeComputation
                 ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = true;
             else
                 ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.FLAG_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
         //end of display_transducer_0_PARAM20_DISP_VALUE_21_STATUS-cil_validity_attr
@@ -163,7 +163,7 @@ namespace DeviceDriver.AttributeComputation
                 ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = true;
             else
                 ((CAttrValueBoolean)me.AttributeGetValue(attr, idx)).value = false;
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.FLAG_INVALID);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
         //end of display_transducer_0_PARAM25_DISP_VALUE_31_STATUS-cil_validity_attr

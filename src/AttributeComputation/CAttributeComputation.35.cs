@@ -152,7 +152,7 @@ namespace DeviceDriver.AttributeComputation
 			else (me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = false;
 			// Clear the incomplete flag only after the boolean is written. Observers told on the
 			// next line then see a finished value, not a stale one marked as pending.
-			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attrIsIncomplete);
+			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			// Notify last, and on every path, so listeners learn of both true and false outcomes.
 			// Skipping this on one branch would leave a menu showing the old validity.
 			me.AttributeInformObservers(attr, idx);
@@ -172,7 +172,7 @@ namespace DeviceDriver.AttributeComputation
 			else (me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = false;
 			// Same ordering as the other validity computations: write the value, drop the
 			// incomplete flag, then notify.
-			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attrIsIncomplete);
+			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		/// <summary>
@@ -189,7 +189,7 @@ namespace DeviceDriver.AttributeComputation
 			else (me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = false;
 			// Clearing the flag here marks the result as final for this idx. Online and offline
 			// results are kept apart, so each is computed and flagged separately.
-			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attrIsIncomplete);
+			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		/// <summary>
@@ -203,7 +203,7 @@ namespace DeviceDriver.AttributeComputation
 					idx) as Types.CAttrValueEnum1).value == 1)
 				(me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = true;
 			else (me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = false;
-			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attrIsIncomplete);
+			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		/// <summary>
@@ -216,7 +216,7 @@ namespace DeviceDriver.AttributeComputation
 					idx) as Types.CAttrValueEnum1).value == 1)
 				(me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = true;
 			else (me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = false;
-			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attrIsIncomplete);
+			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		/// <summary>
@@ -231,7 +231,7 @@ namespace DeviceDriver.AttributeComputation
 					idx) as Types.CAttrValueEnum1).value == 1)
 				(me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = true;
 			else (me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = false;
-			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attrIsIncomplete);
+			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		/// <summary>
@@ -245,7 +245,7 @@ namespace DeviceDriver.AttributeComputation
 					idx) as Types.CAttrValueEnum1).value == 1)
 				(me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = true;
 			else (me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = false;
-			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attrIsIncomplete);
+			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		/// <summary>
@@ -259,7 +259,7 @@ namespace DeviceDriver.AttributeComputation
 					idx) as Types.CAttrValueEnum1).value == 1)
 				(me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = true;
 			else (me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = false;
-			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attrIsIncomplete);
+			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		/// <summary>
@@ -277,7 +277,7 @@ namespace DeviceDriver.AttributeComputation
 					idx) as Types.CAttrValueEnum2).value != 127)
 				(me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = true;
 			else (me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = false;
-			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attrIsIncomplete);
+			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		/// <summary>
@@ -290,7 +290,7 @@ namespace DeviceDriver.AttributeComputation
 					idx) as Types.CAttrValueEnum2).value != 127)
 				(me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = true;
 			else (me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = false;
-			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attrIsIncomplete);
+			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		/// <summary>
@@ -305,7 +305,7 @@ namespace DeviceDriver.AttributeComputation
 					idx) as Types.CAttrValueEnum2).value != 127)
 				(me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = true;
 			else (me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = false;
-			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attrIsIncomplete);
+			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 		/// <summary>
@@ -318,7 +318,7 @@ namespace DeviceDriver.AttributeComputation
 					idx) as Types.CAttrValueEnum2).value != 127)
 				(me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = true;
 			else (me.AttributeGetValue(attr, idx) as Types.CAttrValueBoolean).value = false;
-			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attrIsIncomplete);
+			me.AttributeDelFlags(attr, idx, (global::Types.tAttributeFlags)global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 	}

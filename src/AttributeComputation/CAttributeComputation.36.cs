@@ -2,14 +2,9 @@ namespace DeviceDriver.AttributeComputation
 {
     using log4net;
     using DeviceDriver.AttributeComputation;
-    using DeviceDriver.AttributeAccessUseKey;
-    using deviceComputerBrowsingComputedDerivedParamsInLists;
     using DeviceDriver.DeviceInteraction;
-    using DeviceDriver.NameAccess;
     using DeviceDriver.Types;
-    using Types;
-    using FdiInfo;
-    using DeviceDriverExceptionAccess;
+    using global::Types;
     
     /// <summary>
     /// Class implementing the computation of the attributes of the dynamic class
@@ -20,7 +15,6 @@ namespace DeviceDriver.AttributeComputation
         /// This logger is shared by all handlers in this class. It is used only for debug messages
         /// when dependent parameters are destroyed.
         /// </summary>
-        private static readonly ILog log;
 
         // _generated_CDevInstance_buildIn_Items_StartCompute_Attr_C_Call_OLD_STYLE
         #region StartCompute
@@ -87,7 +81,7 @@ namespace DeviceDriver.AttributeComputation
             // This runs on every path: wrong index, offline mode, unchanged value and changed
             // value. Callers can rely on afStale being gone after each StartCompute call, whatever
             // happened above.
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.afStale);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
         }
         #endregion
         #region StartCompute/sensor_transducer_1_0/REFRESH2
@@ -138,7 +132,7 @@ namespace DeviceDriver.AttributeComputation
                     }
                 }
             }
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.afStale);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
         }
         #endregion
         #region StartCompute/sensor_transducer_1_0/REFRESH3
@@ -168,7 +162,7 @@ namespace DeviceDriver.AttributeComputation
                     }
                 }
             }
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.afStale);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
         }
         #endregion
         #region StartCompute/sensor_transducer_1_0/REFRESH4
@@ -195,7 +189,7 @@ namespace DeviceDriver.AttributeComputation
                     }
                 }
             }
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.afStale);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
         }
         #endregion
         #region StartCompute/sensor_transducer_1_0/REFRESH5
@@ -222,7 +216,7 @@ namespace DeviceDriver.AttributeComputation
                     }
                 }
             }
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.afStale);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
         }
         #endregion
         #region StartCompute/sensor_transducer_1_0/REFRESH6
@@ -249,7 +243,7 @@ namespace DeviceDriver.AttributeComputation
                     }
                 }
             }
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.afStale);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
         }
         #endregion
         #region StartCompute/sensor_transducer_2_0/REFRESH1
@@ -289,7 +283,7 @@ namespace DeviceDriver.AttributeComputation
                     }
                 }
             }
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.afStale);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
         }
         #endregion
         #region StartCompute/sensor_transducer_2_0/REFRESH2
@@ -333,7 +327,7 @@ namespace DeviceDriver.AttributeComputation
                     }
                 }
             }
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.afStale);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
         }
         #endregion
         #region StartCompute/sensor_transducer_2_0/REFRESH3
@@ -358,7 +352,7 @@ namespace DeviceDriver.AttributeComputation
                     }
                 }
             }
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.afStale);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
         }
         #endregion
         #region StartCompute/sensor_transducer_2_0/REFRESH4
@@ -383,7 +377,7 @@ namespace DeviceDriver.AttributeComputation
                     }
                 }
             }
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.afStale);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
         }
         #endregion
         #region StartCompute/sensor_transducer_2_0/REFRESH5
@@ -408,7 +402,7 @@ namespace DeviceDriver.AttributeComputation
                     }
                 }
             }
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.afStale);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
         }
         #endregion
         #region StartCompute/sensor_transducer_2_0/REFRESH6
@@ -433,7 +427,7 @@ namespace DeviceDriver.AttributeComputation
                     }
                 }
             }
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.afStale);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
         }
         #endregion
         #region StartCompute/display_transducer_0/REFRESH1/DISP_SOURCE_1
@@ -461,7 +455,7 @@ namespace DeviceDriver.AttributeComputation
                     }
                 }
             }
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.afStale);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
         }
         #endregion
         #endregion

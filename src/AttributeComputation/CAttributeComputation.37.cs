@@ -1,14 +1,8 @@
 using System;
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.HelperClasses;
-using DeviceDriver.ParameterCacheUsageCounter;
 using DeviceDriver.Types;
 using Types;
 using CommonTypes;
-using Types.StringId;
-using Types.Services;
-using StringIdDefinitions;
-using _PRINOZO_10CE_0201_HelperClasses;
 
 
 namespace DeviceDriver.AttributeComputation
@@ -16,17 +10,15 @@ namespace DeviceDriver.AttributeComputation
   public partial class CAttributeComputation
   : IAttributeComputationDirect_ForDDMethods
   {
-    private static readonly log4net.ILog log = log4net.LogManager.GetLogger (CommonTypes.CLogHelper.GetCurrentClassType ());
 
 
-    internal static readonly tAttribute_const[] Attribute_const;
 
 
     private static void StartCompute_attrIdx_display_transducer_0_REFRESH2_DISP_SOURCE_2_refresh_relation_cil_refresh_relation_attr (CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       // Only online data is affected, and not in ReadSingleAtOnce mode. Offline data has no device
       // values that the display source could make stale.
-      if (idx == global::Types.eOnOfflineIdx.online && me.m_DeviceInteraction.RefreshMode != DeviceInteraction.CProducerConsumer.tRefreshMode.ReadSingleAtOnce)
+      if (idx == global::Types.eOnOfflineIdx.ONLINE_INDEX && me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE)
 
           //#IF CIL_constrt_context.ifrefresh_relation
 
@@ -53,7 +45,7 @@ namespace DeviceDriver.AttributeComputation
 
           //#ENDIF CIL_constrt_context.ifrefresh_relation
 
-      me.AttributeDelFlags (attr, idx, tAttributeFlags.Dirty);
+      me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
     }
 
 
@@ -61,7 +53,7 @@ namespace DeviceDriver.AttributeComputation
     {
       // Same rule as for the second display source: only online data outside ReadSingleAtOnce mode
       // is refreshed.
-      if (idx == global::Types.eOnOfflineIdx.online && me.m_DeviceInteraction.RefreshMode != DeviceInteraction.CProducerConsumer.tRefreshMode.ReadSingleAtOnce)
+      if (idx == global::Types.eOnOfflineIdx.ONLINE_INDEX && me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE)
 
           //#IF CIL_constrt_context.ifrefresh_relation
 
@@ -87,7 +79,7 @@ namespace DeviceDriver.AttributeComputation
 
           //#ENDIF CIL_constrt_context.ifrefresh_relation
 
-      me.AttributeDelFlags (attr, idx, tAttributeFlags.Dirty);
+      me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
     }
 
 
@@ -109,7 +101,7 @@ namespace DeviceDriver.AttributeComputation
             // Offline data has no device to reread from, so dependent values are converted in
             // place; online data is instead dropped from the cache so the device reports them in
             // the new unit.
-            if ( idx == global::Types.eOnOfflineIdx.offline)
+            if ( idx == global::Types.eOnOfflineIdx.OFFLINE_INDEX)
 
               //#IF CIL_constrt_context.ifunlessDD_SERVICE_UPLOAD
 
@@ -150,7 +142,7 @@ namespace DeviceDriver.AttributeComputation
               {
                 // In ReadSingleAtOnce mode the cached values are not dropped here; other modes
                 // rely on a destroyed parameter being read again on next access.
-                if (me.m_DeviceInteraction.RefreshMode != DeviceInteraction.CProducerConsumer.tRefreshMode.ReadSingleAtOnce)
+                if (me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE)
 
                   //#IF CIL_constrt_context.ifoffline_unit_relation_parameters_destroy
 
@@ -170,7 +162,7 @@ namespace DeviceDriver.AttributeComputation
 
       //#ENDIF CIL_constrt_context.ifunit_relation
 
-      me.AttributeDelFlags (attr, idx, tAttributeFlags.Dirty);
+      me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       // Observers are told after the dependent values are converted or dropped, so a listener
       // reading them sees values that match the new unit.
       me.AttributeInformObservers (attr, idx);
@@ -249,7 +241,7 @@ namespace DeviceDriver.AttributeComputation
 
       if (informObserver)
       {
-        me.AttributeDelFlags (attr, idx, tAttributeFlags.Dirty);
+        me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
         me.AttributeInformObservers (attr, idx);
       }
     }
@@ -274,7 +266,7 @@ namespace DeviceDriver.AttributeComputation
 
           // <if unit_relation>
           {
-            if ( idx == global::Types.eOnOfflineIdx.offline)
+            if ( idx == global::Types.eOnOfflineIdx.OFFLINE_INDEX)
 
               //#IF CIL_constrt_context.ifunlessDD_SERVICE_UPLOAD
 
@@ -317,7 +309,7 @@ namespace DeviceDriver.AttributeComputation
               {
                 // Outside ReadSingleAtOnce mode the online cache entries are dropped so the device
                 // supplies values in the new unit.
-                if (me.m_DeviceInteraction.RefreshMode != DeviceInteraction.CProducerConsumer.tRefreshMode.ReadSingleAtOnce)
+                if (me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE)
 
                   //#IF CIL_constrt_context.ifoffline_unit_relation_parameters_destroy
 
@@ -339,7 +331,7 @@ namespace DeviceDriver.AttributeComputation
 
       //#ENDIF CIL_constrt_context.ifunit_relation
 
-      me.AttributeDelFlags (attr, idx, tAttributeFlags.Dirty);
+      me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers (attr, idx);
     }
 
@@ -408,7 +400,7 @@ namespace DeviceDriver.AttributeComputation
 
       if (informObserver)
       {
-        me.AttributeDelFlags (attr, idx, tAttributeFlags.Dirty);
+        me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
         me.AttributeInformObservers (attr, idx);
       }
     }
@@ -432,7 +424,7 @@ namespace DeviceDriver.AttributeComputation
 
           // <if unit_relation>
           {
-            if ( idx == global::Types.eOnOfflineIdx.offline)
+            if ( idx == global::Types.eOnOfflineIdx.OFFLINE_INDEX)
 
               //#IF CIL_constrt_context.ifunlessDD_SERVICE_UPLOAD
 
@@ -503,7 +495,7 @@ namespace DeviceDriver.AttributeComputation
               {
                 // Outside ReadSingleAtOnce mode all dependent online values are dropped so each is
                 // read again in the new unit.
-                if (me.m_DeviceInteraction.RefreshMode != DeviceInteraction.CProducerConsumer.tRefreshMode.ReadSingleAtOnce)
+                if (me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE)
 
                   //#IF CIL_constrt_context.ifoffline_unit_relation_parameters_destroy
 
@@ -534,7 +526,7 @@ namespace DeviceDriver.AttributeComputation
 
       //#ENDIF CIL_constrt_context.ifunit_relation
 
-      me.AttributeDelFlags (attr, idx, tAttributeFlags.Dirty);
+      me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers (attr, idx);
     }
 
@@ -602,7 +594,7 @@ namespace DeviceDriver.AttributeComputation
 
       if (informObserver)
       {
-        me.AttributeDelFlags (attr, idx, tAttributeFlags.Dirty);
+        me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
         me.AttributeInformObservers (attr, idx);
       }
     }
@@ -625,7 +617,7 @@ namespace DeviceDriver.AttributeComputation
 
           // <if unit_relation>
           {
-            if ( idx == global::Types.eOnOfflineIdx.offline)
+            if ( idx == global::Types.eOnOfflineIdx.OFFLINE_INDEX)
 
               //#IF CIL_constrt_context.ifunlessDD_SERVICE_UPLOAD
 
@@ -667,7 +659,7 @@ namespace DeviceDriver.AttributeComputation
               {
                 // Outside ReadSingleAtOnce mode the online cache entries are dropped so the device
                 // supplies them in the new unit.
-                if (me.m_DeviceInteraction.RefreshMode != DeviceInteraction.CProducerConsumer.tRefreshMode.ReadSingleAtOnce)
+                if (me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE)
 
                   //#IF CIL_constrt_context.ifoffline_unit_relation_parameters_destroy
 
@@ -689,7 +681,7 @@ namespace DeviceDriver.AttributeComputation
 
       //#ENDIF CIL_constrt_context.ifunit_relation
 
-      me.AttributeDelFlags (attr, idx, tAttributeFlags.Dirty);
+      me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers (attr, idx);
     }
   }

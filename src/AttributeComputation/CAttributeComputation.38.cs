@@ -2,13 +2,7 @@ using System;
 using Types;
 using DeviceDriver.Types;
 using DeviceDriver.AttributeIdTable;
-using DeviceDriver.AttributeComputation.Unsupported;
-using DeviceDriver.DDMethodCore;
-using DeviceDriver.DDMethodModelGen;
-using DeviceCommunication.SDC;
 using DeviceDriver;
-using DeviceDriver.AMSCommunication; // .SDC und .AMS sind unterschiedlich Namespaces, damit sie nicht verwechselt werden.
-using DeviceDriver.DeviceCommunication;
 #pragma warning disable 162
 #pragma warning disable 219
 
@@ -24,7 +18,6 @@ namespace DeviceDriver.AttributeComputation
     /// <summary>
     /// Indexed by (int)eAttributeIdx. An entry's StartCompute may be null and is then not called.
     /// </summary>
-    internal static readonly tAttribute_const[] Attribute_const;
 
     /*** Methode --> tAttribute = unit_ai_out_cil_unit_relation_attr, StartCompute = StartCompute_attrIdx___analog_input_block_2_UNIT2___unit_ai_out_cil_unit_relation_attr, relationOnly = False ***/
     private static void StartCompute_attrIdx___analog_input_block_2_UNIT2___unit_ai_out_cil_unit_relation_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
@@ -45,7 +38,7 @@ namespace DeviceDriver.AttributeComputation
       if (oldUnit != newUnit && oldUnit != 0)
       {
         // Other workspaces are not converted; their cached parameter values are dropped instead.
-        if (idx == eOnOfflineIdx.When_having_a_separate_altered_workspace_then_it_is_the_working_workspace)  // ganzes if Konstrukt nur für idx = normaler Workingset
+        if (idx == eOnOfflineIdx.OFFLINE_INDEX)  // ganzes if Konstrukt nur für idx = normaler Workingset
         {
           // While an upload or download is active nothing is converted here. The unit attribute
           // has already been updated, and observers are still informed below.
@@ -112,7 +105,7 @@ namespace DeviceDriver.AttributeComputation
         else
         {
           // With DoNotRefresh the cached values are kept as they are, unconverted.
-          if (me.m_DeviceInteraction.RefreshMode != tDeviceInteractionMgmtRefresh.DoNotRefresh)
+          if (me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE)
           {
             me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_2_PARAM8_OUT2_VALUE, idx);
             me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_2_PARAM11_OUT_SCALE1_EU_100, idx);
@@ -132,7 +125,7 @@ namespace DeviceDriver.AttributeComputation
       }
 
       // informiere Beobachter über geändertes Attribut
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.InputValuesValidity); /* attrIdx___analog_input_block_2_UNIT2___unit_ai_out_cil_unit_relation_attr --> damit kein Deadlock entsteht, wenn Attribut sich selber ändert, da ggf. laufendes Get entsteht*/
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); /* attrIdx___analog_input_block_2_UNIT2___unit_ai_out_cil_unit_relation_attr --> damit kein Deadlock entsteht, wenn Attribut sich selber ändert, da ggf. laufendes Get entsteht*/
       // Reached on every path, including an unchanged unit, a skipped conversion and dropped
       // caches.
       me.AttributeInformObservers(attr, idx);  // nur EHs werden upgedatet nicht setze changed flag
@@ -174,7 +167,7 @@ namespace DeviceDriver.AttributeComputation
       // The callers shown pass false and notify themselves after handling the dependent values.
       if (informObserver)
       {
-        me.AttributeDelFlags(attr, idx, tAttributeFlags.InputValuesValidity);
+        me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
         me.AttributeInformObservers(attr, idx);
       }
     } // ENDE Methode private static void StartCompute_attrIdx___analog_input_block_2_UNIT2___unit_ai_out_cil_unit_relation_attr_cond(...)
@@ -193,7 +186,7 @@ namespace DeviceDriver.AttributeComputation
       if (oldUnit != newUnit && oldUnit != 0)
       {
         // Only the working workspace is converted; other workspaces drop their cached values.
-        if (idx == eOnOfflineIdx.When_having_a_separate_altered_workspace_then_it_is_the_working_workspace)  // ganzes if Konstrukt nur für idx = normaler Workingset
+        if (idx == eOnOfflineIdx.OFFLINE_INDEX)  // ganzes if Konstrukt nur für idx = normaler Workingset
         {
           // During an upload or download these values are left unconverted, while the unit is
           // still stored and observers are still informed.
@@ -221,7 +214,7 @@ namespace DeviceDriver.AttributeComputation
         else
         {
           // With DoNotRefresh the cached values are kept unconverted.
-          if (me.m_DeviceInteraction.RefreshMode != tDeviceInteractionMgmtRefresh.DoNotRefresh)
+          if (me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE)
           {
             me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_3_PARAM9_SIMULATE4_TRANSDUCER_VALUE, idx);
             me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_3_PARAM9_SIMULATE2_SIMULATE_VALUE, idx);
@@ -232,7 +225,7 @@ namespace DeviceDriver.AttributeComputation
       }
 
       // informiere Beobachter über geändertes Attribut
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.InputValuesValidity); /* attrIdx___analog_input_block_3_UNIT1___unit_ai_xd_cil_unit_relation_attr --> damit kein Deadlock entsteht, wenn Attribut sich selber ändert, da ggf. laufendes Get entsteht*/
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); /* attrIdx___analog_input_block_3_UNIT1___unit_ai_xd_cil_unit_relation_attr --> damit kein Deadlock entsteht, wenn Attribut sich selber ändert, da ggf. laufendes Get entsteht*/
       // Reached on every path, so observers see the recomputed unit even when nothing was
       // converted.
       me.AttributeInformObservers(attr, idx);  // nur EHs werden upgedatet nicht setze changed flag
@@ -268,7 +261,7 @@ namespace DeviceDriver.AttributeComputation
       // The callers shown pass false and notify after the dependent values are handled.
       if (informObserver)
       {
-        me.AttributeDelFlags(attr, idx, tAttributeFlags.InputValuesValidity);
+        me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
         me.AttributeInformObservers(attr, idx);
       }
     } // ENDE Methode private static void StartCompute_attrIdx___analog_input_block_3_UNIT1___unit_ai_xd_cil_unit_relation_attr_cond(...)
@@ -286,7 +279,7 @@ namespace DeviceDriver.AttributeComputation
       if (oldUnit != newUnit && oldUnit != 0)
       {
         // Only the working workspace is converted; other workspaces drop their cached values.
-        if (idx == eOnOfflineIdx.When_having_a_separate_altered_workspace_then_it_is_the_working_workspace)  // ganzes if Konstrukt nur für idx = normaler Workingset
+        if (idx == eOnOfflineIdx.OFFLINE_INDEX)  // ganzes if Konstrukt nur für idx = normaler Workingset
         {
           // During an upload or download nothing is converted, although the unit attribute is
           // already updated.
@@ -349,7 +342,7 @@ namespace DeviceDriver.AttributeComputation
         else
         {
           // With DoNotRefresh the cached values are kept unconverted.
-          if (me.m_DeviceInteraction.RefreshMode != tDeviceInteractionMgmtRefresh.DoNotRefresh)
+          if (me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE)
           {
             me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_3_PARAM8_OUT2_VALUE, idx);
             me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_3_PARAM11_OUT_SCALE1_EU_100, idx);
@@ -369,7 +362,7 @@ namespace DeviceDriver.AttributeComputation
       }
 
       // informiere Beobachter über geändertes Attribut
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.InputValuesValidity); /* attrIdx___analog_input_block_3_UNIT2___unit_ai_out_cil_unit_relation_attr --> damit kein Deadlock entsteht, wenn Attribut sich selber ändert, da ggf. laufendes Get entsteht*/
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); /* attrIdx___analog_input_block_3_UNIT2___unit_ai_out_cil_unit_relation_attr --> damit kein Deadlock entsteht, wenn Attribut sich selber ändert, da ggf. laufendes Get entsteht*/
       // Reached on every path, including an unchanged unit and a skipped conversion.
       me.AttributeInformObservers(attr, idx);  // nur EHs werden upgedatet nicht setze changed flag
     } // ENDE Methode private static void StartCompute_attrIdx___analog_input_block_3_UNIT2___unit_ai_out_cil_unit_relation_attr(...)

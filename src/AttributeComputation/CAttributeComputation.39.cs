@@ -1,15 +1,9 @@
 namespace DeviceDriver.AttributeComputation {
     using System;
-    using Types;
+    using global::Types;
     using DeviceDriver.AttributeIdTable;
-    using DeviceDriver.CommandInvoke;
     using DeviceDriver.DeviceInteraction;
-    using DeviceDriver.Error;
-    using DebuggerLayer;
     using DeviceDriver;
-    using DeviceDriver.CommandDriverLayer;
-    using Types.Common;
-    using DT_GC_2846C7356167469C960F5791AF8B5A81;
 
     public partial class CAttributeComputation : IAttributeComputationDirect_ForDDMethods {
 
@@ -48,7 +42,7 @@ namespace DeviceDriver.AttributeComputation {
             // When informObserver is false the caller must clear the flag and inform observers
             // itself.
             if (informObserver) {
-                me.AttributeDelFlags(attr, idx, tAttributeFlags.eCOMPUTATION_FLAGGED);
+                me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
                 me.AttributeInformObservers(attr, idx);
             }
         }
@@ -69,7 +63,7 @@ namespace DeviceDriver.AttributeComputation {
             // earlier id was known. An old id of 0 means no unit had been stored yet, so there is
             // no source unit to convert from, and the values are left as they are.
             if ((newUnit != oldUnit) && (oldUnit != 0)) {
-                if (idx == eOnOfflineIdx.eOFFLINE) {
+                if (idx == eOnOfflineIdx.OFFLINE_INDEX) {
                     // While an upload or download is active, the stored values are left as they
                     // are, so values being moved in that pass are not rescaled.
                     if (me.m_DeviceInteraction.UpDownloadActive == false) {
@@ -93,7 +87,7 @@ namespace DeviceDriver.AttributeComputation {
                     // Online, nothing is converted here. The cached values are discarded so they
                     // are read again in the new unit. In Standard refresh mode this method
                     // discards nothing.
-                    if (me.m_DeviceInteraction.RefreshMode != RefreshMode.Standard) {
+                    if (me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE) {
                         me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_4_PARAM9_SIMULATE4_TRANSDUCER_VALUE, idx);
                         me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_4_PARAM9_SIMULATE2_SIMULATE_VALUE, idx);
                         me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_4_PARAM10_XD_SCALE1_EU_100, idx);
@@ -104,7 +98,7 @@ namespace DeviceDriver.AttributeComputation {
             // This runs on every path, changed or not. The flag is always cleared, and observers
             // always hear of the attribute once, after the dependent values were converted or
             // discarded.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eCOMPUTATION_FLAGGED);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
         /// <summary>
@@ -125,7 +119,7 @@ namespace DeviceDriver.AttributeComputation {
             oldUnit = ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value;                 // remember the previous text id value
             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = newUnit;                  // store the new text id value
             if (informObserver) {
-                me.AttributeDelFlags(attr, idx, tAttributeFlags.eCOMPUTATION_FLAGGED);
+                me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
                 me.AttributeInformObservers(attr, idx);
             }
         }
@@ -142,7 +136,7 @@ namespace DeviceDriver.AttributeComputation {
             // Same rule as for the block 4 transducer unit. A first unit (old id 0) triggers
             // neither conversion nor discarding.
             if ((newUnit != oldUnit) && (oldUnit != 0)) {
-                if (idx == eOnOfflineIdx.eOFFLINE) {
+                if (idx == eOnOfflineIdx.OFFLINE_INDEX) {
                     // The same parameters appear in the Destroy list below. A value added to one
                     // list must be added to the other, or it keeps a stale unit offline or online.
                     if (me.m_DeviceInteraction.UpDownloadActive == false) {
@@ -187,7 +181,7 @@ namespace DeviceDriver.AttributeComputation {
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_4_PARAM36_LO_LO_ALM5_VALUE, idx, returnValue);
                     }
                 } else {
-                    if (me.m_DeviceInteraction.RefreshMode != RefreshMode.Standard) {
+                    if (me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE) {
                         me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_4_PARAM8_OUT2_VALUE, idx);
                         me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_4_PARAM11_OUT_SCALE1_EU_100, idx);
                         me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_4_PARAM11_OUT_SCALE2_EU_0, idx);
@@ -204,7 +198,7 @@ namespace DeviceDriver.AttributeComputation {
                     }
                 }
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eCOMPUTATION_FLAGGED);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
         /// <summary>
@@ -225,7 +219,7 @@ namespace DeviceDriver.AttributeComputation {
             oldUnit = ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value;                 // remember the previous text id value
             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = newUnit;                  // store the new text id value
             if (informObserver) {
-                me.AttributeDelFlags(attr, idx, tAttributeFlags.eCOMPUTATION_FLAGGED);
+                me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
                 me.AttributeInformObservers(attr, idx);
             }
         }
@@ -240,7 +234,7 @@ namespace DeviceDriver.AttributeComputation {
             StartCompute_attrIdx___analog_input_block_5_UNIT1___unit_ai_xd_cil_unit_relation_attr_cond(me, attr, idx, false, ref newUnit, ref oldUnit);
             // There is no conversion when the unit is unchanged or no earlier unit id was stored.
             if ((newUnit != oldUnit) && (oldUnit != 0)) {
-                if (idx == eOnOfflineIdx.eOFFLINE) {
+                if (idx == eOnOfflineIdx.OFFLINE_INDEX) {
                     if (me.m_DeviceInteraction.UpDownloadActive == false) {
                         double tmpValue = Convert.ToDouble(((IAttrValueSingleValueBase)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_5_PARAM9_SIMULATE4_TRANSDUCER_VALUE__ParamValueAttr, idx)).GetValueAnyType());
                         double returnValue = CUnitConversion.UnitConversion(newUnit, tmpValue, oldUnit);
@@ -256,7 +250,7 @@ namespace DeviceDriver.AttributeComputation {
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_5_PARAM10_XD_SCALE2_EU_0, idx, returnValue);
                     }
                 } else {
-                    if (me.m_DeviceInteraction.RefreshMode != RefreshMode.Standard) {
+                    if (me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE) {
                         me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_5_PARAM9_SIMULATE4_TRANSDUCER_VALUE, idx);
                         me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_5_PARAM9_SIMULATE2_SIMULATE_VALUE, idx);
                         me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_5_PARAM10_XD_SCALE1_EU_100, idx);
@@ -264,7 +258,7 @@ namespace DeviceDriver.AttributeComputation {
                     }
                 }
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.eCOMPUTATION_FLAGGED);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
         /// <summary>
@@ -285,7 +279,7 @@ namespace DeviceDriver.AttributeComputation {
             oldUnit = ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value;                 // remember the previous text id value
             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = newUnit;                  // store the new text id value
             if (informObserver) {
-                me.AttributeDelFlags(attr, idx, tAttributeFlags.eCOMPUTATION_FLAGGED);
+                me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
                 me.AttributeInformObservers(attr, idx);
             }
         }
@@ -297,6 +291,5 @@ namespace DeviceDriver.AttributeComputation {
         /// null, so callers check it before calling. The array is filled once, when the class is
         /// initialized.
         /// </summary>
-        internal static readonly tAttribute_const[] Attribute_const = DeviceDriver.DeviceTables.Stage_DT_PRINOZO_10CE_0201.Stage6_MTS_5_Attributes.CopyAttribute_const_array();
     }
 }

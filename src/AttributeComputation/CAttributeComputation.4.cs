@@ -1,14 +1,7 @@
 using System;
 using Types;
-using DD;
-using DebuggerLayer;
-using DDBasicAPIConstants;
-using DeviceDriver.DeviceCommunication;
-using DeviceDriver.DeviceDriverBaseClass;
 using DeviceDriver.DeviceInteraction;
-using DeviceDriver.Variables;
 using DeviceDriver.Types;
-using DeviceDriver.HART;
 
 namespace DeviceDriver.AttributeComputation
 {
@@ -28,14 +21,14 @@ namespace DeviceDriver.AttributeComputation
             // Each value is cast to CAttrValueEnum1, and a parameter of another value type throws
             // InvalidCastException here.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
             else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1)
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
              else
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
             // The demand-compute flag is cleared only after the new handling value is stored, so
             // the attribute never loses the flag while it still holds a stale value.
-            me.AttributeDelFlags (attr, idx, tAttributeFlags.AFLAG_DEMAND_COMPUTE);
+            me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Observers are informed last, after the value is written and the flag is cleared, so
             // anything they read back during notification sees the finished result. Notification
             // runs even when the value did not change.
@@ -48,12 +41,12 @@ namespace DeviceDriver.AttributeComputation
             // Same download, data set and write lock rule as the check mask. The write lock here
             // is unconditional, with no mode bit involved.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
             else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1)
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
              else
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
-            me.AttributeDelFlags (attr, idx, tAttributeFlags.AFLAG_DEMAND_COMPUTE);
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
+            me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers (attr, idx);
         }
         
@@ -62,12 +55,12 @@ namespace DeviceDriver.AttributeComputation
         {
             // Same unconditional rule: download first, then data set state 0 or write lock 1.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
             else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1)
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
              else
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
-            me.AttributeDelFlags (attr, idx, tAttributeFlags.AFLAG_DEMAND_COMPUTE);
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
+            me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers (attr, idx);
         }
         
@@ -76,12 +69,12 @@ namespace DeviceDriver.AttributeComputation
         {
             // Same unconditional rule as the other alarm settings of the resource block.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
             else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1)
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
              else
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
-            me.AttributeDelFlags (attr, idx, tAttributeFlags.AFLAG_DEMAND_COMPUTE);
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
+            me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers (attr, idx);
         }
         
@@ -90,12 +83,12 @@ namespace DeviceDriver.AttributeComputation
         {
             // Same unconditional rule; the download check short-circuits the remaining reads.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
             else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1)
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
              else
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
-            me.AttributeDelFlags (attr, idx, tAttributeFlags.AFLAG_DEMAND_COMPUTE);
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
+            me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers (attr, idx);
         }
         
@@ -105,12 +98,12 @@ namespace DeviceDriver.AttributeComputation
             // Same unconditional rule, applied to the priority settings as well as the alarm
             // settings.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
             else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1)
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
              else
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
-            me.AttributeDelFlags (attr, idx, tAttributeFlags.AFLAG_DEMAND_COMPUTE);
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
+            me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers (attr, idx);
         }
         
@@ -119,12 +112,12 @@ namespace DeviceDriver.AttributeComputation
         {
             // Same unconditional rule as the other priority settings.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
             else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1)
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
              else
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
-            me.AttributeDelFlags (attr, idx, tAttributeFlags.AFLAG_DEMAND_COMPUTE);
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
+            me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers (attr, idx);
         }
         
@@ -133,12 +126,12 @@ namespace DeviceDriver.AttributeComputation
         {
             // Same unconditional rule as the other priority settings.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
             else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1)
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
              else
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
-            me.AttributeDelFlags (attr, idx, tAttributeFlags.AFLAG_DEMAND_COMPUTE);
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
+            me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers (attr, idx);
         }
         
@@ -147,12 +140,12 @@ namespace DeviceDriver.AttributeComputation
         {
             // Same unconditional rule as the other priority settings.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
             else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1)
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
              else
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
-            me.AttributeDelFlags (attr, idx, tAttributeFlags.AFLAG_DEMAND_COMPUTE);
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
+            me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers (attr, idx);
         }
         
@@ -165,16 +158,16 @@ namespace DeviceDriver.AttributeComputation
             // already complete.
             if ((((CAttrValueBitEnum2)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM6_BLOCK_ERR, idx)).value & 8) != 0)
                 if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-                    ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                    ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
                 else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)
-                     ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                     ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
                  else
-                     ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
+                     ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
             else
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
             // Both trailing calls run on every path, including the outer ReadWrite branch, so the
             // flag is cleared and observers are informed whatever the block error bit was.
-            me.AttributeDelFlags (attr, idx, tAttributeFlags.AFLAG_DEMAND_COMPUTE);
+            me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers (attr, idx);
         }
         
@@ -183,12 +176,12 @@ namespace DeviceDriver.AttributeComputation
         {
             // A running download locks the block tag before any other parameter is read.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
             else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
              else
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
-            me.AttributeDelFlags (attr, idx, tAttributeFlags.AFLAG_DEMAND_COMPUTE);
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
+            me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers (attr, idx);
         }
         
@@ -199,12 +192,12 @@ namespace DeviceDriver.AttributeComputation
             // the resource block and the data set state from the add-on parameter. Only the mode
             // bit comes from the transducer block.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
             else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
              else
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
-            me.AttributeDelFlags (attr, idx, tAttributeFlags.AFLAG_DEMAND_COMPUTE);
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
+            me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers (attr, idx);
         }
         
@@ -214,12 +207,12 @@ namespace DeviceDriver.AttributeComputation
             // Same mode-qualified rule as the tag description, using the transducer block's actual
             // mode.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
             else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
              else
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
-            me.AttributeDelFlags (attr, idx, tAttributeFlags.AFLAG_DEMAND_COMPUTE);
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
+            me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers (attr, idx);
         }
         
@@ -229,12 +222,12 @@ namespace DeviceDriver.AttributeComputation
             // Same mode-qualified rule as the tag description, using the transducer block's actual
             // mode.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
             else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
              else
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
-            me.AttributeDelFlags (attr, idx, tAttributeFlags.AFLAG_DEMAND_COMPUTE);
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
+            me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers (attr, idx);
         }
         
@@ -244,12 +237,12 @@ namespace DeviceDriver.AttributeComputation
             // Only the write lock decides here. A running download or an invalid data set leaves
             // the target mode ReadWrite, unlike the other settings in this region.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1)
-                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
             else
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
             // Cleared on both branches, so one call settles the attribute until something demands
             // a new compute.
-            me.AttributeDelFlags (attr, idx, tAttributeFlags.AFLAG_DEMAND_COMPUTE);
+            me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers (attr, idx);
         }
         
@@ -259,12 +252,12 @@ namespace DeviceDriver.AttributeComputation
             // Same mode-qualified rule as the other transducer settings. The target mode alone
             // uses the write-lock-only rule.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
             else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
              else
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
-            me.AttributeDelFlags (attr, idx, tAttributeFlags.AFLAG_DEMAND_COMPUTE);
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
+            me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers (attr, idx);
         }
         
@@ -273,12 +266,12 @@ namespace DeviceDriver.AttributeComputation
         {
             // Same mode-qualified rule as the permitted mode.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
             else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
              else
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
-            me.AttributeDelFlags (attr, idx, tAttributeFlags.AFLAG_DEMAND_COMPUTE);
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
+            me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers (attr, idx);
         }
         
@@ -288,12 +281,12 @@ namespace DeviceDriver.AttributeComputation
             // This transducer alarm setting uses the unconditional rule: the write lock locks it
             // whatever the transducer's actual mode is, unlike the transducer settings above.
             if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
             else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue (eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1)
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_Unavailable;
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadOnly;
              else
-                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.Handling_ReadWrite;
-            me.AttributeDelFlags (attr, idx, tAttributeFlags.AFLAG_DEMAND_COMPUTE);
+                 ((CAttrValueHandling)me.AttributeGetValue (attr, idx)).value = eHandling.ReadWrite;
+            me.AttributeDelFlags (attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers (attr, idx);
         }
         #endregion

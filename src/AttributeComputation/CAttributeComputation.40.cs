@@ -6,13 +6,12 @@ namespace DeviceDriver.AttributeComputation
     /// <summary>
     /// 属性算出クラス
     /// </summary>
-    public partial class CAttributeComputation : DeviceDriver.Types.IAttributeComputationDirect_ForDDMethods
+    public partial class CAttributeComputation : IAttributeComputationDirect_ForDDMethods
     {
         #region メンバ変数
 
         /// <summary>属性定義テーブル
         /// </summary>
-        internal static readonly DeviceDriver.Types.tAttribute_const[] Attribute_const;
 
         #endregion
 
@@ -20,8 +19,8 @@ namespace DeviceDriver.AttributeComputation
 
         /// <summary>
         /// Recomputes the unit attribute of analog_input_block_5 from its units index parameter.
-        /// When the unit changes online, it converts the output, scale, low cut, PV, limit and
-        /// alarm values to the new unit. Offline, it destroys them. The EU mode flag is cleared and
+        /// When the unit changes offline, it converts the output, scale, low cut, PV, limit and
+        /// alarm values to the new unit. Online, it destroys them. The EU mode flag is cleared and
         /// observers are notified on every path, even when nothing changed.
         /// </summary>
         static private void StartCompute_attrIdx___analog_input_block_5_UNIT2___unit_ai_out_cil_unit_relation_attr(
@@ -43,7 +42,7 @@ namespace DeviceDriver.AttributeComputation
             // the dependent values are left as they are.
             if (newUnit != oldUnit && oldUnit != 0)
             {
-                if (idx == global::Types.eOnOfflineIdx.eOnlineIdx)	//オンラインの場合
+                if (idx == global::Types.eOnOfflineIdx.OFFLINE_INDEX)	//オフラインの場合
                 {
                     // No value is converted during an upload or download. Only the unit attribute
                     // changes.
@@ -133,14 +132,14 @@ namespace DeviceDriver.AttributeComputation
                 }
                 else
                 {
-                    // Offline, the dependent values are discarded rather than converted, except
+                    // Online, the dependent values are discarded rather than converted, except
                     // while RefreshMode is Exec, when they are kept untouched.
                     if (
-                        me.m_DeviceInteraction.RefreshMode != DeviceDriver.Types.RefreshMode.Exec	//計算モードがExec以外の場合
+                        me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE	//計算モードがExec以外の場合
                     )
                     {
                         // This Destroy list must name the same parameters as the conversion list
-                        // in the online branch.
+                        // in the offline branch.
                         me.m_DeviceInteraction.Destroy(DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM8_OUT2_VALUE, idx);
 
                         me.m_DeviceInteraction.Destroy(DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM11_OUT_SCALE1_EU_100, idx);
@@ -173,7 +172,7 @@ namespace DeviceDriver.AttributeComputation
             }
 
             //EUモード
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.aCalcFlag_EUmode);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
             //属性値が更新されたことを通知
             me.AttributeInformObservers(attr, idx);
 
@@ -199,7 +198,7 @@ namespace DeviceDriver.AttributeComputation
             // Skipped when the unit is unchanged or no previous unit was recorded (0).
             if (newUnit != oldUnit && oldUnit != 0)
             {
-                if (idx == global::Types.eOnOfflineIdx.eOnlineIdx)	//オンラインの場合
+                if (idx == global::Types.eOnOfflineIdx.OFFLINE_INDEX)	//オフラインの場合
                 {
                     // Nothing is converted while an upload or download is active.
                     if (!me.m_DeviceInteraction.UpDownloadActive)
@@ -214,9 +213,9 @@ namespace DeviceDriver.AttributeComputation
                 }
                 else
                 {
-                    // Offline, the output value is discarded unless RefreshMode is Exec.
+                    // Online, the output value is discarded unless RefreshMode is Exec.
                     if (
-                        me.m_DeviceInteraction.RefreshMode != DeviceDriver.Types.RefreshMode.Exec	//計算モードがExec以外の場合
+                        me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE	//計算モードがExec以外の場合
                     )
                     {
                         me.m_DeviceInteraction.Destroy(DeviceDriver.Types.eParamIdx.idxParam___input_selector_0_PARAM7_OUT2_VALUE, idx);
@@ -227,7 +226,7 @@ namespace DeviceDriver.AttributeComputation
             }
 
             //EUモード
-            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.aCalcFlag_EUmode);
+            me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
             //属性値が更新されたことを通知
             me.AttributeInformObservers(attr, idx);
 
@@ -278,7 +277,7 @@ namespace DeviceDriver.AttributeComputation
                 // observers are told once.
                 if (informObserver)
                 {
-                        me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.aCalcFlag_EUmode);
+                        me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
                         me.AttributeInformObservers(attr, idx);
                 }
         }
@@ -320,7 +319,7 @@ namespace DeviceDriver.AttributeComputation
                 // notifies after its own conversion.
                 if (informObserver)
                 {
-                        me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.aCalcFlag_EUmode);
+                        me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
                         me.AttributeInformObservers(attr, idx);
                 }
         }

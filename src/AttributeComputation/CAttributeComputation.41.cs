@@ -1,29 +1,9 @@
 using System;
 using Types;
-using DeviceDriver.AttributeCheckLimit;
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.AttributeConverter;
 using DeviceDriver.AttributeIdTable;
-using DeviceDriver.AttributeModificationRules;
-using DeviceDriver.BlockInstanceManager;
-using DeviceDriver.Characteristic.Constants;
-using DeviceDriver.DataClassifications;
-using DeviceDriver.DDExtension;
 using DeviceDriver.DeviceInteraction;
-using DeviceDriver.DeviceManager;
-using DeviceDriver.Exceptions.DataClassificationsExceptions;
-using DeviceDriver.FFDomain;
-using DeviceDriver.IndirectInteractions;
-using DeviceDriver.OciInterface;
-using DeviceDriver.Options.CommandLineOptions;
-using DeviceDriver.Parameter;
-using DeviceDriver.Parameter.Constants;
-using DeviceDriver.PathHandling;
-using DeviceDriver.ProtocolCommand.FF;
-using DeviceDriver.ProtocolCommand.FF.Handler;
-using DeviceDriver.Tracing;
 using DeviceDriver.Types;
-using DeviceDriver.Utilities;
 
 namespace DeviceDriver.AttributeComputation
 {
@@ -36,7 +16,6 @@ namespace DeviceDriver.AttributeComputation
 		/// recomputes that attribute. The _cond methods use it to bring a unit list up to date
 		/// before reading it.
 		/// </summary>
-		internal static readonly tAttribute_const[] Attribute_const;
 
 		/// <summary>
 		/// Recomputes the process-value unit attribute from the PV scale units index. When the unit
@@ -59,7 +38,7 @@ namespace DeviceDriver.AttributeComputation
 			// list, still passes this test.
 			if ((newUnit != oldUnit) && (oldUnit != 0))
 			{
-				if (idx == eOnOfflineIdx.idxOffline)
+				if (idx == eOnOfflineIdx.OFFLINE_INDEX)
 				{
 					// While an upload or download is active no value is converted. attr still
 					// takes the new unit, and observers are still notified below.
@@ -165,7 +144,7 @@ namespace DeviceDriver.AttributeComputation
 
                }
 				else
-				if (me.m_DeviceInteraction.RefreshMode != eRefreshMode.Manual)
+				if (me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE)
 				{
 					// Online, Destroy drops the cached value so it is read again from the device
 					// in the new unit. This list matches the offline conversion list one for one,
@@ -199,7 +178,7 @@ namespace DeviceDriver.AttributeComputation
 
 			// Dirty is cleared before observers are told, so they see attr as computed. This runs
 			// on every path, including no change and oldUnit 0.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.Dirty);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -237,7 +216,7 @@ namespace DeviceDriver.AttributeComputation
 			((CAttrValueStringId)me.AttributeGetValue(attr ,idx)).value = newUnit;
 			if (informObserver)
 			{
-				me.AttributeDelFlags(attr, idx, tAttributeFlags.Dirty);
+				me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 				me.AttributeInformObservers(attr, idx);
 			}
 
@@ -257,7 +236,7 @@ namespace DeviceDriver.AttributeComputation
 			// No conversion when the unit is unchanged or attr held no unit yet (oldUnit 0).
 			if ((newUnit != oldUnit) && (oldUnit != 0))
 			{
-				if (idx == eOnOfflineIdx.idxOffline)
+				if (idx == eOnOfflineIdx.OFFLINE_INDEX)
 				{
 					// During an active upload or download nothing is converted, but attr still
 					// takes the new unit.
@@ -299,7 +278,7 @@ namespace DeviceDriver.AttributeComputation
 
                }
 				else
-				if (me.m_DeviceInteraction.RefreshMode != eRefreshMode.Manual)
+				if (me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE)
 				{
 					// Online counterpart of the conversion above: each value is dropped so it is
 					// read again from the device. In Manual refresh mode nothing is dropped.
@@ -315,7 +294,7 @@ namespace DeviceDriver.AttributeComputation
 
 			// Dirty is cleared and observers are notified on every path, after any conversion or
 			// drop.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.Dirty);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -348,7 +327,7 @@ namespace DeviceDriver.AttributeComputation
 			((CAttrValueStringId)me.AttributeGetValue(attr ,idx)).value = newUnit;
 			if (informObserver)
 			{
-				me.AttributeDelFlags(attr, idx, tAttributeFlags.Dirty);
+				me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 				me.AttributeInformObservers(attr, idx);
 			}
 		}

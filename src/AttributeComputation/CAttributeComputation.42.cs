@@ -2,14 +2,9 @@ using log4net;
 
 namespace DeviceDriver.AttributeComputation
 {
-	using DeviceDriver.Data;
-	using DeviceDriver.DeviceInteraction;
-	using DeviceDriver.PCSComServer;
-	using DeviceDriver.Services;
 	using DeviceDriver.Types;
-	using DeviceDriver.CommDataBlock;
+	using DeviceDriver.DeviceInteraction;
 
-	using ErrorHandler = CWBaseDefinitions.Macros;
 
 	using global::Types;
 
@@ -23,23 +18,19 @@ namespace DeviceDriver.AttributeComputation
 		// =============================================================================================
 
 		#region Privat Data
-		private static readonly ILog log = LogManager.GetLogger(typeof(CAttributeComputation));
 		/// <summary>
 		/// Cached once at type load, so changing the log level at runtime does not enable or
 		/// disable debug output from this class.
 		/// </summary>
-		static readonly bool isDebugEnabled = log.IsDebugEnabled;
 
 		/// <summary>
 		/// Indices of parameters that attribute computations depend on, shared by all instances.
 		/// </summary>
-		private static readonly eParamIdx[] RequiredForCompute;
 
 		/// <summary>
 		/// Per attribute constant data, indexed by the numeric value of eAttributeIdx, so the table
 		/// order must match that enumeration.
 		/// </summary>
-		internal static readonly tAttribute_const[] Attribute_const;
 		#endregion
 		// =============================================================================================
 		#region PriavatFunction
@@ -86,7 +77,7 @@ namespace DeviceDriver.AttributeComputation
 			// offline side; other flag bits do not affect the result.
 			bool ret = (0 !=
 				((uint)AttributeGetFlags(attr, OnOffl)
-				& ((uint)tAttributeFlags.OBSERVED)));
+				& ((uint)tAttributeFlags.attr_observed_flag_mask)));
 
 			if (isDebugEnabled)
 				log.Debug("IsObserved(): return(" + ret + ")");
@@ -103,7 +94,7 @@ namespace DeviceDriver.AttributeComputation
 			// been recalculated.
 			bool ret = (0 !=
 				((uint)AttributeGetFlags(attr, OnOffl)
-				& ((uint)tAttributeFlags.DIRTY)));
+				& ((uint)tAttributeFlags.attr_dirty_flag_mask)));
 
 			if (isDebugEnabled)
 				log.Debug("IsDirty(): return(" + ret + ")");
@@ -169,7 +160,7 @@ namespace DeviceDriver.AttributeComputation
 			// The DIRTY flag is cleared only after the list flags are fully rebuilt, and observers
 			// are told afterwards, so an observer reading the list sees the final set of enabled
 			// items rather than an intermediate state.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.DIRTY);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -191,7 +182,7 @@ namespace DeviceDriver.AttributeComputation
 				((CAttrValueListValueBase)me.AttributeGetValue(attr, idx)).SetItem_Flags((ushort)1, (ushort)6, (ushort)tListItemFlags.INITIALIZE);
 			// Same closing order as the other compute functions: clear DIRTY, then notify
 			// observers.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.DIRTY);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -247,7 +238,7 @@ namespace DeviceDriver.AttributeComputation
 
 			// Clear DIRTY before notifying so observers triggered by this change do not schedule
 			// the same recomputation again.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.DIRTY);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -267,7 +258,7 @@ namespace DeviceDriver.AttributeComputation
 			else
 				((CAttrValueListValueBase)me.AttributeGetValue(attr, idx)).SetItem_Flags((ushort)15, (ushort)48, (ushort)tListItemFlags.INITIALIZE);
 			// Observers are informed only after the new ranges are in place.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.DIRTY);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -279,7 +270,7 @@ namespace DeviceDriver.AttributeComputation
 
 			// Without clearing DIRTY here, a constant attribute would keep reporting that it needs
 			// recomputation.
-			me.AttributeDelFlags(attr, OnOffl, tAttributeFlags.DIRTY);
+			me.AttributeDelFlags(attr, OnOffl, tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, OnOffl);
 
 			if (isDebugEnabled)

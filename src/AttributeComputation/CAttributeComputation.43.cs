@@ -7,7 +7,6 @@ using Types;
 using DeviceDriver.Types;
 using DeviceDriver.DeviceInteraction;
 using DeviceDriver.AttributeComputation;
-using SDKDDLlib;
 
 namespace DeviceDriver.AttributeComputation
 {

@@ -4,36 +4,28 @@ using System.Collections;	// SortedList
 using System.Reflection;
 using System.Text;
 using System.Threading;
-using DeviceDriver.AttributesBase;
-using DeviceDriver.DeviceInteraction;
 using DeviceDriver.AttributeIdTable;
+using DeviceDriver.DeviceInteraction;
 using Types;
 using DeviceDriver.Types;
-using DebuggerLayer;
 using log4net;
 
 namespace DeviceDriver.AttributeComputation
 {
     public partial class CAttributeComputation : IAttributeComputationDirect_ForDDMethods
     {
-        private static readonly ILog log = CDeviceDriver.Logger(MethodBase.GetCurrentMethod().DeclaringType);
-        private static readonly bool isDebugEnabled = CDeviceDriver.IsDebugEnabled(CDeviceDriver.Logger(MethodBase.GetCurrentMethod().DeclaringType));
 
         //--------------------------------------------------------------------------------
         // static definitions
         //--------------------------------------------------------------------------------
-        private static readonly eParamIdx[] RequiredForCompute;
 
         //--------------------------------------------------------------------------------
-        private static readonly eAttributeIdx[] DependendAttributes;
 
         //--------------------------------------------------------------------------------
-        private static readonly tDependendAttributes[] ParamDependendAttributes;
 
         //--------------------------------------------------------------------------------
         // Attribute const table
         //--------------------------------------------------------------------------------
-        internal static readonly tAttribute_const[] Attribute_const;
         
         //--------------------------------------------------------------------------------
         protected void TriggerGetOD(tMethodExecCallBack callback)
@@ -50,15 +42,15 @@ namespace DeviceDriver.AttributeComputation
 
 			// get value output attribute to create a rel/dep on BTP
 			eAttributeIdx commandOutput_attr = CAttributeIdTable.GetParameterValueAttribute(_strGetODResult);
-			SetValue(commandOutput_attr, eOnOfflineIdx.Offline, result, null );
+			SetValue(commandOutput_attr, eOnOfflineIdx.OFFLINE_INDEX, result, null );
 			commandOutput_attr = CAttributeIdTable.GetParameterValueAttribute(_strGetODMessage);
-			SetValue(commandOutput_attr, eOnOfflineIdx.Offline, resultOut, null );  
+			SetValue(commandOutput_attr, eOnOfflineIdx.OFFLINE_INDEX, resultOut, null );  
 
 			eAttributeIdx methodDefinitionAttr = CAttributeIdTable.GetDDMethodDefinitionAttribute("__DDC_ADDONS.0.METHOD.__DDC__PERFORMIDENTCHECK");
 			// The method runs online with allowGUIAccess false and allowGUILock true. The caller's
 			// callback is wrapped in a new delegate and handed over, so it fires when the method
 			// execution reports back.
-			TriggerMethodExecute(methodDefinitionAttr, eOnOfflineIdx.Online, false, true, new tMethodExecCallBack(callback));
+			TriggerMethodExecute(methodDefinitionAttr, eOnOfflineIdx.ONLINE_INDEX, false, true, new tMethodExecCallBack(callback));
 
             // upload DataSetStateInfo into GUI
 			eAttributeIdx dataSetStateInfo_attr = eAttributeIdx.noAttribute;
@@ -66,7 +58,7 @@ namespace DeviceDriver.AttributeComputation
 			// The state is written only when the data set state parameter exists in this device
 			// description.
 			if( dataSetStateInfo_attr != eAttributeIdx.noAttribute )
-				SetValue(dataSetStateInfo_attr, eOnOfflineIdx.Online, 1, null );
+				SetValue(dataSetStateInfo_attr, eOnOfflineIdx.ONLINE_INDEX, 1, null );
 
             if (isDebugEnabled) log.Debug("GetOD()");
         }
@@ -97,7 +89,7 @@ namespace DeviceDriver.AttributeComputation
             // Only an online value attribute whose parameter has neither isInited nor
             // needsOverRefreshComp asks the device interaction about the refresh time. If that
             // time is exceeded, needsOverRefreshComp is added to the returned paramflags.
-            if (isValueAttrIdx && (OnOffl == eOnOfflineIdx.Online) && (0 == (tParamFlags.isInited & paramflags)) && (0 == (tParamFlags.needsOverRefreshComp & paramflags)))
+            if (isValueAttrIdx && (OnOffl == eOnOfflineIdx.ONLINE_INDEX) && (0 == (tParamFlags.isInited & paramflags)) && (0 == (tParamFlags.needsOverRefreshComp & paramflags)))
             {
                 DeviceDriver.Types.eParamIdx overRefreshParam = CAttributeIdx.ValueAttrIdx2ParamIdx(attr);
                 if (m_DeviceInteraction.IsOverRefreshTimeAnyThread(overRefreshParam))
@@ -149,7 +141,7 @@ namespace DeviceDriver.AttributeComputation
             CDeviceDriver.Assert( m_ComputeThread.IsMyThread(Thread.CurrentThread), "foreign thread", log );
             if (isDebugEnabled) log.Debug("SanityCheckAfterCopyDataset_Offline2Online");
 
-            eOnOfflineIdx   eCopyOnOffl = eOnOfflineIdx.Online;
+            eOnOfflineIdx   eCopyOnOffl = eOnOfflineIdx.ONLINE_INDEX;
             int             numInconsistentFound = 0;
             int             numAttrsChecked = 0;
 
@@ -209,8 +201,8 @@ namespace DeviceDriver.AttributeComputation
 			{
 				// the param has ONLINE_OFFLINE_COMMON attribute, that means only 1 value object in the DDCB
 				// -> we have 2 value objects, neverthless we must treat the Attributes as if they are the 2 value objects in DDCB
-				ValueUpdatePrivate(param, eOnOfflineIdx.Offline);
-				ValueUpdatePrivate(param, eOnOfflineIdx.Online);
+				ValueUpdatePrivate(param, eOnOfflineIdx.OFFLINE_INDEX);
+				ValueUpdatePrivate(param, eOnOfflineIdx.ONLINE_INDEX);
 			}
 			else
 				ValueUpdatePrivate(param, OnOffl);
@@ -268,7 +260,7 @@ namespace DeviceDriver.AttributeComputation
             // notAvailableOnline and the same bit is set again, modifiedFlags equals old and
             // changedFlags is 0, so no count changes.
             tParamFlags changedFlags = oldParamFlags ^ modifiedFlags;
-            bool isOnline = (OnOffl == eOnOfflineIdx.Online);
+            bool isOnline = (OnOffl == eOnOfflineIdx.ONLINE_INDEX);
             bool isCommon = ((oldParamFlags & tParamFlags.isInited) == 0);
             bool isNotAvailChange;
             bool isAvailChange;
@@ -475,12 +467,12 @@ namespace DeviceDriver.AttributeComputation
                 info.Append(":\t Attribute: ");
                 info.Append(Convert.ToString((object)attr));	// name
                 info.Append("(");
-                info.Append((OnOffl == eOnOfflineIdx.Offline) ? "Offl" : "Onl");	// OnOffline 
+                info.Append((OnOffl == eOnOfflineIdx.OFFLINE_INDEX) ? "Offl" : "Onl");	// OnOffline 
                 info.Append("): ");
                 // output attribute flags
                 info.Append("AttributeFlags: {");
                 // Comparing against the mask itself tests that the bit is set.
-                if (tAttributeFlags.isAttrObserved == (attrFlags & tAttributeFlags.isAttrObserved))
+                if (tAttributeFlags.attr_observed_flag_mask == (attrFlags & tAttributeFlags.attr_observed_flag_mask))
                 {
                     info.Append("observed :");
                     // The observer count is printed only when the observed bit is set.
@@ -488,7 +480,7 @@ namespace DeviceDriver.AttributeComputation
                 }
                 else
                     info.Append("not_observed");
-                if (tAttributeFlags.isDirty == (attrFlags & tAttributeFlags.isDirty))
+                if (tAttributeFlags.attr_dirty_flag_mask == (attrFlags & tAttributeFlags.attr_dirty_flag_mask))
                     info.Append(" dirty");
                 else
                     info.Append(" uptodate");

@@ -57,7 +57,7 @@ namespace DeviceDriver.AttributeComputation
       m_ComputeThread = CompThread;
 
       // Relies on offline and online converting to 0 and 1, since they index arrays of length 2.
-      for (Types.eOnOfflineIdx idx = Types.eOnOfflineIdx.offline; (int) idx < 2; idx += 1)
+      for (Types.eOnOfflineIdx idx = Types.eOnOfflineIdx.OFFLINE_INDEX; (int) idx < 2; idx += 1)
       {
         int i;
         // Every eAttributeIdx value used with this queue must be below 7799, because it is cast to
@@ -143,7 +143,7 @@ namespace DeviceDriver.AttributeComputation
     internal uint CheckQueueLength ()
     {
       uint retval = 0;
-      for (Types.eOnOfflineIdx idx = Types.eOnOfflineIdx.offline; (int) idx < 2; idx += 1)
+      for (Types.eOnOfflineIdx idx = Types.eOnOfflineIdx.OFFLINE_INDEX; (int) idx < 2; idx += 1)
       {
         for (int i = 0; i<7799; i++)
         {
@@ -251,7 +251,7 @@ namespace DeviceDriver.AttributeComputation
               }
               // The lock is held for the whole pass, including every StartCompute call.
               m_ComputationQueue.QueueLock();
-              for (Types.eOnOfflineIdx idx = Types.eOnOfflineIdx.offline; (int) idx < 2; idx += 1)
+              for (Types.eOnOfflineIdx idx = Types.eOnOfflineIdx.OFFLINE_INDEX; (int) idx < 2; idx += 1)
               {
                 eAttributeIdx attr = m_ComputationQueue.DestructiveGetFirst(idx);
                 // Ends when DestructiveGetNext returns noAttribute, which this test relies on

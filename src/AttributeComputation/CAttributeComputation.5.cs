@@ -20,13 +20,13 @@ namespace DeviceDriver.AttributeComputation
         // when the dataset state is not 0, and the mode only when the lock is 1. Each explicit
         // cast throws InvalidCastException if the returned value is of another type.
         if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
         {  if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 
 || ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1) && (((((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)) ))
-		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_enabled; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite; }
         }
         // Flag 4 is cleared on every path, after the handling is written and before observers are
         // told. Observers are therefore notified only once both changes are in place.
@@ -41,13 +41,13 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM23_SENSOR_RANGE4_DECIMAL_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
         if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
         {  if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 
 || ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1) && (((((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)) ))
-		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_enabled; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite; }
         }
         me.AttributeDelFlags(attr, idx, (tAttributeFlags)4);
         me.AttributeInformObservers(attr, idx);
@@ -58,13 +58,13 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM24_SENSOR_OFFSET_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
         if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
         {  if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 
 || ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1) && (((((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)) ))
-		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_enabled; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite; }
         }
         me.AttributeDelFlags(attr, idx, (tAttributeFlags)4);
         me.AttributeInformObservers(attr, idx);
@@ -75,13 +75,13 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM25_TWO_WIRE_COMPENSATION_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
         if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
         {  if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 
 || ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1) && (((((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)) ))
-		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_enabled; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite; }
         }
         me.AttributeDelFlags(attr, idx, (tAttributeFlags)4);
         me.AttributeInformObservers(attr, idx);
@@ -95,14 +95,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM26_SENSOR_SN_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
         if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
         {  if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 
 || ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1) && (((((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)) 
 && ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM34_SENSOR_CAL_METHOD, idx))).value == 104))) )
-		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_enabled; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite; }
         }
         me.AttributeDelFlags(attr, idx, (tAttributeFlags)4);
         me.AttributeInformObservers(attr, idx);
@@ -113,13 +113,13 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM27_SENSOR_MAX_INDICATOR_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
         if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
         {  if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 
 || ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1) && (((((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)) ))
-		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_enabled; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite; }
         }
         me.AttributeDelFlags(attr, idx, (tAttributeFlags)4);
         me.AttributeInformObservers(attr, idx);
@@ -130,13 +130,13 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM28_SENSOR_MIN_INDICATOR_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
         if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
         {  if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 
 || ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1) && (((((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)) ))
-		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_enabled; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite; }
         }
         me.AttributeDelFlags(attr, idx, (tAttributeFlags)4);
         me.AttributeInformObservers(attr, idx);
@@ -147,13 +147,13 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM29_MAINS_FILTER_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
         if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
         {  if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 
 || ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1) && (((((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)) ))
-		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_enabled; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite; }
         }
         me.AttributeDelFlags(attr, idx, (tAttributeFlags)4);
         me.AttributeInformObservers(attr, idx);
@@ -165,14 +165,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM30_CAL_POINT_HI_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
         if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
         {  if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 
 || ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1) && (((((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)) 
 && ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM34_SENSOR_CAL_METHOD, idx))).value == 104))) )
-		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_enabled; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite; }
         }
         me.AttributeDelFlags(attr, idx, (tAttributeFlags)4);
         me.AttributeInformObservers(attr, idx);
@@ -184,14 +184,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM31_CAL_POINT_LO_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
         if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
         {  if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 
 || ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1) && (((((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)) 
 && ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM34_SENSOR_CAL_METHOD, idx))).value == 104))) )
-		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_enabled; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite; }
         }
         me.AttributeDelFlags(attr, idx, (tAttributeFlags)4);
         me.AttributeInformObservers(attr, idx);
@@ -204,13 +204,13 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM34_SENSOR_CAL_METHOD_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
         if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
         {  if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 
 || ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1) && (((((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)) ))
-		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_enabled; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite; }
         }
         me.AttributeDelFlags(attr, idx, (tAttributeFlags)4);
         me.AttributeInformObservers(attr, idx);
@@ -222,14 +222,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM35_SENSOR_CAL_LOC_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
         if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
         {  if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 
 || ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1) && (((((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)) 
 && ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM34_SENSOR_CAL_METHOD, idx))).value == 104))) )
-		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_enabled; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite; }
         }
         me.AttributeDelFlags(attr, idx, (tAttributeFlags)4);
         me.AttributeInformObservers(attr, idx);
@@ -240,14 +240,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM36_SENSOR_CAL_DATE_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
         if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
         {  if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 
 || ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1) && (((((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)) 
 && ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM34_SENSOR_CAL_METHOD, idx))).value == 104))) )
-		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_enabled; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite; }
         }
         me.AttributeDelFlags(attr, idx, (tAttributeFlags)4);
         me.AttributeInformObservers(attr, idx);
@@ -258,14 +258,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM37_SENSOR_CAL_WHO_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
         if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
         {  if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 
 || ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1) && (((((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)) 
 && ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM34_SENSOR_CAL_METHOD, idx))).value == 104))) )
-		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_enabled; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite; }
         }
         me.AttributeDelFlags(attr, idx, (tAttributeFlags)4);
         me.AttributeInformObservers(attr, idx);
@@ -277,13 +277,13 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM38_CVD_COEFF_A_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
         if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1)
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
         {  if (((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0 
 || ((((CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1) && (((((CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)) ))
-		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_readonly; }
+		{ ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadOnly; }
         else
-        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.e_enabled; }
+        { ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite; }
         }
         me.AttributeDelFlags(attr, idx, (tAttributeFlags)4);
         me.AttributeInformObservers(attr, idx);

@@ -1,6 +1,5 @@
 using DeviceDriver.DeviceInteraction;
 using DeviceDriver.Types;
-using SDKTYPELIBLib;
 using Types;
 
 namespace DeviceDriver.AttributeComputation
@@ -22,7 +21,7 @@ namespace DeviceDriver.AttributeComputation
             if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
                 // Special case: Download of DD in progress
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value ==
                      0 ||
@@ -33,17 +32,17 @@ namespace DeviceDriver.AttributeComputation
                       128) != 0)
             {
                 // DATASETSTATE = d_undefined or Write Lock = 1 and NotAccessible = 1
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
                 // all devicetype specific stuff
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // The flag is removed after the handling value is written and before observers are
             // told. This way an observer that reads the attribute finds the new value with the
             // computing flag already gone.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTRIBUTE_FLAG_COMPUTING);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Notification comes last. Moving it above the flag removal would let observers see
             // the attribute still marked as computing.
             me.AttributeInformObservers(attr, idx);
@@ -59,7 +58,7 @@ namespace DeviceDriver.AttributeComputation
             if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
                 // Special case: Download of DD in progress
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value ==
                      0 ||
@@ -70,15 +69,15 @@ namespace DeviceDriver.AttributeComputation
                       128) != 0)
             {
                 // DATASETSTATE = d_undefined or Write Lock = 1 and NotAccessible = 1
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
                 // all devicetype specific stuff
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // As above, the flag is cleared only after the handling value is set.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTRIBUTE_FLAG_COMPUTING);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -91,7 +90,7 @@ namespace DeviceDriver.AttributeComputation
             if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
                 // Special case: Download of DD in progress
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value ==
                      0 ||
@@ -102,14 +101,14 @@ namespace DeviceDriver.AttributeComputation
                       128) != 0)
             {
                 // DATASETSTATE = d_undefined or Write Lock = 1 and NotAccessible = 1
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
                 // all devicetype specific stuff
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTRIBUTE_FLAG_COMPUTING);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -122,7 +121,7 @@ namespace DeviceDriver.AttributeComputation
             if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
                 // Special case: Download of DD in progress
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value ==
                      0 ||
@@ -133,14 +132,14 @@ namespace DeviceDriver.AttributeComputation
                       128) != 0)
             {
                 // DATASETSTATE = d_undefined or Write Lock = 1 and NotAccessible = 1
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
                 // all devicetype specific stuff
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTRIBUTE_FLAG_COMPUTING);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -153,7 +152,7 @@ namespace DeviceDriver.AttributeComputation
             if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
                 // Special case: Download of DD in progress
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value ==
                      0 ||
@@ -164,14 +163,14 @@ namespace DeviceDriver.AttributeComputation
                       128) != 0)
             {
                 // DATASETSTATE = d_undefined or Write Lock = 1 and NotAccessible = 1
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
                 // all devicetype specific stuff
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTRIBUTE_FLAG_COMPUTING);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -184,7 +183,7 @@ namespace DeviceDriver.AttributeComputation
             if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
                 // Special case: Download of DD in progress
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value ==
                      0 ||
@@ -195,14 +194,14 @@ namespace DeviceDriver.AttributeComputation
                       128) != 0)
             {
                 // DATASETSTATE = d_undefined or Write Lock = 1 and NotAccessible = 1
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
                 // all devicetype specific stuff
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTRIBUTE_FLAG_COMPUTING);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -215,7 +214,7 @@ namespace DeviceDriver.AttributeComputation
             if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
                 // Special case: Download of DD in progress
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value ==
                      0 ||
@@ -226,14 +225,14 @@ namespace DeviceDriver.AttributeComputation
                       128) != 0)
             {
                 // DATASETSTATE = d_undefined or Write Lock = 1 and NotAccessible = 1
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
                 // all devicetype specific stuff
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTRIBUTE_FLAG_COMPUTING);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -246,7 +245,7 @@ namespace DeviceDriver.AttributeComputation
             if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
                 // Special case: Download of DD in progress
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value ==
                      0 ||
@@ -257,14 +256,14 @@ namespace DeviceDriver.AttributeComputation
                       128) != 0)
             {
                 // DATASETSTATE = d_undefined or Write Lock = 1 and NotAccessible = 1
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
                 // all devicetype specific stuff
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTRIBUTE_FLAG_COMPUTING);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -277,7 +276,7 @@ namespace DeviceDriver.AttributeComputation
             if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
                 // Special case: Download of DD in progress
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value ==
                      0 ||
@@ -288,14 +287,14 @@ namespace DeviceDriver.AttributeComputation
                       128) != 0)
             {
                 // DATASETSTATE = d_undefined or Write Lock = 1 and NotAccessible = 1
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
                 // all devicetype specific stuff
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTRIBUTE_FLAG_COMPUTING);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -307,7 +306,7 @@ namespace DeviceDriver.AttributeComputation
             if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
                 // Special case: Download of DD in progress
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value ==
                      0 ||
@@ -318,14 +317,14 @@ namespace DeviceDriver.AttributeComputation
                       128) != 0)
             {
                 // DATASETSTATE = d_undefined or Write Lock = 1 and NotAccessible = 1
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
                 // all devicetype specific stuff
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTRIBUTE_FLAG_COMPUTING);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -338,7 +337,7 @@ namespace DeviceDriver.AttributeComputation
             if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
                 // Special case: Download of DD in progress
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value ==
                      0 ||
@@ -349,14 +348,14 @@ namespace DeviceDriver.AttributeComputation
                       128) != 0)
             {
                 // DATASETSTATE = d_undefined or Write Lock = 1 and NotAccessible = 1
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
                 // all devicetype specific stuff
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTRIBUTE_FLAG_COMPUTING);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -370,14 +369,14 @@ namespace DeviceDriver.AttributeComputation
             if (((CAttrValueEnum2)
                 me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM16_PRIMARY_VALUE_UNIT, idx)).value > 0)
             {
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             else
             {
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // The flag is cleared after the handling value is written, as in the other settings.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTRIBUTE_FLAG_COMPUTING);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -390,7 +389,7 @@ namespace DeviceDriver.AttributeComputation
             if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
                 // Special case: Download of DD in progress
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value ==
                      0 ||
@@ -401,14 +400,14 @@ namespace DeviceDriver.AttributeComputation
                       128) != 0)
             {
                 // DATASETSTATE = d_undefined or Write Lock = 1 and NotAccessible = 1
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
                 // all devicetype specific stuff
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTRIBUTE_FLAG_COMPUTING);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -421,7 +420,7 @@ namespace DeviceDriver.AttributeComputation
             if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
                 // Special case: Download of DD in progress
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value ==
                      0 ||
@@ -432,14 +431,14 @@ namespace DeviceDriver.AttributeComputation
                       128) != 0)
             {
                 // DATASETSTATE = d_undefined or Write Lock = 1 and NotAccessible = 1
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
                 // all devicetype specific stuff
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTRIBUTE_FLAG_COMPUTING);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -452,7 +451,7 @@ namespace DeviceDriver.AttributeComputation
             if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
                 // Special case: Download of DD in progress
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value ==
                      0 ||
@@ -463,14 +462,14 @@ namespace DeviceDriver.AttributeComputation
                       128) != 0)
             {
                 // DATASETSTATE = d_undefined or Write Lock = 1 and NotAccessible = 1
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
                 // all devicetype specific stuff
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTRIBUTE_FLAG_COMPUTING);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -484,7 +483,7 @@ namespace DeviceDriver.AttributeComputation
             if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
             {
                 // Special case: Download of DD in progress
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else if (((CAttrValueEnum1) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value ==
                      0 ||
@@ -495,15 +494,15 @@ namespace DeviceDriver.AttributeComputation
                       128) != 0)
             {
                 // DATASETSTATE = d_undefined or Write Lock = 1 and NotAccessible = 1
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Faultstate;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
             }
             else
             {
                 // all devicetype specific stuff
-                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+                ((CAttrValueHandling) me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
             }
             // The flag is cleared before notification, as in the transducer 1 settings.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.ATTRIBUTE_FLAG_COMPUTING);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 

@@ -1,11 +1,7 @@
-using DeviceDriver.DDMetaTypes;
-using DeviceDriver.Interfaces;
-using DeviceDriver.DeviceAccess;
 
 using Types;
 using eOnOfflineIdx = Types.eOnOfflineIdx;
 
-using DeviceDriver.Interfaces.DebugLayer;
 
 
 namespace DeviceDriver.AttributeComputation
@@ -31,23 +27,23 @@ private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM3_STRATEGY_c
   // read. The dataset state and lock are only consulted when the flag is not 1.
   if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
   {
-    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.disabled;
+    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
   }
   else if (
     (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0) ||
     ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) &&  //READWRITEMODEROW_BLK2_WLOCK
     ( (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x0080) == 128)))
   {
-    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.disabled;
+    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
   }
   else
   {
-    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.enabled;
+    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
   }
 
   // Both closing steps run on every path, and only after the handling value has been written.
   // Clearing NotYetComputed first means the flag is already gone by the time observers are called.
-  me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.NotYetComputed);    //clear NotYetComputed-flag
+  me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);    //clear NotYetComputed-flag
   // Observers are informed even when the handling value has not changed from its previous state.
   me.AttributeInformObservers(attr, idx);          //inform DD - and call Elem-ValueChange-methods
 }
@@ -65,21 +61,21 @@ private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM3_STRATEGY_c
 		  // unless write lock is 1.
 		  if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 		  {
-		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.disabled;
+		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
 		  }
 		  else if (
 		    (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0) ||
 		    ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) &&
 		    ( (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x0080) == 128)))
 		  {
-		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.disabled;
+		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
 		  }
 		  else
 		  {
-		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.enabled;
+		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
 		  }
 
-		  me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.NotYetComputed);    //clear NotYetComputed-flag
+		  me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);    //clear NotYetComputed-flag
 		  me.AttributeInformObservers(attr, idx);          //inform DD - and call Elem-ValueChange-methods
 		}
 		
@@ -96,14 +92,14 @@ private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM3_STRATEGY_c
 		  // .value is accessed. Either way the flag is not cleared and observers are not informed.
 		  if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1)
 		  {
-		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.disabled;
+		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
 		  }
 		  else
 		  {
-		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.enabled;
+		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
 		  }
 
-		  me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.NotYetComputed);    //clear NotYetComputed-flag
+		  me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);    //clear NotYetComputed-flag
 		  me.AttributeInformObservers(attr, idx);          //inform DD - and call Elem-ValueChange-methods
 		}
 		
@@ -115,21 +111,21 @@ private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM3_STRATEGY_c
 		{
 		  if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 		  {
-		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.disabled;
+		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
 		  }
 		  else if (
 		    (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0) ||
 		    ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) &&
 		     ( (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x0080) == 128)))
 		  {
-		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.disabled;
+		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
 		  }
 		  else
 		  {
-		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.enabled;
+		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
 		  }
 
-		  me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.NotYetComputed);    //clear NotYetComputed-flag
+		  me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);    //clear NotYetComputed-flag
 		  me.AttributeInformObservers(attr, idx);          //inform DD - and call Elem-ValueChange-methods
 		}
 		
@@ -141,21 +137,21 @@ private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM3_STRATEGY_c
 		{
 		  if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 		  {
-		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.disabled;
+		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
 		  }
 		  else if (
 		    (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0) ||
 		    ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) &&
 		    ( (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x0080) == 128)))
 		  {
-		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.disabled;
+		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
 		  }
 		  else
 		  {
-		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.enabled;
+		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
 		  }
 
-		  me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.NotYetComputed);    //clear NotYetComputed-flag
+		  me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);    //clear NotYetComputed-flag
 		  me.AttributeInformObservers(attr, idx);          //inform DD - and call Elem-ValueChange-methods
 		}
 		
@@ -171,20 +167,20 @@ private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM3_STRATEGY_c
 		  // setting become editable while write lock is 1.
 		  if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 		  {
-		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.disabled;
+		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
 		  }
 		  else if (
 		    (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0) ||
 		    (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1)) //READWRITEMODEROW_BLK2_WLOCK
 		  {
-		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.disabled;
+		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
 		  }
 		  else
 		  {
-		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.enabled;
+		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
 		  }
 
-		  me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.NotYetComputed);    //clear NotYetComputed-flag
+		  me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);    //clear NotYetComputed-flag
 		  me.AttributeInformObservers(attr, idx);          //inform DD - and call Elem-ValueChange-methods
 		}
 		
@@ -240,28 +236,28 @@ private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM3_STRATEGY_c
 		    // 0x80 of block 2's actual mode.
 		    if (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
 		    {
-		      ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.disabled;
+		      ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
 		    }
 		    else if (
 		      (((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0) ||
 		      ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) &&     //READWRITEMODEROW_BLK2_WLOCK
 		       ( (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x0080) == 128)))
 		    {
-		      ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.disabled;
+		      ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadOnly;
 		    }
 		    else
 		    {
-		      ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.enabled;
+		      ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
 		    }
 		  }
 		  else
 		  {
-		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.enabled;
+		    ((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.ReadWrite;
 		  }
 
 		  // The flag is cleared on both branches of the sensor-type test. The enabled result for a
 		  // pair that is not matched therefore counts as computed.
-		  me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.NotYetComputed);    //clear NotYetComputed-flag
+		  me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);    //clear NotYetComputed-flag
 		  // Observers run last, after the flag is cleared. Reordering these two lines would notify
 		  // observers while the attribute is still marked NotYetComputed.
 		  me.AttributeInformObservers(attr, idx);          //inform DD - and call Elem-ValueChange-methods

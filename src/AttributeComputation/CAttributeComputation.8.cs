@@ -1,22 +1,20 @@
 using System.Resources;
 using DeviceDriver.Types;
-using DeviceDriver.UserDialogs;
-using SDKTYPELIBLib;
 using SDKFFPROTOCOLLib;
 using DeviceDriverAccess;
 using Microsoft.Win32;
 
 namespace DeviceDriver.AttributeComputation
 {
-	using Types;
+	using global::Types;
 
 	public partial class CAttributeComputation : IAttributeComputationDirect_ForDDMethods
 	{
 		/// <summary>
 		/// Decides whether PRIMARY_VALUE_UNIT is editable for the data set picked by idx. A running
-		/// download wins outright and gives Enabled. Otherwise the result is Enabled when the data
+		/// download wins outright and gives ReadOnly. Otherwise the result is ReadOnly when the data
 		/// set state is 0, or when the write lock is 1 and bit 128 of MODE_BLK2_ACTUAL is set.
-		/// Every other combination gives ReadOnly. The methods for PARAM17 to PARAM29, except
+		/// Every other combination gives ReadWrite. The methods for PARAM17 to PARAM29, except
 		/// SENSOR_SN, repeat this rule unchanged.
 		/// </summary>
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM16_PRIMARY_VALUE_UNIT_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
@@ -27,20 +25,20 @@ namespace DeviceDriver.AttributeComputation
 			// the write lock is 1. Any download value other than 1 falls through, including 0 and
 			// 2. For the mode, 136 & 128 = 128 passes and 127 & 128 = 0 fails.
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
 			else			
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0) 
 				|| ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1)
 				&& ((((Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
-			else
 				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
+			else
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadWrite;
 
 			// oOff is cleared on every branch, and only after the handling value is written. If a
 			// cast above throws, the assignment and this clear are both skipped, so the flag stays
 			// set. A read value of another type throws InvalidCastException, and a null one throws
 			// NullReferenceException on .value.
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.oOff);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			// Observers are told last, so they see both the final handling and the cleared flag.
 			// Moving this call earlier would publish a half-updated state.
 			me.AttributeInformObservers(attr, idx);
@@ -53,16 +51,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM17_THRESHOLD_VALUE_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
 		{
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
 			else			
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0) 
 				|| ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1)
 				&& ((((Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
-			else
 				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
+			else
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadWrite;
 
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.oOff);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -72,16 +70,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM18_PV_MAX_INDICATOR_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
 		{
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
 			else			
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0) 
 				|| ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1)
 				&& ((((Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
-			else
 				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
+			else
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadWrite;
 
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.oOff);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -91,16 +89,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM19_PV_MIN_INDICATOR_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
 		{
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
 			else			
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0) 
 				|| ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1)
 				&& ((((Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
-			else
 				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
+			else
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadWrite;
 
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.oOff);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -110,16 +108,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM21_SENSOR_TYPE_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
 		{
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
 			else			
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0) 
 				|| ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1)
 				&& ((((Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
-			else
 				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
+			else
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadWrite;
 
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.oOff);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -129,16 +127,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM22_SENSOR_CONNECTION_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
 		{
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
 			else			
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0) 
 				|| ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1)
 				&& ((((Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
-			else
 				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
+			else
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadWrite;
 
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.oOff);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -148,16 +146,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM23_SENSOR_RANGE3_UNITS_INDEX_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
 		{
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
 			else			
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0) 
 				|| ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1)
 				&& ((((Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
-			else
 				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
+			else
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadWrite;
 
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.oOff);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -167,16 +165,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM23_SENSOR_RANGE4_DECIMAL_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
 		{
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
 			else			
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0) 
 				|| ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1)
 				&& ((((Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
-			else
 				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
+			else
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadWrite;
 
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.oOff);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -186,16 +184,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM24_SENSOR_OFFSET_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
 		{
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
 			else			
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0) 
 				|| ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1)
 				&& ((((Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
-			else
 				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
+			else
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadWrite;
 
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.oOff);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -205,23 +203,23 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM25_TWO_WIRE_COMPENSATION_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
 		{
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
 			else			
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0) 
 				|| ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1)
 				&& ((((Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
-			else
 				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
+			else
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadWrite;
 
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.oOff);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
 		/// <summary>
 		/// Unlike its neighbours, the serial number adds a third condition to the lock branch.
 		/// Write lock equal to 1 and bit 128 of the block's actual mode must hold together with
-		/// SENSOR_CAL_METHOD equal to 104. A data set state of 0 still enables it on its own,
+		/// SENSOR_CAL_METHOD equal to 104. A data set state of 0 still makes it ReadOnly on its own,
 		/// because that test sits outside the added conjunction.
 		/// </summary>
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM26_SENSOR_SN_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
@@ -230,19 +228,19 @@ namespace DeviceDriver.AttributeComputation
 			// is not 0, and both lock and mode tests pass. On every other path it is never
 			// fetched, so its value and type only matter in that case.
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
 			else			
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0) 
 				|| (((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1)
 				&& ((((Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0))
 				&& (((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM34_SENSOR_CAL_METHOD, idx))).value == 104)))))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
-			else
 				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
+			else
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadWrite;
 
 			// As in the other methods, the flag is cleared and observers are informed whichever
 			// branch set the handling.
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.oOff);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -253,16 +251,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM27_SENSOR_MAX_INDICATOR_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
 		{
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
 			else			
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0) 
 				|| ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1)
 				&& ((((Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
-			else
 				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
+			else
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadWrite;
 
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.oOff);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -272,16 +270,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM28_SENSOR_MIN_INDICATOR_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
 		{
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
 			else			
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0) 
 				|| ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1)
 				&& ((((Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
-			else
 				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
+			else
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadWrite;
 
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.oOff);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -291,16 +289,16 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM29_MAINS_FILTER_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
 		{
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
 			else			
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0) 
 				|| ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1)
 				&& ((((Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0)))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
-			else
 				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
+			else
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadWrite;
 
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.oOff);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 
@@ -312,19 +310,19 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM30_CAL_POINT_HI_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
 		{
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx))).value == 1))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
 			else			
 			if ((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == 0) 
 				|| (((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == 1)
 				&& ((((Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx))).value & 128) != 0))
 				&& (((((Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam_sensor_transducer_2_0_PARAM34_SENSOR_CAL_METHOD, idx))).value == 104)))))
-				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.Enabled;
-			else
 				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadOnly;
+			else
+				((Types.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = global::Types.eHandling.ReadWrite;
 
 			// The flag is cleared before observers are told, matching the order used throughout
 			// this class.
-			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.oOff);
+			me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
 			me.AttributeInformObservers(attr, idx);
 		}
 	}

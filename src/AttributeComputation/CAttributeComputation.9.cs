@@ -18,16 +18,16 @@ namespace DeviceDriver.AttributeComputation
       // The download check comes first and short-circuits the rest. While a download is active,
       // the dataset state, write lock, mode and calibration method are not read.
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0 && ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM34_SENSOR_CAL_METHOD, idx)).value == 104)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_write;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 
       // The flag is cleared before observers are informed, so they never see the new handling with
       // the old AttrDeviceDiagnose flag still set.
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrDeviceDiagnose);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 
       // This runs after both the value and the flags are final, so an observer that reads the
       // attribute back gets a consistent state.
@@ -43,15 +43,15 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM34_SENSOR_CAL_METHOD_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_write;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 
       // The flag is cleared before notifying, as in the other handling computations.
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrDeviceDiagnose);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 
       me.AttributeInformObservers(attr, idx);
     }
@@ -64,14 +64,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM35_SENSOR_CAL_LOC_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0 && ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM34_SENSOR_CAL_METHOD, idx)).value == 104)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_write;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrDeviceDiagnose);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 
       me.AttributeInformObservers(attr, idx);
     }
@@ -83,14 +83,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM36_SENSOR_CAL_DATE_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0 && ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM34_SENSOR_CAL_METHOD, idx)).value == 104)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_write;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrDeviceDiagnose);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 
       me.AttributeInformObservers(attr, idx);
     }
@@ -101,14 +101,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM37_SENSOR_CAL_WHO_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0 && ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM34_SENSOR_CAL_METHOD, idx)).value == 104)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_write;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrDeviceDiagnose);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 
       me.AttributeInformObservers(attr, idx);
     }
@@ -121,14 +121,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM38_CVD_COEFF_A_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_write;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrDeviceDiagnose);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 
       me.AttributeInformObservers(attr, idx);
     }
@@ -139,14 +139,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM39_CVD_COEFF_B_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_write;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrDeviceDiagnose);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 
       me.AttributeInformObservers(attr, idx);
     }
@@ -157,14 +157,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM40_CVD_COEFF_C_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_write;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrDeviceDiagnose);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 
       me.AttributeInformObservers(attr, idx);
     }
@@ -175,14 +175,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM41_CVD_COEFF_R0_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_write;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrDeviceDiagnose);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 
       me.AttributeInformObservers(attr, idx);
     }
@@ -193,14 +193,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM42_CVD_COEFF_MAX_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_write;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrDeviceDiagnose);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 
       me.AttributeInformObservers(attr, idx);
     }
@@ -211,14 +211,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM43_CVD_COEFF_MIN_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_write;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrDeviceDiagnose);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 
       me.AttributeInformObservers(attr, idx);
     }
@@ -230,14 +230,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM44_POLY_COEFF_A_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_write;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrDeviceDiagnose);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 
       me.AttributeInformObservers(attr, idx);
     }
@@ -248,14 +248,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM45_POLY_COEFF_B_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_write;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrDeviceDiagnose);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 
       me.AttributeInformObservers(attr, idx);
     }
@@ -266,14 +266,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM46_POLY_COEFF_C_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_write;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrDeviceDiagnose);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 
       me.AttributeInformObservers(attr, idx);
     }
@@ -285,14 +285,14 @@ namespace DeviceDriver.AttributeComputation
     private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM47_POLY_COEFF_R0_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
     {
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
       if( ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0)
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_only;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
       else
-         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Read_write;
+         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 
-      me.AttributeDelFlags(attr, idx, tAttributeFlags.AttrDeviceDiagnose);
+      me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 
       me.AttributeInformObservers(attr, idx);
     }

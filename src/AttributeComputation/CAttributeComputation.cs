@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using Helpers;
 
 using Types;
 using log4net;
@@ -67,12 +66,10 @@ namespace DeviceDriver.AttributeComputation
         /// The logger is shared by every instance, because static readonly allows it to be assigned
         /// only once per type.
         /// </summary>
-        private static readonly ILog                        log;
         /// <summary>
         /// Every log.Debug call in this file is guarded by this flag. The message strings join enum
         /// names and value ToString results, so they are built only when debug output is on.
         /// </summary>
-        private static readonly bool                        isDebugEnabled;
         /// <summary>
         /// This table is indexed by an offset from the PV_MIN indicator attribute, not by the
         /// attribute index itself. AttributeUnitRelCondFct shows the mapping.
@@ -83,7 +80,6 @@ namespace DeviceDriver.AttributeComputation
         /// part here and the variable part there. AttributeExecuteMethod takes the StartCompute
         /// delegate from this table.
         /// </summary>
-        internal static readonly tAttribute_const[]         Attribute_const;
 
         /// <summary>
         /// This property forwards to the computation queue and takes no lock here, unlike
@@ -347,27 +343,27 @@ namespace DeviceDriver.AttributeComputation
                 // and offline labels therefore each follow their own unit value. The parameter
                 // must be a CAttrValueEnum2, or the cast throws. A unit value with no case leaves
                 // the previous label unchanged, and observers are still informed below.
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degC__Attr2011__UTChat;
                             // Each case writes the string id into the value object returned by
                             // AttributeGetValue, without going through AttributeSetValue.
                             break;
-                case (short)gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF:
+                case (ushort)gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degF__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degR__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______bar:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______bar:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__bar__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mbar__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__inHg_0c__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mmHg_0c__Attr2011__UTChat;
                             break;
                 }
@@ -375,7 +371,7 @@ namespace DeviceDriver.AttributeComputation
             // Eigene (Folge-)Aktion:
             // Upper-Level wird informiert/aktiv.
             //----------------------------------------
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.tAttributeFlags_observerUpdateTBD); // Operations-Flag loeschen
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); // Operations-Flag loeschen
             // The update flag is cleared before observers run. Observers that read the attribute
             // flags during the callback then no longer find the update pending.
             me.AttributeInformObservers(attr, idx);
@@ -390,25 +386,25 @@ namespace DeviceDriver.AttributeComputation
             {
                 // The PV maximum indicator label reads the same transducer 1 PARAM16 unit as the
                 // primary value label. A unit change should move both labels together.
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degC__Attr2011__UTChat;
                             break;
-                case (short)gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF:
+                case (ushort)gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degF__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degR__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______bar:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______bar:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__bar__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mbar__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__inHg_0c__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mmHg_0c__Attr2011__UTChat;
                             break;
                 }
@@ -416,7 +412,7 @@ namespace DeviceDriver.AttributeComputation
             // Eigene (Folge-)Aktion:
             // Upper-Level wird informiert/aktiv.
             //----------------------------------------
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.tAttributeFlags_observerUpdateTBD); // Operations-Flag loeschen
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); // Operations-Flag loeschen
             // The same order applies here: the flag is cleared first, then observers are informed.
             me.AttributeInformObservers(attr, idx);
         }
@@ -430,25 +426,25 @@ namespace DeviceDriver.AttributeComputation
             {
                 // This attribute is the exclusive lower bound in AttributeUnitRelCondFct, so it
                 // never gets a condition function there, even though it has this compute method.
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degC__Attr2011__UTChat;
                             break;
-                case (short)gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF:
+                case (ushort)gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degF__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degR__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______bar:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______bar:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__bar__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mbar__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__inHg_0c__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mmHg_0c__Attr2011__UTChat;
                             break;
                 }
@@ -456,7 +452,7 @@ namespace DeviceDriver.AttributeComputation
             // Eigene (Folge-)Aktion:
             // Upper-Level wird informiert/aktiv.
             //----------------------------------------
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.tAttributeFlags_observerUpdateTBD); // Operations-Flag loeschen
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); // Operations-Flag loeschen
             // The flag is cleared before notifying, as in the other unit label methods.
             me.AttributeInformObservers(attr, idx);
         }
@@ -470,25 +466,25 @@ namespace DeviceDriver.AttributeComputation
             {
                 // The sensor maximum indicator takes its label from the primary value unit of
                 // transducer 1, not from a parameter of its own.
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degC__Attr2011__UTChat;
                             break;
-                case (short)gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF:
+                case (ushort)gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degF__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degR__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______bar:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______bar:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__bar__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mbar__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__inHg_0c__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mmHg_0c__Attr2011__UTChat;
                             break;
                 }
@@ -496,7 +492,7 @@ namespace DeviceDriver.AttributeComputation
             // Eigene (Folge-)Aktion:
             // Upper-Level wird informiert/aktiv.
             //----------------------------------------
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.tAttributeFlags_observerUpdateTBD); // Operations-Flag loeschen
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); // Operations-Flag loeschen
             // Observers are informed even when no case matched and the label kept its old value.
             me.AttributeInformObservers(attr, idx);
         }
@@ -510,25 +506,25 @@ namespace DeviceDriver.AttributeComputation
             {
                 // The sensor minimum indicator also follows transducer 1's primary value unit,
                 // read with the same idx.
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degC__Attr2011__UTChat;
                             break;
-                case (short)gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF:
+                case (ushort)gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degF__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degR__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______bar:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______bar:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__bar__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mbar__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__inHg_0c__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mmHg_0c__Attr2011__UTChat;
                             break;
                 }
@@ -536,7 +532,7 @@ namespace DeviceDriver.AttributeComputation
             // Eigene (Folge-)Aktion:
             // Upper-Level wird informiert/aktiv.
             //----------------------------------------
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.tAttributeFlags_observerUpdateTBD); // Operations-Flag loeschen
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); // Operations-Flag loeschen
             // The flag is cleared before notifying, so observers see the update as done.
             me.AttributeInformObservers(attr, idx);
         }
@@ -550,21 +546,21 @@ namespace DeviceDriver.AttributeComputation
             {
                 // The device temperature label is also taken from the primary value unit parameter
                 // of transducer 1, read with the same idx.
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degC__Attr2011__UTChat;
                             break;
-                case (short)gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF:
+                case (ushort)gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degF__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degR__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______bar:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______bar:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__bar__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degF__Attr2011__UTChat;
                             break;
                 }
@@ -572,7 +568,7 @@ namespace DeviceDriver.AttributeComputation
             // Eigene (Folge-)Aktion:
             // Upper-Level wird informiert/aktiv.
             //----------------------------------------
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.tAttributeFlags_observerUpdateTBD); // Operations-Flag loeschen
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); // Operations-Flag loeschen
             // Observers are informed after the flag is cleared, as in the other methods.
             me.AttributeInformObservers(attr, idx);
         }
@@ -586,25 +582,25 @@ namespace DeviceDriver.AttributeComputation
             {
                 // The device temperature maximum indicator follows the same transducer 1 PARAM16
                 // unit as the other transducer 1 labels.
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degC__Attr2011__UTChat;
                             break;
-                case (short)gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF:
+                case (ushort)gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degF__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degR__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______bar:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______bar:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__bar__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mbar__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__inHg_0c__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mmHg_0c__Attr2011__UTChat;
                             break;
                 }
@@ -612,7 +608,7 @@ namespace DeviceDriver.AttributeComputation
             // Eigene (Folge-)Aktion:
             // Upper-Level wird informiert/aktiv.
             //----------------------------------------
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.tAttributeFlags_observerUpdateTBD); // Operations-Flag loeschen
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); // Operations-Flag loeschen
             // Observers are informed even when the unit value matched no case.
             me.AttributeInformObservers(attr, idx);
         }
@@ -626,25 +622,25 @@ namespace DeviceDriver.AttributeComputation
             {
                 // The device temperature minimum indicator reads transducer 1's PARAM16 with the
                 // same idx, so its online and offline labels stay independent.
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degC__Attr2011__UTChat;
                             break;
-                case (short)gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF:
+                case (ushort)gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degF__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degR__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______bar:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______bar:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__bar__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mbar__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__inHg_0c__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mmHg_0c__Attr2011__UTChat;
                             break;
                 }
@@ -652,7 +648,7 @@ namespace DeviceDriver.AttributeComputation
             // Eigene (Folge-)Aktion:
             // Upper-Level wird informiert/aktiv.
             //----------------------------------------
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.tAttributeFlags_observerUpdateTBD); // Operations-Flag loeschen
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); // Operations-Flag loeschen
             // The flag is cleared first, then observers are informed.
             me.AttributeInformObservers(attr, idx);
         }
@@ -666,25 +662,25 @@ namespace DeviceDriver.AttributeComputation
             {
                 // This label reads transducer 2's own PARAM16. A unit change on transducer 1 does
                 // not touch it, and the reverse also holds.
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degC__Attr2011__UTChat;
                             break;
-                case (short)gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF:
+                case (ushort)gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degF__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degR__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______bar:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______bar:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__bar__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mbar__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__inHg_0c__Attr2011__UTChat;
                             break;
-                case (short)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
+                case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mmHg_0c__Attr2011__UTChat;
                             break;
                 }
@@ -692,7 +688,7 @@ namespace DeviceDriver.AttributeComputation
             // Eigene (Folge-)Aktion:
             // Upper-Level wird informiert/aktiv.
             //----------------------------------------
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.tAttributeFlags_observerUpdateTBD); // Operations-Flag loeschen
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask); // Operations-Flag loeschen
             // The order matches the transducer 1 methods: the update flag is cleared, then every
             // observer of this attr and idx is informed.
             me.AttributeInformObservers(attr, idx);

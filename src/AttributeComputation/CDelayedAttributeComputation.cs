@@ -109,7 +109,7 @@ namespace DeviceDriver.AttributeComputation
       if (IsDebugEnabled)
         Log.Debug ("request lock(m_StartStopObserveQueue)");
       // delay StartObserve in online mode
-      if ( idx == Types.eOnOfflineIdx.online )
+      if ( idx == Types.eOnOfflineIdx.ONLINE_INDEX )
       {
         // Online requests only ask for the online state and are queued for a later consumer;
         // offline requests run on the caller's thread before this method returns.
@@ -148,7 +148,7 @@ namespace DeviceDriver.AttributeComputation
       if (IsDebugEnabled)
         Log.Debug ("request lock(m_StartStopObserveQueue)");
       // delay StopObserve in online mode
-      if ( idx == Types.eOnOfflineIdx.online )
+      if ( idx == Types.eOnOfflineIdx.ONLINE_INDEX )
       {
         lock (m_StartStopObserveQueue.SyncRoot)
         {
@@ -230,7 +230,7 @@ namespace DeviceDriver.AttributeComputation
           Types.tSetValueCallBack callback )
     {
       // delay SetValue in online mode
-      if ( idx == Types.eOnOfflineIdx.online )
+      if ( idx == Types.eOnOfflineIdx.ONLINE_INDEX )
       {
         m_SDKModule.RequestOnlineState(true);
         lock (m_SetValueQueue.SyncRoot)
@@ -272,7 +272,7 @@ namespace DeviceDriver.AttributeComputation
     public void CopyDataset (Types.eOnOfflineIdx frDataset, Types.eOnOfflineIdx toDataset, Types.tMethodExecCallBack callback)
     {
       // delay CopyDataset to online if necessary
-      if ( toDataset == Types.eOnOfflineIdx.online )
+      if ( toDataset == Types.eOnOfflineIdx.ONLINE_INDEX )
         m_SDKModule.RequestOnlineState(true);
       lock (m_CopyDatasetQueue.SyncRoot)
       {
@@ -305,7 +305,7 @@ namespace DeviceDriver.AttributeComputation
     public void RefreshDataset (Types.eOnOfflineIdx dataset, Types.tMethodExecCallBack callback)
     {
       // delay RefreshDataset to online if necessary
-      if ( dataset == Types.eOnOfflineIdx.online )
+      if ( dataset == Types.eOnOfflineIdx.ONLINE_INDEX )
         m_SDKModule.RequestOnlineState(true);
       lock (m_RefreshDatasetQueue.SyncRoot)
       {
@@ -344,7 +344,7 @@ namespace DeviceDriver.AttributeComputation
           Types.tMethodExecCallBack callback )
     {
       // delay TriggerMethodExecute in online mode
-      if ( idx == Types.eOnOfflineIdx.online )
+      if ( idx == Types.eOnOfflineIdx.ONLINE_INDEX )
       {
         m_SDKModule.RequestOnlineState(true);
         lock (m_TriggerMethodExecuteQueue.SyncRoot)

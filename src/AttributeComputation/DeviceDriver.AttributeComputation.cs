@@ -5,8 +5,6 @@ namespace DeviceDriver.AttributeComputation
 {
    public partial class CAttributeComputation : IAttributeComputationDirect_ForDDMethods
     {
-        private DeviceInteraction.CProducerConsumer m_DeviceInteraction;
-        internal static readonly tAttribute_const[] Attribute_const;
         
         static private void StartCompute_attrIdx___proportional_integral_derivative_block_0_UNIT3___unit_pid_trk_cil_unit_relation_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
         {
@@ -27,7 +25,7 @@ namespace DeviceDriver.AttributeComputation
                 // meaning. For example, 100 in °C becomes 212 in °F. Online values are not
                 // converted; they are dropped from the cache below so they are read again from the
                 // device in the new unit.
-                if (idx == global::Types.eOnOfflineIdx.idxOffline)
+                if (idx == global::Types.eOnOfflineIdx.OFFLINE_INDEX)
                 {
                     // During an upload or download the values come from the transfer itself, so
                     // they are left unconverted.
@@ -59,7 +57,7 @@ namespace DeviceDriver.AttributeComputation
                 else
                 {
                     // In VisibleOffline refresh mode the online cache is kept as it is.
-                    if (me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.eRefreshMode.VisibleOffline)
+                    if (me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE)
                     {
                         me.m_DeviceInteraction.Destroy((eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM37_TRK_SCALE1_EU_100), idx);
                         me.m_DeviceInteraction.Destroy((eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM37_TRK_SCALE2_EU_0), idx);
@@ -130,7 +128,7 @@ namespace DeviceDriver.AttributeComputation
             // conversion and no cache drop.
             if (oldUnit != newUnit && oldUnit != 0)
             {
-                if (idx == global::Types.eOnOfflineIdx.idxOffline)
+                if (idx == global::Types.eOnOfflineIdx.OFFLINE_INDEX)
                 {
                     // Values are not rescaled while an upload or download is active.
                     if (!me.m_DeviceInteraction.UpDownloadActive)
@@ -159,7 +157,7 @@ namespace DeviceDriver.AttributeComputation
                 {
                     // This drops the cached online values so they are read again in the new unit.
                     // It is skipped in VisibleOffline mode.
-                    if (me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.eRefreshMode.VisibleOffline)
+                    if (me.m_DeviceInteraction.RefreshMode != DeviceDriver.DeviceInteraction.CProducerConsumer.eRefreshMode._xOFFLINE)
                     {
                         me.m_DeviceInteraction.Destroy((eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM40_FF_VAL2_VALUE), idx);
                         me.m_DeviceInteraction.Destroy((eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM41_FF_SCALE1_EU_100), idx);

@@ -1,14 +1,8 @@
-using Interfaces;
 using Types;
 
-using DeviceDriver.Utility;
 using DeviceDriver.Types;
-using DeviceDriver.DdlImplementation;
 
-using DeviceDriver.ParameterInteraction;
 
-using DeviceDriver.DeviceLink;
-using DeviceDriver.DebuggerLayer;
 using DeviceDriver.DeviceInteraction;
 
 namespace DeviceDriver.AttributeComputation
@@ -44,12 +38,12 @@ namespace DeviceDriver.AttributeComputation
             }
             else
             {
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.Normal;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite;
             }
             // Every branch above assigns a handling value, so the attribute never keeps a stale
             // one from an earlier pass. The completion flag is cleared only after the new value is
             // in place, so nothing sees it as current before the write.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.flagAllComputationsDone);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             // Observers are told only after the value is written and the flag is cleared, so a
             // view that re-reads on notice gets the new handling. Swapping these two calls would
             // let an observer read the attribute while it is still marked as done.
@@ -76,9 +70,9 @@ namespace DeviceDriver.AttributeComputation
             }
             else
             {
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.Normal;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.flagAllComputationsDone);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -96,9 +90,9 @@ namespace DeviceDriver.AttributeComputation
             }
             else
             {
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.Normal;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.flagAllComputationsDone);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -120,9 +114,9 @@ namespace DeviceDriver.AttributeComputation
             }
             else
             {
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.Normal;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.flagAllComputationsDone);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -149,9 +143,9 @@ namespace DeviceDriver.AttributeComputation
             }
             else
             {
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.Normal;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.flagAllComputationsDone);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -169,9 +163,9 @@ namespace DeviceDriver.AttributeComputation
             }
             else
             {
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.Normal;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.flagAllComputationsDone);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -189,9 +183,9 @@ namespace DeviceDriver.AttributeComputation
             }
             else
             {
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.Normal;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.flagAllComputationsDone);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -210,9 +204,9 @@ namespace DeviceDriver.AttributeComputation
             }
             else
             {
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.Normal;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.flagAllComputationsDone);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -234,9 +228,9 @@ namespace DeviceDriver.AttributeComputation
             }
             else
             {
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.Normal;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.flagAllComputationsDone);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -254,9 +248,9 @@ namespace DeviceDriver.AttributeComputation
             }
             else
             {
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.Normal;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.flagAllComputationsDone);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -274,9 +268,9 @@ namespace DeviceDriver.AttributeComputation
             }
             else
             {
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.Normal;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.flagAllComputationsDone);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -295,9 +289,9 @@ namespace DeviceDriver.AttributeComputation
             }
             else
             {
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.Normal;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.flagAllComputationsDone);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -313,9 +307,9 @@ namespace DeviceDriver.AttributeComputation
             }
             else
             {
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.Normal;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.flagAllComputationsDone);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -346,16 +340,16 @@ namespace DeviceDriver.AttributeComputation
                 }
                 else
                 {
-                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.Normal;
+                    ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite;
                 }
             }
             else
             {
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.Normal;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite;
             }
             // Both outer branches reach this point, so the flag is cleared and observers are told
             // even when the error bit is clear and the value is unchanged.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.flagAllComputationsDone);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -377,11 +371,11 @@ namespace DeviceDriver.AttributeComputation
             }
             else
             {
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.Normal;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite;
             }
             // These two steps keep the same order as in every other handler: clear the flag, then
             // notify.
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.flagAllComputationsDone);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -399,9 +393,9 @@ namespace DeviceDriver.AttributeComputation
             }
             else
             {
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.Normal;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.flagAllComputationsDone);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
 
@@ -419,9 +413,9 @@ namespace DeviceDriver.AttributeComputation
             }
             else
             {
-                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.Normal;
+                ((CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = eHandling.ReadWrite;
             }
-            me.AttributeDelFlags(attr, idx, tAttributeFlags.flagAllComputationsDone);
+            me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
             me.AttributeInformObservers(attr, idx);
         }
     }

@@ -657,7 +657,7 @@ namespace DeviceDriver.DDMethods
 				if (_isAbortingInvoked)
 					m_callback(global::Types.eMethodExecStatus.meErrorAbort);
 				else
-					m_callback(global::Types.eMethodExecStatus.meOK);
+					m_callback(global::Types.eMethodExecStatus.DD_APP_STATUS_SUCCESS);
 			}
 		}
 	}

@@ -12,6 +12,54 @@ namespace DeviceDriver.AttributeIdTable
 		/// <summary>Attribute of the method definition of method item id = item id + this offset.</summary>
 		internal const int MethodAttributeOffset = 6757;
 
+		private const int FirstParamItemId = 437;
+
+		/// <summary>
+		/// Attribute n of a TLO: 2 the method definition of a method, 7 the value of a variable; noAttribute
+		/// where the TLO has no such attribute.
+		/// </summary>
+		public static eAttributeIdx GetTLOAttributeId(short TLOId, int n)
+		{
+			if (n == 2 && GetTLOKind(TLOId) == eTLOKind.TLO_METHOD)
+				return (eAttributeIdx)(TLOId + MethodAttributeOffset);
+			if (n == 7 && TLOId >= FirstParamItemId && TLOId < FirstParamItemId + 1375)
+				return CAttributeIdx.ParamIdx2ValueAttrIdx((eParamIdx)(TLOId - FirstParamItemId));
+			return eAttributeIdx.noAttribute;
+		}
+
+		/// <summary>
+		/// The value attribute of a parameter named "BLOCK.0.NAME" (e.g. "__DDC_ADDONS.0.__DDC__DATASETSTATE");
+		/// noAttribute for a parameter the driver does not know by that name.
+		/// </summary>
+		public static eAttributeIdx GetParameterValueAttribute(string name)
+		{
+			foreach (eParamIdx param in Enum.GetValues(typeof(eParamIdx)))
+			{
+				string[] parts = param.ToString().Split(new[] { "_PARAM", "_LOCAL", "_CHAR" }, 2, StringSplitOptions.None);
+				if (parts.Length < 2 || !parts[0].StartsWith("idxParam_") || !parts[0].EndsWith("_0"))
+					continue;
+				string block = parts[0].Substring("idxParam_".Length, parts[0].Length - "idxParam_".Length - 2);
+				string rest = parts[1].Substring(parts[1].IndexOf('_') + 1);
+				if (string.Equals(block + ".0." + rest, name, StringComparison.OrdinalIgnoreCase))
+					return CAttributeIdx.ParamIdx2ValueAttrIdx(param);
+			}
+			return eAttributeIdx.noAttribute;
+		}
+
+		/// <summary>The method definition attribute of a DD method named "BLOCK.0.METHOD.NAME".</summary>
+		public static eAttributeIdx GetDDMethodDefinitionAttribute(string name)
+		{
+			string[] parts = name.Split('.');
+			foreach (eAttributeIdx attr in Enum.GetValues(typeof(eAttributeIdx)))
+			{
+				string s = attr.ToString();
+				if (CAttributeIdx.IsMethodAttrIdx(attr) && s.EndsWith("_" + parts[parts.Length - 1] + "_cil_method_definition_attr", StringComparison.OrdinalIgnoreCase)
+					&& s.StartsWith("attrIdx_" + parts[0] + "_" + parts[1] + "_METHOD", StringComparison.OrdinalIgnoreCase))
+					return attr;
+			}
+			return eAttributeIdx.noAttribute;
+		}
+
 		public static eTLOKind GetTLOKind(short TLOId)
 		{
 			eAttributeIdx attr = (eAttributeIdx)(TLOId + MethodAttributeOffset);

@@ -5,6 +5,14 @@ namespace DeviceDriver.Types
 	/// </summary>
 	public static class CAttributeIdx
 	{
+		private const int ValueAttrOffset = 3712;
+		private const int NumParams = 1375;
+
+		/// <summary>The attribute that holds a parameter's value: parameter + 3712.</summary>
+		public static eAttributeIdx ParamIdx2ValueAttrIdx(eParamIdx param) { return (eAttributeIdx)((int)param + ValueAttrOffset); }
+		public static eParamIdx ValueAttrIdx2ParamIdx(eAttributeIdx attr) { return (eParamIdx)((int)attr - ValueAttrOffset); }
+		public static bool IsValueAttrIdx(eAttributeIdx attr) { return (int)attr >= ValueAttrOffset && (int)attr < ValueAttrOffset + NumParams; }
+
 		/// <summary>The DD method attributes: method definition attribute = 6757 + method item id, up to the last attribute.</summary>
 		public static bool IsMethodAttrIdx(eAttributeIdx attr)
 		{

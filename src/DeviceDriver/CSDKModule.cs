@@ -7,10 +7,30 @@ namespace DeviceDriver
 	/// <summary>
 	/// The driver's link to the fieldbus protocol library: fills the FMS request classes and hands them on.
 	/// </summary>
-	public class CSDKModule
+	public class CSDKModule : DeviceDriver.AttributeComputation.ISDKModule_ForDDMethods
 	{
+		private static readonly log4net.ILog log = log4net.LogManager.GetLogger(typeof(CSDKModule));
+		private static int m_Instances = 0;
 		private readonly SDKFFFmsServices m_Fms;
 		private uint m_VfdHandle = 1;
+		private readonly string m_DTMInstanceID = "DTM" + m_Instances++;
+		private bool m_GUILocked;
+
+		/// <summary>Names this driver instance in the log.</summary>
+		public string DTMInstanceID { get { return m_DTMInstanceID; } }
+
+		/// <summary>True while a DD method holds the host's GUI.</summary>
+		public bool GUILocked { get { return m_GUILocked; } }
+
+		/// <summary>The host connects the driver to the device at start, so the online state is there already.</summary>
+		public void RequestOnlineState(bool online) { }
+
+		public void PerformLockGUI() { m_GUILocked = true; }
+		public void PerformUnlockGUI() { m_GUILocked = false; }
+
+		public void ErrorMessage(string message) { log.Error(message); }
+		public void Acknowledge(string message) { log.Info(message); }
+		public bool isOfflineAborted() { return false; }
 
 		public CSDKModule(SDKFFFmsServices fms)
 		{

@@ -695,7 +695,7 @@ namespace DeviceDriver.Types
 			{
 				if( allEnumerators_const[i * tEnumerator_const_num_elems + tEnumerator_const_offset_value] == value )
 				{
-					if( (myFlags[i-(int)FirstItem] & tListItemFlags.IS_VALID) != 0)
+					if( (myFlags[i-(int)FirstItem] & tListItemFlags.INITIALIZE) != 0)
 					{
 						returnValue = i - (int)FirstItem;
 						break;

@@ -65,6 +65,21 @@ namespace DeviceDriver.Types
 			return myFlags[ItemNo];
 		}
 
+		/// <summary>Sets the flags on the items first..last (inclusive).</summary>
+		internal void SetItem_Flags(UInt16 first, UInt16 last, tListItemFlags flags)
+		{
+			for (int i = first; i <= last && i < myFlags.Length; i++)
+				myFlags[i] |= flags;
+		}
+		internal void SetItem_Flags(UInt16 first, UInt16 last, UInt16 flags) { SetItem_Flags(first, last, (tListItemFlags)flags); }
+
+		/// <summary>Clears the flags on every item.</summary>
+		internal void ResetItem_Flags(UInt16 flags)
+		{
+			for (int i = 0; i < myFlags.Length; i++)
+				myFlags[i] &= ~(tListItemFlags)flags;
+		}
+
 		#endregion
 
 		#region Object methods

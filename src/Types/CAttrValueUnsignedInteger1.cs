@@ -3,7 +3,7 @@ using Types;
 
 namespace DeviceDriver.Types
 {
-	public class CAttrValueUnsignedInteger1 : CAttrValueSingleValueBase, global::Types.IAttrValueUnsignedInteger1
+	public class CAttrValueUnsignedInteger1 : CAttrValueSingleValueBase, global::Types.IAttrValueUnsignedInteger1, IParamValue
 	{
 		protected override void RefClone() { base.RefClone(); }
 
@@ -34,6 +34,11 @@ namespace DeviceDriver.Types
         #endregion 
 
         protected byte m_value;
+
+        #region IParamValue
+		public byte[] GetValueBytes() { return CWireUnsigned.ToBytes(value, 1); }
+		public void SetValueBytes(byte[] buf, ref int remnantsize) { value = (Byte)CWireUnsigned.FromBytes(buf, 1, value, ref remnantsize); }
+		#endregion
 
         #region Overrides from CAttrValueSingleValueBase
 

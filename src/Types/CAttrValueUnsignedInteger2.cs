@@ -3,7 +3,7 @@ using Types;
 
 namespace DeviceDriver.Types
 {
-	public class CAttrValueUnsignedInteger2 : CAttrValueSingleValueBase, global::Types.IAttrValueUnsignedInteger2
+	public class CAttrValueUnsignedInteger2 : CAttrValueSingleValueBase, global::Types.IAttrValueUnsignedInteger2, IParamValue
 	{
 		protected override void RefClone() { base.RefClone(); }
 	#region Constructors
@@ -36,7 +36,12 @@ namespace DeviceDriver.Types
 
 		protected UInt16 m_value;
 
-		#region Overrides from CAttrValueSingleValueBase
+		#region IParamValue
+		public byte[] GetValueBytes() { return CWireUnsigned.ToBytes(value, 2); }
+		public void SetValueBytes(byte[] buf, ref int remnantsize) { value = (UInt16)CWireUnsigned.FromBytes(buf, 2, value, ref remnantsize); }
+		#endregion
+
+        #region Overrides from CAttrValueSingleValueBase
 
 		public override System.ValueType GetValueAnyType() { return value; }
 		public override string GetValueString() { return value.ToString(); }

@@ -3,7 +3,7 @@ using Types;
 
 namespace DeviceDriver.Types
 {
-	public class CAttrValueUnsignedInteger3 : CAttrValueSingleValueBase, global::Types.IAttrValueUnsignedInteger3
+	public class CAttrValueUnsignedInteger3 : CAttrValueSingleValueBase, global::Types.IAttrValueUnsignedInteger3, IParamValue
 	{
 		protected override void RefClone() { base.RefClone(); }
 
@@ -38,7 +38,12 @@ namespace DeviceDriver.Types
 
 		protected UInt32 m_value;
 
-		#region Overrides from CAttrValueSingleValueBase
+		#region IParamValue
+		public byte[] GetValueBytes() { return CWireUnsigned.ToBytes(value, 3); }
+		public void SetValueBytes(byte[] buf, ref int remnantsize) { value = (UInt32)CWireUnsigned.FromBytes(buf, 3, value, ref remnantsize); }
+		#endregion
+
+        #region Overrides from CAttrValueSingleValueBase
 
 		/// <summary>
 		/// Boxes the UInt32.

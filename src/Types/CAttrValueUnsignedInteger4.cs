@@ -3,7 +3,7 @@ using Types;
 
 namespace DeviceDriver.Types
 {
-	public class CAttrValueUnsignedInteger4: CAttrValueSingleValueBase, global::Types.IAttrValueUnsignedInteger4
+	public class CAttrValueUnsignedInteger4: CAttrValueSingleValueBase, global::Types.IAttrValueUnsignedInteger4, IParamValue
 		{
 		protected override void RefClone() { base.RefClone(); }
 
@@ -37,7 +37,12 @@ namespace DeviceDriver.Types
 
 		protected UInt32 m_value;
 
-		#region Overrides from CAttrValueSingleValueBase
+		#region IParamValue
+		public byte[] GetValueBytes() { return CWireUnsigned.ToBytes(value, 4); }
+		public void SetValueBytes(byte[] buf, ref int remnantsize) { value = (UInt32)CWireUnsigned.FromBytes(buf, 4, value, ref remnantsize); }
+		#endregion
+
+        #region Overrides from CAttrValueSingleValueBase
 		public override System.ValueType GetValueAnyType() { return value; }
 		public override string GetValueString() { return value.ToString(); }
 		/// <summary>

@@ -29,5 +29,31 @@ namespace DeviceDriver.Tests
 			Assert.Equal((tListItemFlags)0, actions.GetItem_Flags(0, null, eOnOfflineIdx.OFFLINE_INDEX));
 			Assert.Equal(tListItemFlags.eItem_FLAGS_item_present, copy.GetItem_Flags(0, null, eOnOfflineIdx.OFFLINE_INDEX));
 		}
+	
+		[Fact]
+		public void ItemFlagsAreSetOnARangeAndResetOnAll()
+		{
+			CAttrValueActions actions = new CAttrValueActions(
+				CAttrValueActions.eActionsFirstIdx.attrIdx___DDC_addons_0_MENU3___DDC__upload_menu_cil_post_edit_actions_attr, 3);
+			actions.SetItem_Flags(1, 2, tListItemFlags.INITIALIZE);
+			Assert.Equal((tListItemFlags)0, actions.GetItem_Flags(0, null, eOnOfflineIdx.OFFLINE_INDEX));
+			Assert.Equal(tListItemFlags.INITIALIZE, actions.GetItem_Flags(2, null, eOnOfflineIdx.OFFLINE_INDEX));
+			actions.ResetItem_Flags((ushort)tListItemFlags.INITIALIZE);
+			Assert.Equal((tListItemFlags)0, actions.GetItem_Flags(1, null, eOnOfflineIdx.OFFLINE_INDEX));
+		}
+
+		[Fact]
+		public void ParameterValuesTravelBigEndian()
+		{
+			int remnant = 0;
+			CAttrValueEnum2 unit = new CAttrValueEnum2();
+			unit.SetValueBytes(new byte[] { 0x03, 0xE9 }, ref remnant);
+			Assert.Equal(1001, unit.value);
+			Assert.Equal(new byte[] { 0x03, 0xE9 }, unit.GetValueBytes());
+			CAttrValueReal4 real = new CAttrValueReal4();
+			real.SetValueBytes(new byte[] { 0x3F, 0xC0, 0x00, 0x00, 0x01 }, ref remnant);
+			Assert.Equal(1.5f, real.value);
+			Assert.Equal(1, remnant);
+		}
 	}
 }
