@@ -4,11 +4,9 @@ using System.Collections.Generic;
 using System.Text;
 using System.Threading;
 using DeviceDriver;
-using DeviceDriver.DD;
 using DeviceDriver.Types;
 using DeviceDriver.AttributeComputation;
 using Types;
-using DeviceDriver.Log;
 
 namespace DeviceDriver.DDMethods
 {

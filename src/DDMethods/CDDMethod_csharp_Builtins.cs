@@ -1,7 +1,5 @@
 using System;
-using DeviceDriver.Inst.Types;
 using DeviceDriver.Types;
-using Ini;
 using Types;
 using System.Runtime.InteropServices;
 
