@@ -2,15 +2,20 @@
 // stand-in and runs the commands typed on standard input, one a line.
 using System;
 using System.Linq;
+using System.Threading;
 using DeviceDriver;
+using DeviceDriver.Types;
 using SDKFFPROTOCOLLib;
+using Types;
 
 static class Program
 {
 	static int Main()
 	{
 		CDeviceDriver driver = new CDeviceDriver(new SDKFFFmsServices(CSimulatedDevice.CreateTransmitter()));
-		Console.WriteLine("commands: ident | read INDEX [SUBINDEX] | write INDEX [SUBINDEX] = HEXBYTES | quit");
+		driver.Start();
+		Console.WriteLine("commands: ident | read INDEX [SUBINDEX] | write INDEX [SUBINDEX] = HEXBYTES | get ATTR on|off"
+			+ " | observe ATTR on|off | unobserve ATTR on|off | set PARAM on|off VALUE | copy on|off | refresh on|off | quit");
 		string line;
 		while ((line = Console.ReadLine()) != null)
 		{
@@ -22,7 +27,29 @@ static class Program
 				switch (w[0])
 				{
 					case "quit":
+						driver.Stop();
 						return 0;
+					case "get":
+						Get(driver, Attr(w[1]), Dataset(w[2]));
+						break;
+					case "observe":
+						driver.AttributeComputation.StartObserve(Attr(w[1]), Dataset(w[2]), Print);
+						break;
+					case "unobserve":
+						driver.AttributeComputation.StopObserve(Attr(w[1]), Dataset(w[2]), Print);
+						break;
+					case "set":
+						Wait(done => driver.AttributeComputation.SetValue(Attr(w[1]), Dataset(w[2]), string.Join(" ", w.Skip(3)), s => done()));
+						Console.WriteLine("set");
+						break;
+					case "copy":
+						Wait(done => driver.AttributeComputation.CopyDataset(Dataset(w[1]), 1 - Dataset(w[1]), s => done()));
+						Console.WriteLine("copied");
+						break;
+					case "refresh":
+						Wait(done => driver.AttributeComputation.RefreshDataset(Dataset(w[1]), s => done()));
+						Console.WriteLine("refreshed");
+						break;
 					case "ident":
 						foreach (string name in new[] { "MANUFAC_ID", "DEV_TYPE", "DEV_REV" })
 						{
@@ -52,6 +79,43 @@ static class Program
 			}
 		}
 		return 0;
+	}
+
+	/// <summary>An attribute by name or number; a parameter (eParamIdx name) stands for its value attribute.</summary>
+	static eAttributeIdx Attr(string name)
+	{
+		eParamIdx param;
+		if (Enum.TryParse(name, out param) && !char.IsDigit(name[0]))
+			return CAttributeIdx.ParamIdx2ValueAttrIdx(param);
+		return (eAttributeIdx)Enum.Parse(typeof(eAttributeIdx), name);
+	}
+
+	static eOnOfflineIdx Dataset(string name) { return name == "on" ? eOnOfflineIdx.ONLINE_INDEX : eOnOfflineIdx.OFFLINE_INDEX; }
+
+	static void Print(IAttributeValueBase value, tAttributeFlags attrflags, tParamFlags paramflags, int attr, eOnOfflineIdx dataset)
+	{
+		Console.WriteLine("{0} {1} = {2} [{3}] [{4}]", (eAttributeIdx)attr, dataset == eOnOfflineIdx.ONLINE_INDEX ? "on" : "off",
+			value is IAttrValueSingleValueBase ? ((IAttrValueSingleValueBase)value).GetValueString() : (object)value, attrflags, paramflags);
+	}
+
+	/// <summary>The value and flags an observer is told first.</summary>
+	static void Get(CDeviceDriver driver, eAttributeIdx attr, eOnOfflineIdx dataset)
+	{
+		tObserverCallBack once = null;
+		once = (value, attrflags, paramflags, a, ds) => { Print(value, attrflags, paramflags, a, ds); driver.AttributeComputation.StopObserve(attr, dataset, once); };
+		driver.AttributeComputation.StartObserve(attr, dataset, once);
+		Thread.Sleep(500);
+	}
+
+	/// <summary>Starts a request and waits (at most 10 s) for its callback.</summary>
+	static void Wait(Action<Action> request)
+	{
+		using (ManualResetEvent done = new ManualResetEvent(false))
+		{
+			request(() => done.Set());
+			if (!done.WaitOne(10000))
+				throw new TimeoutException("no answer");
+		}
 	}
 
 	static string Hex(byte[] data)

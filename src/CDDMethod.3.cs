@@ -545,6 +545,27 @@ namespace DeviceDriver
                 return (uint)itemid;
             }
 
+            private static uint __ddc__item_id(uint itemid)
+            {
+                return itemid;
+            }
+
+            /// <summary>Item ids of sensor transducer 1 (its MODE_BLK and SENSOR_CAL_METHOD).</summary>
+            private static class ddl_item_id
+            {
+                internal const short RESOURCE_BLOCK_ID_IDATS0_BLOCK = 199;
+                internal const short rb_cal_ds_dd_item = 631;
+            }
+
+            // The uint id_count, duration and maxlen forms of the dialog builtins.
+            private static int get_acknowledgement(CDDMethodContext context, String prompt, uint[] ids, uint[] indices, uint id_count) { return get_acknowledgement(context, prompt, ids, indices, (int)id_count); }
+            private static int display_message(CDDMethodContext context, String prompt, uint[] ids, uint[] indices, uint id_count) { return display_message(context, prompt, ids, indices, (int)id_count); }
+            private static int delayfor(CDDMethodContext context, uint duration, String prompt, uint[] ids, uint[] indices, uint id_count) { return delayfor(context, (int)duration, prompt, ids, indices, (int)id_count); }
+            private static int select_from_menu(CDDMethodContext context, string prompt, uint[] ids, uint[] indices, uint id_count, string options, ref byte selection) { return select_from_menu(context, prompt, ids, indices, (int)id_count, options, ref selection); }
+            private static int edit_device_value(CDDMethodContext context, string prompt, uint[] ids, uint[] indices, uint id_count, uint param_id, uint param_member_id) { return edit_device_value(context, prompt, ids, indices, (int)id_count, param_id, param_member_id); }
+            private static int edit_local_value(CDDMethodContext context, string prompt, uint[] ids, uint[] indices, uint id_count, string localvarname, ref float localvar) { return edit_local_value(context, prompt, ids, indices, (int)id_count, localvarname, ref localvar); }
+            private static int get_status_string(CDDMethodContext context, uint id, uint member_id, uint status, sbyte[] _string, uint maxlen) { return get_status_string(context, id, member_id, status, _string, (int)maxlen); }
+
             private static uint __ddc__member_id(eUsedMemberIds memberid)
             {
                 return (uint)memberid;

@@ -24,6 +24,9 @@ namespace Types
 		attr_delayed_compute_flag_mask = 0x0020,
 		isValueRelevant = 0x0040,
 		isAttrRelevant = 0x0080,
+		none = 0,
+		fIsRespCode = 0x0100,
+		flgAttrInvalid = 0x0200,
 	}
 
 	/// <summary>Flags of a device parameter (both datasets in one word).</summary>
@@ -116,7 +119,7 @@ namespace Types
 	public interface IAttrValueListValueBase { }
 	public interface IAttrValueEnumList { }
 	public interface IAttrValueReferenceList { }
-	public interface IAttrValueUnsignedInteger1 { }
+	public interface IAttrValueUnsignedInteger1 { byte GetValue(); }
 	public interface IAttrValueUnsignedInteger2 { }
 	public interface IAttrValueUnsignedInteger3 { }
 	public interface IAttrValueUnsignedInteger4 { }

@@ -1,11 +1,9 @@
 namespace DeviceDriver.DDMethods
 {
     using System;
-    using Methods.BuildInFunctions;
-    using Methods;
     using DeviceDriver.AttributeComputation;
     using DeviceDriver.Types;
-    using Types;
+    using global::Types;
   
     public partial class CDDMethod
     {

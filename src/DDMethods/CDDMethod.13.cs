@@ -1,17 +1,8 @@
 using System;
 using System.Threading;
-using DeviceDriver.Attributes;
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.Types;
-using OnOffLineTypes;
-using CWBaseDefinitions;
-using DeviceDriver.DDInterface;
-using DebuggerLayer;
-using DeviceDriver.AttributeComputation.ItemObjects;
 using DeviceDriver;
-using FFComData;
-using FFComData.CommObjects.Telegram.DD;
-using FFComData.CommObjects;
 
 namespace DeviceDriver.DDMethods
 {

@@ -2,28 +2,9 @@ namespace DeviceDriver.DDMethods
 {
     using System;
     using System.Threading;
-    using System.Windows.Forms;
     
-    using CommonSharpDefs;
-    using CWEnumBase;
 
-    using DeviceDriver.ComLayer;
-    using DeviceDriver.ComLayer.Protocols;
-    using DeviceDriver.dmis;
-    using DeviceDriver.Message;
-    using DeviceDriver.SDCEnums;
     using DeviceDriver.Types;
-    using DeviceDriver.Variables;
-    using DeviceDriver.DDMapping;
-    using DeviceDriver.DDLChecks;
-    using DeviceDriver.ComPacket.DDAccess;
-    using val = ValueEnum;
-    using rc = CommonSharpDefs.CMethodFailureCodes;
-	using azss = DeviceDriver.Pack.CDDDataConvert;
-	using CDD_Constants=DeviceDriver.Pack.CDD_Constants;
-	using CThreadStateProgressDialog=DeviceDriver.DialogManagement.CThreadStateProgressDialog;
-	using CThreadStateProgressDialog2=DeviceDriver.DialogManagement.CThreadStateProgressDialog2;
-	using ftool=ToolBoxLib.DeviceDriverUtilityClass;
 
     using DeviceDriver.AttributeComputation;
 		

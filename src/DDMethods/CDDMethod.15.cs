@@ -5,16 +5,11 @@ using System.Threading;
 using StdComponents = System.ComponentModel;
 #endregion .NET specific usings
 
-using DeviceExchangeProtocolWrapper;
-using BaseBlocks;
 
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.CommInterface;
 using DeviceDriver.Types;
 using Types;
-using DataAccess;
 
-using ProtocolDeviceWrapper = DeviceExchangeProtocolWrapper.Device;
 
 namespace DeviceDriver.DDMethods
 {

@@ -1,6 +1,5 @@
 using System;
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.Exceptions;
 using Types;
 using DeviceDriver.Types;
 

@@ -3,21 +3,8 @@ using System.Threading;
 using System.Xml.XPath;
 using System.Xml.Schema;
 using Types;
-using FF_Defs;
-using Debug;
-using FieldbusFoundation;
 using DeviceDriver;
-using DeviceDriver.ParamAccess;
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.AttributeBinding;
-using DeviceDriver.AttributeDispatching;
-using DeviceDriver.DDLanguage;
-using DeviceDriver.WellKnown;
-using DeviceDriver.DDValues;
-using DeviceDriver.DDQueries;
-using DeviceDriver.CommandFrame;
-using FFTypes;
-using DDSpec;
 
 namespace DeviceDriver.DDMethods
 {

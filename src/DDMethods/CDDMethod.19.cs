@@ -1,11 +1,8 @@
 using System;
 using System.Threading;
 using Types;
-using OPCCon;
-using DeviceDriver.Constants;
 using DeviceDriver.Types;
 using DeviceDriver.AttributeComputation;
-using DebuggerLayer;
 
 namespace DeviceDriver.DDMethods {
  public partial class CDDMethod {

@@ -1,21 +1,8 @@
 using System;
 using System.Runtime.CompilerServices;
-using DeviceDriver.Transactions;
-using DeviceDriver.Protocols;
-using DeviceDriver.Transport;
-using FDM.FFStandard;
-using SDKFFProtocolLib;
-using SDKTYPELIBLib;
-using CommDTMStd.Ev2Ddl;	
 using DeviceDriver;
-using DeviceDriver.BuiltInTypes;
-using DeviceDriver.Tables;
 using DeviceDriver.Types;
-using EDDLTablesManager;
-using EDDLVariableDynamic;
-using EDDLValueArray;
 
-using EDDLCommonAPI.Variables;
 using DeviceDriver.DDMethods;
 using DeviceDriver.AttributeIdTable;
 

@@ -836,7 +836,7 @@ namespace DeviceDriver.DDMethods
 
             // Only offline mode contacts the device here. Online, the call returns BLTIN_SUCCESS
             // at once without reading anything.
-            if (context.m_OnOffl == eOnOfflineIdx.Offline)        //only used for offline
+            if (context.m_OnOffl == eOnOfflineIdx.OFFLINE_INDEX)        //only used for offline
             {
                 int mapped_member_id;
                 eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out mapped_member_id);
@@ -994,7 +994,7 @@ namespace DeviceDriver.DDMethods
 
             // Online, the call returns right after SetValue without waiting, and the backup entry
             // is left in place.
-            if (context.m_OnOffl == eOnOfflineIdx.Offline)	//only wait in off-line-case
+            if (context.m_OnOffl == eOnOfflineIdx.OFFLINE_INDEX)	//only wait in off-line-case
             {
                 int waitingTime = 0;
                 while (true)

@@ -1,16 +1,8 @@
 using System;
 using System.Threading;
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.Methods;
-using DeviceDriver.UifcAccessor;
-using DeviceDriver.WrapperStandbyNameSpace;
-using DeviceDriver.DeviceServices;
-using DeviceDriver.DEFINITIONS;
 using Types;
 using DeviceDriver;
-using DeviceDriver.CIL;
-using CWAccess;
-using DevDriAccess;
 
 using DeviceDriver.DDMethods;
 

@@ -2,15 +2,7 @@ using System;
 using System.Threading;
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.Types;
-using DeviceDriver.Variables;
 using Types;
-using CSDK_Commons;
-using DeviceDriver.ClientInterface;
-using CSdkDeviceConfig.ClientImage.CImageDeviceConfig;
-using CSDC_ClientInterface;
-using CSdkDeviceConfig.DeviceConfigImage;
-using DDC = DeviceDescription.DDC.CDDC;
-using CSdkState;
 namespace DeviceDriver.DDMethods {
     public partial class CDDMethod {
         /// <summary>
@@ -24,7 +16,7 @@ namespace DeviceDriver.DDMethods {
                                                                                                                                eOnOfflineIdx OnOffl) {
 
 
-            CProducerConsumer cm = me;
+            CProducerConsumer cm = (CProducerConsumer)me;
             // The context carries the method name used in error messages, and it must be
             // terminated in the finally block on every path.
             CDDMethodContext c = new CDDMethodContext(cm, attr, OnOffl, "SENSOR_TRANSDUCER_1.0.METHOD.METHOD_CALC_2WIRE_COMP");

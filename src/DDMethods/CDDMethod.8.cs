@@ -3,8 +3,6 @@ using Types;
 using INT = System.Int32;
 using DeviceDriver.Types;
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.Proxies;
-using DeviceDriver.Actions;
 using DeviceDriver.DDMethods;
 
 namespace DeviceDriver.DDMethods

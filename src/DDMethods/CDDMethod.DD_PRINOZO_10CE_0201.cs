@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.Types;
-using DeviceDriver.Session;
 
 namespace DeviceDriver.DDMethods
 {

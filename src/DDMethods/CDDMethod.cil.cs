@@ -2,18 +2,8 @@ using System;
 using System.Xml.Serialization;
 using System.Threading;
 using Types;
-using Constants;
-using CW.ConstantDefinitionBase.Failure;
-using DD_COMM;
-using DEVREP;
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.Command;
-using DeviceDriver.ConstantsText;
-using DeviceDriver.Request;
 using DeviceDriver.Types;
-using DeviceDriver.Failure;
-using DeviceDriver.Device;
-using DeviceDriver.Interface;
 
 namespace DeviceDriver.DDMethods
 {

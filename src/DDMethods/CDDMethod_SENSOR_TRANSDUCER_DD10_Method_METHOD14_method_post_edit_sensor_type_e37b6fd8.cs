@@ -2,25 +2,11 @@ using System;
 using System.Diagnostics.Tracing;
 using System.Threading;
 
-using DataCacheLib;
-using CommDataobjects;
 using DeviceDriver;
-using DeviceDriver.Communication;
 using DeviceDriver.Types;
 using SDKFFPROTOCOLLib;
-using DDSupport;
-using DeviceDriver.DDSubModule;
-using DeviceDriver.SilverCommunication;
-using DeviceInteraction;
-using DeviceInterfaces;
-using DeviceInteractionTransaction;
-using DeviceOperations;
-using EDDTranslation;
-using DeviceDriverServices;
-using DeviceDriverVariables;
 using DeviceDriver.AttributeComputation;
 using Microsoft.Win32;
-using ComProxy;
 
 namespace DeviceDriver.DDMethods
 {

@@ -1,20 +1,10 @@
 using System;
-using FFLib;
-using Connection;
-using MapperLib;
-using Siemens.AddIn.ParameterView;
-using System.Windows.Forms;
 using System.Threading;
-using Mapping;
 using System.Security.Permissions;
 using System.Xml.Serialization;
 using DeviceDriverAccess;
 using DeviceDriver.Types;
-using DeviceDriver.CalParameters;
 using Types;
-using DebuggerLayer;
-using _ddc_Logging;
-using DataContainerException = MapperLib.DataContainerException;
 
 
 namespace DeviceDriver.DDMethods

@@ -11,5 +11,8 @@ namespace DeviceDriver.Types
 		}
 
 		internal readonly CTransactionInfo TransactionInfo = new CTransactionInfo();
+
+		/// <summary>The attribute a record member refers to; the generated tables hold no member references.</summary>
+		internal eAttributeIdx GetItem_Reference(ushort ItemNo) { return eAttributeIdx.noAttribute; }
 	}
 }

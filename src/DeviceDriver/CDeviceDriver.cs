@@ -1,4 +1,6 @@
 using System;
+using System.Threading;
+using DeviceDriver.AttributeComputation;
 using log4net;
 
 namespace DeviceDriver
@@ -19,6 +21,50 @@ namespace DeviceDriver
 		}
 
 		public CSDKModule SDKModule { get { return m_SDKModule; } }
+
+		private DeviceInteraction.CProducerConsumer m_DeviceInteraction;
+		private AttributeComputation.CProducerConsumer m_AttributeComputation;
+		private CDelayedAttributeComputation m_DelayedAttributeComputation;
+		private Thread m_OnlineThread;
+		private volatile bool m_Running;
+
+		/// <summary>What the host calls: online requests wait until the online state is granted.</summary>
+		public IAttributeComputationProdCons_ForDeviceDriver AttributeComputation { get { return m_DelayedAttributeComputation; } }
+
+		/// <summary>The parameter cache with both datasets.</summary>
+		public DeviceInteraction.CProducerConsumer DeviceInteraction { get { return m_DeviceInteraction; } }
+
+		/// <summary>Creates the parameter cache and the attribute computation, and starts the computation.</summary>
+		public void Start()
+		{
+			m_DeviceInteraction = new DeviceInteraction.CProducerConsumer(m_SDKModule);
+			m_AttributeComputation = new AttributeComputation.CProducerConsumer();
+			m_DeviceInteraction.AttributeComputationProdCons = m_AttributeComputation;
+			m_DelayedAttributeComputation = new CDelayedAttributeComputation(m_AttributeComputation, m_SDKModule);
+			m_DelayedAttributeComputation.StartAttributeComputation(m_DeviceInteraction, null, m_SDKModule);
+			m_Running = true;
+			m_OnlineThread = new Thread(HandOnOnlineRequests) { IsBackground = true, Name = "DevDrvr.Online" };
+			m_OnlineThread.Start();
+		}
+
+		public void Stop()
+		{
+			m_Running = false;
+			m_SDKModule.OnlineRequest.Set();
+			m_OnlineThread.Join();
+			m_DelayedAttributeComputation.StopAttributeComputation();
+		}
+
+		/// <summary>Once the online state is granted, the queued online requests go on to the computation.</summary>
+		private void HandOnOnlineRequests()
+		{
+			m_SDKModule.OnlineRequest.WaitOne();
+			while (m_Running)
+			{
+				m_DelayedAttributeComputation.UnqueueAll();
+				m_SDKModule.OnlineRequest.WaitOne(50);
+			}
+		}
 
 		/// <summary>What the driver is doing: the attribute computation and the device interaction follow it.</summary>
 		public enum eExecutionMode

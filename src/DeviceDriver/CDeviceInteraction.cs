@@ -232,18 +232,11 @@ namespace DeviceDriver.DeviceInteraction
 		}
 		#endregion
 
+		/// <summary>A new value of the class param_table.tsv names (DeviceDriver.Types.*); an octet string if none.</summary>
 		private static IParamValue NewValue(string valueClass)
 		{
-			switch (valueClass)
-			{
-				case "CAttrValueEnum1": return new CAttrValueEnum1();
-				case "CAttrValueEnum2": return new CAttrValueEnum2();
-				case "CAttrValueBitEnum1": return new CAttrValueBitEnum1();
-				case "CAttrValueBitEnum2": return new CAttrValueBitEnum2();
-				case "CAttrValueUnsignedInteger1": return new CAttrValueUnsignedInteger1();
-				case "CAttrValueReal4": return new CAttrValueReal4();
-				default: return new CParamValueString();
-			}
+			Type type = string.IsNullOrEmpty(valueClass) ? typeof(CParamValueString) : typeof(CParamValueString).Assembly.GetType("DeviceDriver.Types." + valueClass, true);
+			return (IParamValue)Activator.CreateInstance(type, true);
 		}
 
 		/// <summary>The wire bytes of a new value given as bytes, a value object, a string or a number.</summary>
@@ -253,16 +246,13 @@ namespace DeviceDriver.DeviceInteraction
 				return (byte[])value;
 			if (value is IParamValue)
 				return ((IParamValue)value).GetValueBytes();
-			if (target is CAttrValueReal4)
-			{
-				CAttrValueReal4 real = new CAttrValueReal4();
-				real.value = Convert.ToSingle(value);
-				return real.GetValueBytes();
-			}
 			if (target is CParamValueString)
 				return CDeviceDriver.ConvertStringToByteArray(Convert.ToString(value));
-			int size = target.GetValueBytes().Length;
-			return CWireUnsigned.ToBytes(Convert.ToUInt64(value), size);
+			if (target is CAttrValueReal4)
+				return CWireUnsigned.ToBytes(BitConverter.ToUInt32(BitConverter.GetBytes(Convert.ToSingle(value)), 0), 4);
+			if (target is CAttrValueReal8)
+				return CWireUnsigned.ToBytes((ulong)BitConverter.DoubleToInt64Bits(Convert.ToDouble(value)), 8);
+			return CWireUnsigned.ToBytes(unchecked((ulong)Convert.ToInt64(value)), target.GetValueBytes().Length);
 		}
 
 		/// <summary>param_table.tsv: block and slot (PARAMn[.memberm]) of each parameter; LOCALn are not on the device.</summary>

@@ -22,8 +22,13 @@ namespace DeviceDriver
 		/// <summary>True while a DD method holds the host's GUI.</summary>
 		public bool GUILocked { get { return m_GUILocked; } }
 
-		/// <summary>The host connects the driver to the device at start, so the online state is there already.</summary>
-		public void RequestOnlineState(bool online) { }
+		/// <summary>
+		/// The host connects the driver to the device at start, so a request for the online state is granted
+		/// at once: the driver then hands on the online requests it has queued (CDeviceDriver).
+		/// </summary>
+		public void RequestOnlineState(bool online) { if (online) OnlineRequest.Set(); }
+
+		internal readonly System.Threading.AutoResetEvent OnlineRequest = new System.Threading.AutoResetEvent(false);
 
 		public void PerformLockGUI() { m_GUILocked = true; }
 		public void PerformUnlockGUI() { m_GUILocked = false; }

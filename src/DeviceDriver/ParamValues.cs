@@ -25,7 +25,7 @@ namespace DeviceDriver.Types
 		private byte[] m_Bytes = new byte[0];
 
 		public byte[] GetValueBytes() { return (byte[])m_Bytes.Clone(); }
-		public void SetValueBytes(byte[] buf, ref int remnantsize) { m_Bytes = (byte[])buf.Clone(); remnantsize = 0; }
+		public void SetValueBytes(byte[] buf, ref int pos) { m_Bytes = new byte[Math.Max(0, buf.Length - pos)]; Array.Copy(buf, pos, m_Bytes, 0, m_Bytes.Length); pos += m_Bytes.Length; }
 		public void AssignString(string str) { m_Bytes = CDeviceDriver.ConvertStringToByteArray(str); }
 		public override ValueType GetValueAnyType() { return m_Bytes.Length; }
 		public override string GetValueString() { return CDeviceDriver.ConvertByteArrayToString(m_Bytes); }
@@ -45,7 +45,7 @@ namespace DeviceDriver.Types
 	{
 		internal uint value;
 
-		public uint GetValue() { return value; }
+		public string GetValue() { return GetValueString(); }
 		public override ValueType GetValueAnyType() { return value; }
 		public override string GetValueString() { return value.ToString(); }
 	}
@@ -67,17 +67,56 @@ namespace DeviceDriver.Types
 			return bytes;
 		}
 
-		public void SetValueBytes(byte[] buf, ref int remnantsize)
+		public void SetValueBytes(byte[] buf, ref int pos) { value = (float)CWireUnsigned.Real(buf, 4, value, ref pos); }
+	}
+
+	/// <summary>A DOUBLE value (8 bytes on the wire, big-endian).</summary>
+	public class CAttrValueReal8 : CAttrValueSingleValueBase, IParamValue
+	{
+		internal double value;
+
+		public double GetValue() { return value; }
+		public override ValueType GetValueAnyType() { return value; }
+		public override string GetValueString() { return value.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public byte[] GetValueBytes() { return CWireUnsigned.ToBytes((ulong)BitConverter.DoubleToInt64Bits(value), 8); }
+		public void SetValueBytes(byte[] buf, ref int pos) { value = CWireUnsigned.Real(buf, 8, value, ref pos); }
+	}
+
+	/// <summary>The value classes of FLOAT and DOUBLE device parameters.</summary>
+	public class CParamValueReal4 : CAttrValueReal4 { }
+	public class CParamValueReal8 : CAttrValueReal8 { }
+
+	/// <summary>Date and time parameters, kept as their wire bytes.</summary>
+	public class CParamValueDate : CParamValueString { }
+	public class CParamValueDateTime : CParamValueString { }
+	public class CParamValueDuration : CParamValueString { }
+	public class CParamValueTime : CParamValueString { }
+	public class CParamValueTimeValue : CParamValueString { }
+
+	/// <summary>Signed values of n bytes on the wire (two's complement, big-endian).</summary>
+	public abstract class CAttrValueSignedInteger : CAttrValueSingleValueBase, IParamValue
+	{
+		private readonly int m_Size;
+		protected long m_value;
+
+		protected CAttrValueSignedInteger(int size) { m_Size = size; }
+
+		public override ValueType GetValueAnyType() { return (int)m_value; }
+		public override string GetValueString() { return m_value.ToString(); }
+		public byte[] GetValueBytes() { return CWireUnsigned.ToBytes((ulong)m_value, m_Size); }
+
+		public void SetValueBytes(byte[] buf, ref int pos)
 		{
-			if (buf.Length < 4)
-				return;
-			byte[] bytes = new byte[] { buf[0], buf[1], buf[2], buf[3] };
-			if (BitConverter.IsLittleEndian)
-				Array.Reverse(bytes);
-			value = BitConverter.ToSingle(bytes, 0);
-			remnantsize = buf.Length - 4;
+			ulong raw = CWireUnsigned.FromBytes(buf, m_Size, (ulong)m_value, ref pos);
+			int shift = 64 - 8 * m_Size;
+			m_value = (long)(raw << shift) >> shift;
 		}
 	}
+
+	public class CAttrValueSignedInteger1 : CAttrValueSignedInteger { public CAttrValueSignedInteger1() : base(1) { } internal sbyte value { get { return (sbyte)m_value; } set { m_value = value; } } }
+	public class CAttrValueSignedInteger2 : CAttrValueSignedInteger { public CAttrValueSignedInteger2() : base(2) { } internal short value { get { return (short)m_value; } set { m_value = value; } } }
+	public class CAttrValueSignedInteger3 : CAttrValueSignedInteger { public CAttrValueSignedInteger3() : base(3) { } internal int value { get { return (int)m_value; } set { m_value = value; } } }
+	public class CAttrValueSignedInteger4 : CAttrValueSignedInteger { public CAttrValueSignedInteger4() : base(4) { } internal int value { get { return (int)m_value; } set { m_value = value; } } }
 
 	/// <summary>Unsigned values of n bytes on the wire, big-endian.</summary>
 	internal static class CWireUnsigned
@@ -90,15 +129,26 @@ namespace DeviceDriver.Types
 			return bytes;
 		}
 
-		internal static ulong FromBytes(byte[] buf, int size, ulong previous, ref int remnantsize)
+		/// <summary>The value at buf[pos]; pos moves past it. A buffer too short keeps the previous value.</summary>
+		internal static ulong FromBytes(byte[] buf, int size, ulong previous, ref int pos)
 		{
-			if (buf.Length < size)
+			if (buf.Length - pos < size)
 				return previous;
 			ulong value = 0;
 			for (int i = 0; i < size; i++)
-				value = (value << 8) | buf[i];
-			remnantsize = buf.Length - size;
+				value = (value << 8) | buf[pos + i];
+			pos += size;
 			return value;
+		}
+
+		/// <summary>An IEEE 754 value of 4 or 8 bytes at buf[pos].</summary>
+		internal static double Real(byte[] buf, int size, double previous, ref int pos)
+		{
+			int start = pos;
+			ulong raw = FromBytes(buf, size, 0, ref pos);
+			if (pos == start)
+				return previous;
+			return size == 4 ? BitConverter.ToSingle(BitConverter.GetBytes((uint)raw), 0) : BitConverter.Int64BitsToDouble((long)raw);
 		}
 	}
 

@@ -45,15 +45,16 @@ namespace DeviceDriver.Tests
 		[Fact]
 		public void ParameterValuesTravelBigEndian()
 		{
-			int remnant = 0;
+			int pos = 0;
 			CAttrValueEnum2 unit = new CAttrValueEnum2();
-			unit.SetValueBytes(new byte[] { 0x03, 0xE9 }, ref remnant);
+			unit.SetValueBytes(new byte[] { 0x03, 0xE9 }, ref pos);
 			Assert.Equal(1001, unit.value);
 			Assert.Equal(new byte[] { 0x03, 0xE9 }, unit.GetValueBytes());
 			CAttrValueReal4 real = new CAttrValueReal4();
-			real.SetValueBytes(new byte[] { 0x3F, 0xC0, 0x00, 0x00, 0x01 }, ref remnant);
+			pos = 1;
+			real.SetValueBytes(new byte[] { 0x00, 0x3F, 0xC0, 0x00, 0x00, 0x01 }, ref pos);
 			Assert.Equal(1.5f, real.value);
-			Assert.Equal(1, remnant);
+			Assert.Equal(5, pos);
 		}
 	}
 }
