@@ -1,9 +1,12 @@
 // The host program: plays the frame application's part. It creates the driver, connects it to the device
 // stand-in and runs the commands typed on standard input, one a line.
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using DeviceDriver;
+using DeviceDriver.AttributeIdTable;
 using DeviceDriver.Types;
 using SDKFFPROTOCOLLib;
 using Types;
@@ -15,7 +18,8 @@ static class Program
 		CDeviceDriver driver = new CDeviceDriver(new SDKFFFmsServices(CSimulatedDevice.CreateTransmitter()));
 		driver.Start();
 		Console.WriteLine("commands: ident | read INDEX [SUBINDEX] | write INDEX [SUBINDEX] = HEXBYTES | get ATTR on|off"
-			+ " | observe ATTR on|off | unobserve ATTR on|off | set PARAM on|off VALUE | copy on|off | refresh on|off | quit");
+			+ " | observe ATTR on|off | unobserve ATTR on|off | set PARAM on|off VALUE | copy on|off | refresh on|off"
+			+ " | run BLOCK.0.METHOD.NAME on|off | quit");
 		string line;
 		while ((line = Console.ReadLine()) != null)
 		{
@@ -49,6 +53,9 @@ static class Program
 					case "refresh":
 						Wait(done => driver.AttributeComputation.RefreshDataset(Dataset(w[1]), s => done()));
 						Console.WriteLine("refreshed");
+						break;
+					case "run":
+						RunMethod(driver, w[1], Dataset(w[2]));
 						break;
 					case "ident":
 						foreach (string name in new[] { "MANUFAC_ID", "DEV_TYPE", "DEV_REV" })
@@ -116,6 +123,80 @@ static class Program
 			if (!done.WaitOne(10000))
 				throw new TimeoutException("no answer");
 		}
+	}
+
+	/// <summary>A parameter of the method dialog (__DDC_ADDONS.0.__DDC__METHODGUI_* and METHODEXEC_CLOCAL_*).</summary>
+	static eAttributeIdx Gui(string name) { return CAttributeIdTable.GetParameterValueAttribute("__DDC_ADDONS.0.__DDC__" + name); }
+
+	static readonly string[] DialogParams = { "METHODGUI_PROMPTMESSAGE", "METHODGUI_CHOICES", "METHODGUI_EDITFIELD_VARNAME", "METHODGUI_VISIBLEDIALOGELEMENTS",
+		"METHODGUI_DIALOGBUTTON1_ENUM", "METHODEXEC_CLOCAL_FLOAT", "METHODEXEC_CLOCAL_DOUBLE", "METHODEXEC_CLOCAL_SINT4", "METHODEXEC_CLOCAL_UINT4",
+		"METHODEXEC_CLOCAL_SINT2", "METHODEXEC_CLOCAL_UINT2", "METHODEXEC_CLOCAL_STRING" };
+
+	/// <summary>
+	/// Runs a DD method and shows its dialog, as observed in the METHODGUI parameters: each new prompt, and for
+	/// a dialog that waits for button 1 its choices or edit field. A typed line answers it: empty presses button 1
+	/// (OK / Next), "abort" the abort button, a number picks that choice, any other text is the edited value.
+	/// </summary>
+	static void RunMethod(CDeviceDriver driver, string name, eOnOfflineIdx dataset)
+	{
+		eAttributeIdx method = CAttributeIdTable.GetDDMethodDefinitionAttribute(name);
+		if (method == eAttributeIdx.noAttribute)
+		{
+			Console.WriteLine("no such method: " + name);
+			return;
+		}
+		Dictionary<string, string> dialog = new Dictionary<string, string>();
+		string edited = null;
+		AutoResetEvent changed = new AutoResetEvent(false);
+		tObserverCallBack observer = (value, attrflags, paramflags, attr, ds) =>
+		{
+			string param = DialogParams.First(p => Gui(p) == (eAttributeIdx)attr), text = ((IAttrValueSingleValueBase)value).GetValueString();
+			lock (dialog)
+			{
+				if (param == "METHODGUI_PROMPTMESSAGE" && text != "" && (!dialog.ContainsKey(param) || dialog[param] != text))
+					Console.WriteLine("| " + string.Join("\n| ", text.Trim().Split('\n').Select(l => l.Trim())));
+				if (param.StartsWith("METHODEXEC_CLOCAL_"))
+					edited = text;
+				dialog[param] = text;
+			}
+			changed.Set();
+		};
+		foreach (string p in DialogParams)
+			driver.AttributeComputation.StartObserve(Gui(p), eOnOfflineIdx.OFFLINE_INDEX, observer);
+		eMethodExecStatus? status = null;
+		driver.AttributeComputation.TriggerMethodExecute(method, dataset, true, true, s => { status = s; changed.Set(); });
+		while (status == null)
+		{
+			changed.WaitOne(1000);
+			int visible;
+			lock (dialog)
+				if (!dialog.ContainsKey("METHODGUI_DIALOGBUTTON1_ENUM") || dialog["METHODGUI_DIALOGBUTTON1_ENUM"] != "1"
+					|| !int.TryParse(dialog["METHODGUI_VISIBLEDIALOGELEMENTS"], out visible) || (visible & 0x10) == 0)
+					continue;
+			if ((visible & 0x01) != 0)
+				Console.WriteLine(string.Join("  ", dialog["METHODGUI_CHOICES"].Split(';').Select((c, i) => (i + 1) + ") " + c.Trim())));
+			if ((visible & 0x08) != 0)
+				Console.WriteLine("edit " + (dialog["METHODGUI_EDITFIELD_VARNAME"] != "" ? dialog["METHODGUI_EDITFIELD_VARNAME"] : "value") + " = " + edited);
+			Console.Write("[Enter: OK, abort" + ((visible & 0x01) != 0 ? ", choice number" : (visible & 0x08) != 0 ? ", new value" : "") + "] ");
+			string answer = (Console.ReadLine() ?? "abort").Trim();
+			double number = 0;
+			if (answer == "abort")
+			{
+				Wait(done => driver.AttributeComputation.SetValue(Gui("METHODGUI_DIALOGBUTTON1_ENUM"), eOnOfflineIdx.OFFLINE_INDEX, 0, s => done()));
+				Wait(done => driver.AttributeComputation.SetValue(Gui("METHODGUI_BUTTONBARABORT_ENUM"), eOnOfflineIdx.OFFLINE_INDEX, 2, s => done()));
+				continue;
+			}
+			if (answer != "" && (visible & 0x01) != 0)
+				driver.AttributeComputation.SetValue(Gui("METHODGUI_CHOICESRESULT"), eOnOfflineIdx.OFFLINE_INDEX, int.Parse(answer), null);
+			else if (answer != "")
+				foreach (string p in DialogParams.Where(p => p.StartsWith("METHODEXEC_CLOCAL_")))
+					if (p.EndsWith("STRING") || double.TryParse(answer, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+						driver.AttributeComputation.SetValue(Gui(p), eOnOfflineIdx.OFFLINE_INDEX, p.EndsWith("STRING") ? (object)answer : number, null);
+			Wait(done => driver.AttributeComputation.SetValue(Gui("METHODGUI_DIALOGBUTTON1_ENUM"), eOnOfflineIdx.OFFLINE_INDEX, 2, s => done()));
+		}
+		foreach (string p in DialogParams)
+			driver.AttributeComputation.StopObserve(Gui(p), eOnOfflineIdx.OFFLINE_INDEX, observer);
+		Console.WriteLine(status == eMethodExecStatus.DD_APP_STATUS_SUCCESS ? "method ended" : "method aborted");
 	}
 
 	static string Hex(byte[] data)

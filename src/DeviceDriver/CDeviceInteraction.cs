@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Threading;
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.Types;
 using log4net;
@@ -41,6 +42,7 @@ namespace DeviceDriver.DeviceInteraction
 		private readonly int[][] m_Required = new int[][] { new int[NumParams], new int[NumParams] };
 		private readonly Dictionary<string, uint> m_BlockStart = new Dictionary<string, uint>();
 		private readonly object m_Lock = new object();
+		private readonly List<eParamIdx> m_PendingReads = new List<eParamIdx>();
 		private AttributeComputation.CProducerConsumer m_AttributeComputation;
 		private CDeviceDriver.eExecutionMode m_ExecutionMode = CDeviceDriver.eExecutionMode.ConstructedNotStartedMode;
 
@@ -89,18 +91,25 @@ namespace DeviceDriver.DeviceInteraction
 				target.SetValueBytes(ToBytes(target, value), ref remnant);
 			if (OnOffl == eOnOfflineIdx.ONLINE_INDEX && !WriteToDevice(param))
 				EmitError("write of " + param + " refused by the device");
+			if (OnOffl == eOnOfflineIdx.ONLINE_INDEX)
+				ReadRecordAgain(param);
 			if (OnOffl == eOnOfflineIdx.OFFLINE_INDEX)
-				SetFlags(param, tParamFlags.offline_modified_flag_mask, true);
+				SetFlags(param, tParamFlags.offline_modified_flag_mask | tParamFlags.fWrite_PV_Changed, true);
 			DevParameterValueUpdate(param, OnOffl);
 			if (callback != null)
 				callback(eMethodExecStatus.DD_APP_STATUS_SUCCESS);
 		}
 
-		/// <summary>Drops a cached online value: it is read from the device again.</summary>
+		/// <summary>
+		/// Drops a cached online value: it is read from the device again. An offline value has no device to
+		/// come from: it stays, and the read is answered by its flags (busy, then response codes got).
+		/// </summary>
 		public void Destroy(eParamIdx param, eOnOfflineIdx OnOffl)
 		{
 			if (OnOffl == eOnOfflineIdx.ONLINE_INDEX)
 				ReadFromDevice(param, true);
+			else
+				AnswerOfflineRead(param);
 		}
 
 		/// <summary>Transfers the parameter: the online dataset is read from the device again.</summary>
@@ -114,7 +123,10 @@ namespace DeviceDriver.DeviceInteraction
 		public void DevParameterValueUpdate(eParamIdx param, eOnOfflineIdx OnOffl)
 		{
 			if (m_AttributeComputation != null)
+			{
 				m_AttributeComputation.ValueUpdate(param, OnOffl);
+				m_AttributeComputation.StatusUpdate(param, OnOffl);
+			}
 		}
 
 		/// <summary>Counts who needs the parameter; the first need of an online value reads it from the device.</summary>
@@ -139,7 +151,7 @@ namespace DeviceDriver.DeviceInteraction
 		public void DevParameterSetFlags(eParamIdx param, tParamFlags flags) { SetFlags(param, flags, true); }
 		public void DevParameterDelFlags(eParamIdx param, tParamFlags flags) { SetFlags(param, flags, false); }
 
-		private void SetFlags(eParamIdx param, tParamFlags flags, bool set)
+		private void SetFlags(eParamIdx param, tParamFlags flags, bool set, eOnOfflineIdx OnOffl = eOnOfflineIdx.ONLINE_INDEX)
 		{
 			tParamFlags old;
 			lock (m_Lock)
@@ -150,7 +162,40 @@ namespace DeviceDriver.DeviceInteraction
 					return;
 			}
 			if (m_AttributeComputation != null)
-				m_AttributeComputation.StatusFlagsUpdate(param, eOnOfflineIdx.ONLINE_INDEX, old, flags, set);
+				m_AttributeComputation.StatusFlagsUpdate(param, OnOffl, old, flags, set);
+		}
+
+		/// <summary>
+		/// An offline read is busy at once; once the attribute computation has told the observers, it has
+		/// its response (one helper thread answers all reads pending by then).
+		/// </summary>
+		private void AnswerOfflineRead(eParamIdx param)
+		{
+			SetFlags(param, tParamFlags.fResponseCodesGot, false, eOnOfflineIdx.OFFLINE_INDEX);
+			SetFlags(param, tParamFlags.fIsBusy, true, eOnOfflineIdx.OFFLINE_INDEX);
+			lock (m_PendingReads)
+			{
+				m_PendingReads.Add(param);
+				if (m_PendingReads.Count > 1)
+					return;
+			}
+			ThreadPool.QueueUserWorkItem(delegate
+			{
+				do
+					Thread.Sleep(20);
+				while (m_AttributeComputation != null && !m_AttributeComputation.IsThreadEmpty);
+				eParamIdx[] answered;
+				lock (m_PendingReads)
+				{
+					answered = m_PendingReads.ToArray();
+					m_PendingReads.Clear();
+				}
+				foreach (eParamIdx p in answered)
+				{
+					SetFlags(p, tParamFlags.fIsBusy, false, eOnOfflineIdx.OFFLINE_INDEX);
+					SetFlags(p, tParamFlags.fResponseCodesGot, true, eOnOfflineIdx.OFFLINE_INDEX);
+				}
+			});
 		}
 
 		public short DevParameterGetTLOId(eParamIdx param) { return (short)((int)param + FirstItemId); }
@@ -199,6 +244,17 @@ namespace DeviceDriver.DeviceInteraction
 			SetFlags(param, tParamFlags.notAvailableOnline, false);
 			if (report)
 				DevParameterValueUpdate(param, eOnOfflineIdx.ONLINE_INDEX);
+		}
+
+		/// <summary>The device may change other elements of a record when one is written (MODE_BLK.ACTUAL follows TARGET).</summary>
+		private void ReadRecordAgain(eParamIdx param)
+		{
+			tParamAddress address = Addresses[(int)param];
+			if (address.Block == null || address.SubIndex == 0)
+				return;
+			for (int p = 0; p < NumParams; p++)
+				if (p != (int)param && Addresses[p].Block == address.Block && Addresses[p].Param == address.Param)
+					ReadFromDevice((eParamIdx)p, true);
 		}
 
 		private bool WriteToDevice(eParamIdx param)
