@@ -95,8 +95,9 @@ namespace SDKFFPROTOCOLLib
 		}
 
 		/// <summary>
-		/// The transmitter as it leaves the factory: the objects of transmitter_od.tsv, its identity, and every
-		/// block in Auto mode.
+		/// The transmitter as it leaves the factory: the objects of transmitter_od.tsv with their initial values
+		/// (both sensors Pt100 in °C with good status, hardware write lock off), its identity, and every block in
+		/// Auto mode.
 		/// </summary>
 		public static CSimulatedDevice CreateTransmitter()
 		{
@@ -112,7 +113,7 @@ namespace SDKFFPROTOCOLLib
 					string[] cols = line.Split('\t');
 					byte[][] members = new byte[int.Parse(cols[2])][];
 					for (int i = 0; i < members.Length; i++)
-						members[i] = new byte[0];
+						members[i] = cols.Length > 3 ? Value(cols[3].Split('|')[i]) : new byte[0];
 					device.AddObject(uint.Parse(cols[0]), cols[1], members);
 				}
 			}
@@ -127,6 +128,19 @@ namespace SDKFFPROTOCOLLib
 					device.Write(entry.Key, 4, U8(ModeAuto));
 				}
 			return device;
+		}
+
+		/// <summary>A member's initial value in transmitter_od.tsv: u8:, u16:, u32: (a number) or f: (a float).</summary>
+		private static byte[] Value(string text)
+		{
+			string value = text.Substring(text.IndexOf(':') + 1);
+			switch (text.Substring(0, text.IndexOf(':')))
+			{
+				case "u8": return U8(uint.Parse(value));
+				case "u16": return U16(uint.Parse(value));
+				case "u32": return U32(uint.Parse(value));
+				default: return Float(float.Parse(value, System.Globalization.CultureInfo.InvariantCulture));
+			}
 		}
 
 		public const byte ModeOOS = 0x80;

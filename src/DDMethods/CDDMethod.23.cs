@@ -325,19 +325,18 @@ namespace DeviceDriver.DDMethods
 			public readonly global::Types.tObserverCallBack ObserverCallback;
 
 			private readonly System.Collections.Queue _receivedCallbacks;
-			private readonly System.Threading.AutoResetEvent _ReceivedEvent;
+			private readonly System.Threading.Semaphore _ReceivedEvent;
 			public ObserverCallbackReceiver()
 			{
 				ObserverCallback = new global::Types.tObserverCallBack(this.myCallBackMethod);
 
-				this._ReceivedEvent = new System.Threading.AutoResetEvent(false);
+				this._ReceivedEvent = new System.Threading.Semaphore(0, int.MaxValue);
 				this._receivedCallbacks = new System.Collections.Queue();
 			}
 
 			public void WaitGetReceivedData(out global::Types.IAttributeValueBase value, out global::Types.tAttributeFlags attrflags, out global::Types.tParamFlags paramflags, out int Attr, out global::Types.eOnOfflineIdx Status)
 			{
-				// AutoResetEvent: when two callbacks arrive before one wait, only one wait is
-				// released. The second record stays queued until the next Set.
+				// Each callback releases one wait, also when two arrive before one wait.
 				this._ReceivedEvent.WaitOne();
 
 				lock (_receivedCallbacks.SyncRoot)
@@ -397,9 +396,9 @@ namespace DeviceDriver.DDMethods
 					_receivedCallbacks.Enqueue(Status);
 				}
 
-				// Set only after the record is fully queued, so a released waiter always finds all
+				// Released only after the record is fully queued, so a released waiter always finds all
 				// five entries.
-				this._ReceivedEvent.Set();
+				this._ReceivedEvent.Release();
 			}
 		}
 

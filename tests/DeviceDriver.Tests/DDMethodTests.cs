@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using DeviceDriver.AttributeIdTable;
 using DeviceDriver.Types;
@@ -22,6 +23,7 @@ namespace DeviceDriver.Tests
 		public DDMethodTests()
 		{
 			m_Driver = new CDeviceDriver(new SDKFFFmsServices(m_Device));
+			if (Environment.GetEnvironmentVariable("DDLOG") != null) log4net.Config.BasicConfigurator.Configure();
 			m_Driver.Start();
 		}
 
@@ -43,11 +45,11 @@ namespace DeviceDriver.Tests
 			}
 		}
 
-		private void Set(string param, eOnOfflineIdx dataset, object value) { Set(CAttributeIdTable.GetParameterValueAttribute(param), dataset, value); }
+		private void Set(eParamIdx param, eOnOfflineIdx dataset, object value) { Set(CAttributeIdx.ParamIdx2ValueAttrIdx(param), dataset, value); }
 
-		private object Get(string param, eOnOfflineIdx dataset)
+		private int Get(eParamIdx param, eOnOfflineIdx dataset)
 		{
-			return Value(CAttributeIdTable.GetParameterValueAttribute(param), dataset).GetValueAnyType();
+			return Convert.ToInt32(Value(CAttributeIdx.ParamIdx2ValueAttrIdx(param), dataset).GetValueAnyType());
 		}
 
 		/// <summary>
@@ -86,12 +88,117 @@ namespace DeviceDriver.Tests
 			return status.Value;
 		}
 
+		private const eOnOfflineIdx Online = eOnOfflineIdx.ONLINE_INDEX, Offline = eOnOfflineIdx.OFFLINE_INDEX;
+		private const eMethodExecStatus Ended = eMethodExecStatus.DD_APP_STATUS_SUCCESS;
+
+		private byte[] Device(string name, uint subIndex = 0) { return m_Device.Read(m_Device.IndexOf(name).Value, subIndex); }
+
 		[Fact]
 		public void SetToOutOfServiceOnline()
 		{
 			Assert.Equal(eMethodExecStatus.DD_APP_STATUS_SUCCESS, Run("__RESOURCE_BLOCK_2.0.METHOD.METHOD_SET_TO_OOS", eOnOfflineIdx.ONLINE_INDEX));
 			Assert.Equal(new byte[] { 0x80, 0x80, 0x88, 0x08 }, m_Device.Read(m_Device.IndexOf("__resource_block_2_0.MODE_BLK").Value, 0));
 			Assert.Contains("Completed:\r\n        Block is set to out of service mode.\r\n        ", m_Prompts);
+		}
+
+		[Fact]
+		public void SetToAutoBringsTheBlockBackFromOutOfService()
+		{
+			Set(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK1_TARGET, Online, 0x80);
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_2.0.METHOD.METHOD_SET_TO_AUTO", Online));
+			Assert.Equal(new byte[] { 0x08, 0x08 }, Device("sensor_transducer_2_0.MODE_BLK").Take(2));
+		}
+
+		[Fact]
+		public void RestartSendsTheChosenKindOfRestart()
+		{
+			Assert.Equal(Ended, Run("__RESOURCE_BLOCK_2.0.METHOD.METHOD_RESTART", Online, "2", "1"));
+			Assert.Equal(new byte[] { 2 }, Device("__resource_block_2_0.RESTART"));
+		}
+
+		[Fact]
+		public void SimulationIsCopiedFromBlockError()
+		{
+			Set(eParamIdx.idxParam___resource_block_2_0_PARAM6_BLOCK_ERR, Online, 0x0018);
+			Assert.Equal(Ended, Run("__RESOURCE_BLOCK_2.0.METHOD.GET_SIMULATION_FROM_BLOCKERROR", Online));
+			Assert.Equal(8, Get(eParamIdx.idxParam___resource_block_2_0_LOCAL1_SIMULATION, Online));
+		}
+
+		[Fact]
+		public void FactoryTrimSettingsSendsTheFactoryCalibrationMethod()
+		{
+			Set(eParamIdx.idxParam_sensor_transducer_1_0_PARAM34_SENSOR_CAL_METHOD, Online, 104);
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_1.0.METHOD.METHOD_FACTORY_TRIM_SETTINGS", Online));
+			Assert.Equal(new byte[] { 103 }, Device("sensor_transducer_1_0.SENSOR_CAL_METHOD"));
+		}
+
+		[Fact]
+		public void PostEditPrimaryValueUnitSetsTheSensorRangeUnit()
+		{
+			Set(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, Offline, 1);
+			Set(eParamIdx.idxParam_sensor_transducer_2_0_PARAM16_PRIMARY_VALUE_UNIT, Offline, 1002);
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_2.0.METHOD.METHOD_POST_EDIT_PV_UNIT", Offline));
+			Assert.Equal(1002, Get(eParamIdx.idxParam_sensor_transducer_2_0_PARAM23_SENSOR_RANGE3_UNITS_INDEX, Offline));
+		}
+
+		[Fact]
+		public void PostEditSensorConnectionMakesSensor2ATemperatureSensor()
+		{
+			Set(eParamIdx.idxParam_sensor_transducer_1_0_PARAM22_SENSOR_CONNECTION, Offline, 4);
+			Set(eParamIdx.idxParam_sensor_transducer_2_0_PARAM16_PRIMARY_VALUE_UNIT, Offline, 1281);
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_1.0.METHOD.METHOD_POST_EDIT_SENSOR_CONNECTION_1", Offline));
+			Assert.Equal(138, Get(eParamIdx.idxParam_sensor_transducer_2_0_PARAM21_SENSOR_TYPE, Offline));
+			Assert.Equal(1001, Get(eParamIdx.idxParam_sensor_transducer_2_0_PARAM16_PRIMARY_VALUE_UNIT, Offline));
+			Assert.Equal(1001, Get(eParamIdx.idxParam_sensor_transducer_2_0_PARAM23_SENSOR_RANGE3_UNITS_INDEX, Offline));
+		}
+
+		[Fact]
+		public void PostEditCoefficientLimitIsSentAsSensorRange()
+		{
+			Set(eParamIdx.idxParam_sensor_transducer_1_0_LOCAL2_LOC_IS_ONLINE, Online, 1);
+			Set(eParamIdx.idxParam_sensor_transducer_1_0_PARAM42_CVD_COEFF_MAX, Online, 500.0);
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_1.0.METHOD.POST_EDIT_CVD_MAX", Online));
+			Assert.Equal(CSimulatedDevice.Float(500), Device("sensor_transducer_1_0.SENSOR_RANGE", 1));
+		}
+
+		[Fact]
+		public void PostReadActualStatusNumberIsDerivedFromTheDeviceStatus()
+		{
+			Set(eParamIdx.idxParam_adv_diag_transducer_0_PARAM20_ACTUAL_STATUS_NUMBER, Online, 402);
+			Set(eParamIdx.idxParam_adv_diag_transducer_0_PARAM22_ACTUAL_STATUS_CATEGORY, Online, 3);
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_1.0.METHOD.POST_READ_ACTUAL_STATUS_NUMBER", Online));
+			Assert.Equal(30, Get(eParamIdx.idxParam_adv_diag_transducer_0_LOCAL1_LOC_NE107_DEVICE_STATUS_NUMBER, Online));
+		}
+
+		[Fact]
+		public void PostReadLockingStatusIsOffWhileABlockIsOutOfService()
+		{
+			Set(eParamIdx.idxParam_display_transducer_0_PARAM5_MODE_BLK1_TARGET, Online, 0x80);
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_1.0.METHOD.POST_READ_LOCKING_STATUS", Online));
+			Assert.Equal(0, Get(eParamIdx.idxParam_adv_diag_transducer_0_LOCAL2_LOC_LOCKING_DEVICE_STATUS, Online));
+		}
+
+		[Fact]
+		public void DownloadTimerIsSetAndReset()
+		{
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_2.0.METHOD.METHODDOWNLOADSETTIMER", Offline));
+			Assert.Equal(300000, Get(eParamIdx.idxParam___DDC_addons_0_LOCAL19___DDC__METHODGUI_GUITIMERINTERVAL, Offline));
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_1.0.METHOD.METHODDOWNLOADRESETTIMER", Offline));
+			Assert.Equal(4000, Get(eParamIdx.idxParam___DDC_addons_0_LOCAL19___DDC__METHODGUI_GUITIMERINTERVAL, Offline));
+		}
+
+		[Fact]
+		public void DownloadSendParametersSendsTheCopiedValuesOfInstantiatedBlocks()
+		{
+			Set(eParamIdx.idxParam___analog_input_block_0_LOCAL0__DDC_IsInstantiate, Offline, 1);
+			Set(eParamIdx.idxParam___analog_input_block_0_PARAM4_ALERT_KEY, Offline, 5);
+			using (ManualResetEvent done = new ManualResetEvent(false))
+			{
+				m_Driver.AttributeComputation.CopyDataset(Offline, Online, s => done.Set());
+				Assert.True(done.WaitOne(30000));
+			}
+			Assert.Equal(Ended, Run("DTMOBJECTS.0.METHOD.DOWNLOADSENDPARAMETERS", Online));
+			Assert.Equal(new byte[] { 5 }, Device("__analog_input_block_0.ALERT_KEY"));
 		}
 	}
 }
