@@ -1,7 +1,6 @@
 // The host program: plays the frame application's part. It creates the driver, connects it to the device
 // stand-in and runs the commands typed on standard input, one a line.
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
@@ -128,6 +127,12 @@ static class Program
 	/// <summary>A parameter of the method dialog (__DDC_ADDONS.0.__DDC__METHODGUI_* and METHODEXEC_CLOCAL_*).</summary>
 	static eAttributeIdx Gui(string name) { return CAttributeIdTable.GetParameterValueAttribute("__DDC_ADDONS.0.__DDC__" + name); }
 
+	/// <summary>The offline value of a dialog parameter as text.</summary>
+	static string Gui(CDeviceDriver driver, string name)
+	{
+		return ((IAttrValueSingleValueBase)driver.DeviceInteraction.DevParameterGetValue(CAttributeIdx.ValueAttrIdx2ParamIdx(Gui(name)), eOnOfflineIdx.OFFLINE_INDEX)).GetValueString();
+	}
+
 	static readonly string[] DialogParams = { "METHODGUI_PROMPTMESSAGE", "METHODGUI_CHOICES", "METHODGUI_EDITFIELD_VARNAME", "METHODGUI_VISIBLEDIALOGELEMENTS",
 		"METHODGUI_DIALOGBUTTON1_ENUM", "METHODEXEC_CLOCAL_FLOAT", "METHODEXEC_CLOCAL_DOUBLE", "METHODEXEC_CLOCAL_SINT4", "METHODEXEC_CLOCAL_UINT4",
 		"METHODEXEC_CLOCAL_SINT2", "METHODEXEC_CLOCAL_UINT2", "METHODEXEC_CLOCAL_STRING" };
@@ -145,20 +150,20 @@ static class Program
 			Console.WriteLine("no such method: " + name);
 			return;
 		}
-		Dictionary<string, string> dialog = new Dictionary<string, string>();
-		string edited = null;
+		string shown = "", edited = "";
 		AutoResetEvent changed = new AutoResetEvent(false);
+		Action<string> show = prompt =>
+		{
+			lock (changed)
+				if (prompt != "" && prompt != shown)
+					Console.WriteLine("| " + string.Join("\n| ", (shown = prompt).Trim().Split('\n').Select(l => l.Trim())));
+		};
 		tObserverCallBack observer = (value, attrflags, paramflags, attr, ds) =>
 		{
-			string param = DialogParams.First(p => Gui(p) == (eAttributeIdx)attr), text = ((IAttrValueSingleValueBase)value).GetValueString();
-			lock (dialog)
-			{
-				if (param == "METHODGUI_PROMPTMESSAGE" && text != "" && (!dialog.ContainsKey(param) || dialog[param] != text))
-					Console.WriteLine("| " + string.Join("\n| ", text.Trim().Split('\n').Select(l => l.Trim())));
-				if (param.StartsWith("METHODEXEC_CLOCAL_"))
-					edited = text;
-				dialog[param] = text;
-			}
+			if ((eAttributeIdx)attr == Gui("METHODGUI_PROMPTMESSAGE"))
+				show(((IAttrValueSingleValueBase)value).GetValueString());
+			else if (DialogParams.Any(p => p.StartsWith("METHODEXEC_CLOCAL_") && Gui(p) == (eAttributeIdx)attr))
+				edited = ((IAttrValueSingleValueBase)value).GetValueString();
 			changed.Set();
 		};
 		foreach (string p in DialogParams)
@@ -167,16 +172,15 @@ static class Program
 		driver.AttributeComputation.TriggerMethodExecute(method, dataset, true, true, s => { status = s; changed.Set(); });
 		while (status == null)
 		{
-			changed.WaitOne(1000);
-			int visible;
-			lock (dialog)
-				if (!dialog.ContainsKey("METHODGUI_DIALOGBUTTON1_ENUM") || dialog["METHODGUI_DIALOGBUTTON1_ENUM"] != "1"
-					|| !int.TryParse(dialog["METHODGUI_VISIBLEDIALOGELEMENTS"], out visible) || (visible & 0x10) == 0)
-					continue;
+			changed.WaitOne(200);
+			int visible = int.Parse(Gui(driver, "METHODGUI_VISIBLEDIALOGELEMENTS"));
+			if (Gui(driver, "METHODGUI_DIALOGBUTTON1_ENUM") != "1" || (visible & 0x10) == 0)
+				continue;
+			show(Gui(driver, "METHODGUI_PROMPTMESSAGE"));
 			if ((visible & 0x01) != 0)
-				Console.WriteLine(string.Join("  ", dialog["METHODGUI_CHOICES"].Split(';').Select((c, i) => (i + 1) + ") " + c.Trim())));
+				Console.WriteLine(string.Join("  ", Gui(driver, "METHODGUI_CHOICES").Split(';').Select((c, i) => (i + 1) + ") " + c.Trim())));
 			if ((visible & 0x08) != 0)
-				Console.WriteLine("edit " + (dialog["METHODGUI_EDITFIELD_VARNAME"] != "" ? dialog["METHODGUI_EDITFIELD_VARNAME"] : "value") + " = " + edited);
+				Console.WriteLine("edit " + (Gui(driver, "METHODGUI_EDITFIELD_VARNAME") != "" ? Gui(driver, "METHODGUI_EDITFIELD_VARNAME") : "value") + " = " + edited);
 			Console.Write("[Enter: OK, abort" + ((visible & 0x01) != 0 ? ", choice number" : (visible & 0x08) != 0 ? ", new value" : "") + "] ");
 			string answer = (Console.ReadLine() ?? "abort").Trim();
 			double number = 0;
