@@ -100,12 +100,10 @@ namespace DeviceDriver.Types
 		public static readonly eAttributeIdx[] DependendAttributes;
 		public static readonly tDependendAttributes[] ParamDependendAttributesUnion;
 
+		/// <summary>A parameter's own value attribute comes first in its range, then the attributes whose computation reads it.</summary>
 		static eAttributeIdxConvinient()
 		{
-			List<eAttributeIdx> all = new List<eAttributeIdx>();
-			ParamDependendAttributesUnion = new tDependendAttributes[1375];
-			for (int p = 0; p < ParamDependendAttributesUnion.Length; p++)
-				ParamDependendAttributesUnion[p] = tDependendAttributes.Empty;
+			Dictionary<eParamIdx, string[]> readers = new Dictionary<eParamIdx, string[]>();
 			using (Stream stream = typeof(eAttributeIdxConvinient).Assembly.GetManifestResourceStream("param_dependents.tsv"))
 			using (StreamReader reader = new StreamReader(stream))
 			{
@@ -114,17 +112,25 @@ namespace DeviceDriver.Types
 				{
 					string[] cols = line.Split('\t');
 					eParamIdx param;
-					if (line.StartsWith("#") || !Enum.TryParse(cols[0], out param))
-						continue;
-					int low = all.Count;
-					foreach (string name in cols[1].Split(','))
+					if (!line.StartsWith("#") && Enum.TryParse(cols[0], out param))
+						readers[param] = cols[1].Split(',');
+				}
+			}
+			List<eAttributeIdx> all = new List<eAttributeIdx>();
+			ParamDependendAttributesUnion = new tDependendAttributes[1375];
+			for (int p = 0; p < ParamDependendAttributesUnion.Length; p++)
+			{
+				int low = all.Count;
+				all.Add(CAttributeIdx.ParamIdx2ValueAttrIdx((eParamIdx)p));
+				string[] names;
+				if (readers.TryGetValue((eParamIdx)p, out names))
+					foreach (string name in names)
 					{
 						eAttributeIdx attr;
 						if (Enum.TryParse(name, out attr) && CAttributeIdx_const.Attribute_const[(int)attr].StartCompute != null)
 							all.Add(attr);
 					}
-					ParamDependendAttributesUnion[(int)param] = new tDependendAttributes(low, all.Count - 1);
-				}
+				ParamDependendAttributesUnion[p] = new tDependendAttributes(low, all.Count - 1);
 			}
 			DependendAttributes = all.ToArray();
 		}
