@@ -105,7 +105,7 @@ namespace DeviceDriver.Tests
 			Next(offline);
 			Set(Unit, eOnOfflineIdx.OFFLINE_INDEX, DegF);
 			Next(offline);
-			Assert.Equal(0, online.Count);
+			Assert.Empty(online);
 		}
 
 		[Fact]
