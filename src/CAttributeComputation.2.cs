@@ -40,11 +40,11 @@ using global::Types;
 				// string id.
 				eAttributeIdx tmp336 = (eAttributeIdx)tmp334.GetItem_Label((ushort)tmp335); 
 				CAttrValueStringId tmp337 = (CAttrValueStringId)me.AttributeGetValue(tmp336, idx); 
-				newUnit = tmp337.value; 
+				newUnit = (ushort)tmp337.value; 
 			} 
 			// Must be read before the next line overwrites it, because callers compare it with the
 			// new unit to decide whether to convert.
-			oldUnit = ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value; 
+			oldUnit = (ushort)((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value; 
 			((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = newUnit;
 			// Callers that convert dependent values pass false and notify once themselves, after
 			// the conversion.
@@ -172,10 +172,10 @@ using global::Types;
 			if (tmp371 != -1) {
 				eAttributeIdx tmp372 = (eAttributeIdx)tmp370.GetItem_Label((ushort)tmp371); 
 				CAttrValueStringId tmp373 = (CAttrValueStringId)me.AttributeGetValue(tmp372, idx); 
-				newUnit = tmp373.value; 
+				newUnit = (ushort)tmp373.value; 
 			} 
 			// Read before overwriting, so the caller can compare the old and new units.
-			oldUnit = ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value; 
+			oldUnit = (ushort)((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value; 
 			((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = newUnit;
 			if (informObserver) 
 			{ 
@@ -249,10 +249,10 @@ using global::Types;
 			if (tmp529 != -1) {
 				eAttributeIdx tmp530 = (eAttributeIdx)tmp528.GetItem_Label((ushort)tmp529); 
 				CAttrValueStringId tmp531 = (CAttrValueStringId)me.AttributeGetValue(tmp530, idx); 
-				newUnit = tmp531.value; 
+				newUnit = (ushort)tmp531.value; 
 			} 
 			// Captured before overwriting, so the caller can detect the change.
-			oldUnit = ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value; 
+			oldUnit = (ushort)((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value; 
 			((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = newUnit;
 			if (informObserver) 
 			{ 

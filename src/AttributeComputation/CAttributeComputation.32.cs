@@ -253,16 +253,16 @@ namespace DeviceDriver.AttributeComputation
       me.AttributeInformObservers(attr, idx);
     }
     /// <summary>
-    /// Clears Changed on every list item first and only then marks items again, so marks left by an
+    /// Clears INITIALIZE on every list item first and only then marks items again, so marks left by an
     /// earlier run do not survive. Swapping the two steps would erase the marks just set.
     /// </summary>
     private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM16_PRIMARY_VALUE_UNIT_cil_post_edit_actions_attr(DeviceDriver.AttributeComputation.CAttributeComputation me, DeviceDriver.Types.eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
-      ((DeviceDriver.Types.CAttrValueListValueBase )me.AttributeGetValue(attr, idx)).ResetItem_Flags(global::Types.tListItemFlags.Changed);
-      // Items are marked Changed (arguments 0 and 3) only when no download is active. During a
+      ((DeviceDriver.Types.CAttrValueListValueBase )me.AttributeGetValue(attr, idx)).ResetItem_Flags(global::Types.tListItemFlags.INITIALIZE);
+      // Items are marked INITIALIZE (arguments 0 and 3) only when no download is active. During a
       // download the list ends with no item marked.
       if (((DeviceDriver.Types.CAttrValueEnum1 )me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 0)
-        ((DeviceDriver.Types.CAttrValueListValueBase )me.AttributeGetValue(attr, idx)).SetItem_Flags((UInt16 )(0), (UInt16 )(3), global::Types.tListItemFlags.Changed);
+        ((DeviceDriver.Types.CAttrValueListValueBase )me.AttributeGetValue(attr, idx)).SetItem_Flags((UInt16 )(0), (UInt16 )(3), global::Types.tListItemFlags.INITIALIZE);
       me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
@@ -272,10 +272,10 @@ namespace DeviceDriver.AttributeComputation
     /// </summary>
     private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM16_PRIMARY_VALUE_UNIT_cil_post_edit_actions_attr(DeviceDriver.AttributeComputation.CAttributeComputation me, DeviceDriver.Types.eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
-      ((DeviceDriver.Types.CAttrValueListValueBase )me.AttributeGetValue(attr, idx)).ResetItem_Flags(global::Types.tListItemFlags.Changed);
+      ((DeviceDriver.Types.CAttrValueListValueBase )me.AttributeGetValue(attr, idx)).ResetItem_Flags(global::Types.tListItemFlags.INITIALIZE);
       // Marks items 0 and 3 only while no download is active, matching transducer 1.
       if (((DeviceDriver.Types.CAttrValueEnum1 )me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 0)
-        ((DeviceDriver.Types.CAttrValueListValueBase )me.AttributeGetValue(attr, idx)).SetItem_Flags((UInt16 )(0), (UInt16 )(3), global::Types.tListItemFlags.Changed);
+        ((DeviceDriver.Types.CAttrValueListValueBase )me.AttributeGetValue(attr, idx)).SetItem_Flags((UInt16 )(0), (UInt16 )(3), global::Types.tListItemFlags.INITIALIZE);
       me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }
@@ -285,11 +285,11 @@ namespace DeviceDriver.AttributeComputation
     /// </summary>
     private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM15_PRIMARY_VALUE2_VALUE_cil_post_read_actions_attr(DeviceDriver.AttributeComputation.CAttributeComputation me, DeviceDriver.Types.eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
-      ((DeviceDriver.Types.CAttrValueListValueBase )me.AttributeGetValue(attr, idx)).ResetItem_Flags(global::Types.tListItemFlags.Changed);
+      ((DeviceDriver.Types.CAttrValueListValueBase )me.AttributeGetValue(attr, idx)).ResetItem_Flags(global::Types.tListItemFlags.INITIALIZE);
       // Marks items (arguments 0 and 1) only when DATASETSTATE is exactly 1. Any other value
       // leaves every item cleared.
       if (((DeviceDriver.Types.CAttrValueEnum1 )me.m_DeviceInteraction.DevParameterGetValue(DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 1)
-        ((DeviceDriver.Types.CAttrValueListValueBase )me.AttributeGetValue(attr, idx)).SetItem_Flags((UInt16 )(0), (UInt16 )(1), global::Types.tListItemFlags.Changed);
+        ((DeviceDriver.Types.CAttrValueListValueBase )me.AttributeGetValue(attr, idx)).SetItem_Flags((UInt16 )(0), (UInt16 )(1), global::Types.tListItemFlags.INITIALIZE);
       me.AttributeDelFlags(attr, idx, global::Types.tAttributeFlags.attr_dirty_flag_mask);
       me.AttributeInformObservers(attr, idx);
     }

@@ -2,7 +2,6 @@ using System;
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.Types;
 using Types;
-using CommonTypes;
 
 
 namespace DeviceDriver.AttributeComputation
@@ -217,7 +216,7 @@ namespace DeviceDriver.AttributeComputation
         // string id value.
         eAttributeIdx localvar_P_unit_item_array_attr_PARA5_728 = (eAttributeIdx)localvar_P_unit_item_array_PARA3_128.GetItem_Label ((ushort) localvar_P_unit_item_array_item_no_PARA4_128);
         CAttrValueStringId localvar_P_unit_item_PARA6_728 = (CAttrValueStringId)me.AttributeGetValue (localvar_P_unit_item_array_attr_PARA5_728, idx);
-        newUnit = localvar_P_unit_item_PARA6_728.value;
+        newUnit = (ushort)localvar_P_unit_item_PARA6_728.value;
       }
 
       //#ENDIF CIL_constrt_context.ifunit_relation_array_get_unit
@@ -228,7 +227,7 @@ namespace DeviceDriver.AttributeComputation
       //#IF CIL_constrt_context.ifins_GetAttr
 
       // <if ins_GetAttr>
-      oldUnit = ((CAttrValueStringId)me.AttributeGetValue (attr, idx)).value;
+      oldUnit = (ushort)((CAttrValueStringId)me.AttributeGetValue (attr, idx)).value;
       //#ENDIF CIL_constrt_context.ifins_GetAttr
 
       //#ENDIF CIL_constrt_context.ifunit_relation_geta_attr_this_p_unit
@@ -376,7 +375,7 @@ namespace DeviceDriver.AttributeComputation
       {
         eAttributeIdx localvar_P_unit_item_array_attr_PARA5_4310 = (eAttributeIdx)localvar_P_unit_item_array_PARA3_3510.GetItem_Label ((ushort) localvar_P_unit_item_array_item_no_PARA4_3510);
         CAttrValueStringId localvar_P_unit_item_PARA6_4310 = (CAttrValueStringId)me.AttributeGetValue (localvar_P_unit_item_array_attr_PARA5_4310, idx);
-        newUnit = localvar_P_unit_item_PARA6_4310.value;
+        newUnit = (ushort)localvar_P_unit_item_PARA6_4310.value;
       }
 
       //#ENDIF CIL_constrt_context.ifunit_relation_array_get_unit
@@ -387,7 +386,7 @@ namespace DeviceDriver.AttributeComputation
       //#IF CIL_constrt_context.ifins_GetAttr
 
       // <if ins_GetAttr>
-      oldUnit = ((CAttrValueStringId)me.AttributeGetValue (attr, idx)).value;
+      oldUnit = (ushort)((CAttrValueStringId)me.AttributeGetValue (attr, idx)).value;
       //#ENDIF CIL_constrt_context.ifins_GetAttr
 
       //#ENDIF CIL_constrt_context.ifunit_relation_geta_attr_this_p_unit
@@ -570,7 +569,7 @@ namespace DeviceDriver.AttributeComputation
       {
         eAttributeIdx localvar_P_unit_item_array_attr_PARA5_4370 = (eAttributeIdx)localvar_P_unit_item_array_PARA3_4570.GetItem_Label ((ushort) localvar_P_unit_item_array_item_no_PARA4_4570);
         CAttrValueStringId localvar_P_unit_item_PARA6_4370 = (CAttrValueStringId)me.AttributeGetValue (localvar_P_unit_item_array_attr_PARA5_4370, idx);
-        newUnit = localvar_P_unit_item_PARA6_4370.value;
+        newUnit = (ushort)localvar_P_unit_item_PARA6_4370.value;
       }
 
       //#ENDIF CIL_constrt_context.ifunit_relation_array_get_unit
@@ -581,7 +580,7 @@ namespace DeviceDriver.AttributeComputation
       //#IF CIL_constrt_context.ifins_GetAttr
 
       // <if ins_GetAttr>
-      oldUnit = ((CAttrValueStringId)me.AttributeGetValue (attr, idx)).value;
+      oldUnit = (ushort)((CAttrValueStringId)me.AttributeGetValue (attr, idx)).value;
       //#ENDIF CIL_constrt_context.ifins_GetAttr
 
       //#ENDIF CIL_constrt_context.ifunit_relation_geta_attr_this_p_unit

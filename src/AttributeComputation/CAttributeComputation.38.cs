@@ -157,12 +157,12 @@ namespace DeviceDriver.AttributeComputation
         // CAttrValueStringId.
         eAttributeIdx unitIndex = (eAttributeIdx)refAttr.GetItem_Label((UInt16) targetItemIndex);
         CAttrValueStringId refValue = (CAttrValueStringId) me.AttributeGetValue(unitIndex, idx);
-        newUnit = refValue.value;
+        newUnit = (ushort)refValue.value;
       }
 
       // oldUnit has to be read before the store on the next line. If it were read afterwards it
       // would equal newUnit, and the caller would skip every conversion.
-      oldUnit = ((CAttrValueStringId) me.AttributeGetValue(attr, idx)).value;
+      oldUnit = (ushort)((CAttrValueStringId) me.AttributeGetValue(attr, idx)).value;
       ((CAttrValueStringId) me.AttributeGetValue(attr, idx)).value = newUnit;
       // The callers shown pass false and notify themselves after handling the dependent values.
       if (informObserver)
@@ -251,12 +251,12 @@ namespace DeviceDriver.AttributeComputation
       {
         eAttributeIdx unitIndex = (eAttributeIdx)refAttr.GetItem_Label((UInt16) targetItemIndex);
         CAttrValueStringId refValue = (CAttrValueStringId) me.AttributeGetValue(unitIndex, idx);
-        newUnit = refValue.value;
+        newUnit = (ushort)refValue.value;
       }
 
       // Read before the store on the next line, as in the block 2 method; reading it later would
       // suppress every conversion.
-      oldUnit = ((CAttrValueStringId) me.AttributeGetValue(attr, idx)).value;
+      oldUnit = (ushort)((CAttrValueStringId) me.AttributeGetValue(attr, idx)).value;
       ((CAttrValueStringId) me.AttributeGetValue(attr, idx)).value = newUnit;
       // The callers shown pass false and notify after the dependent values are handled.
       if (informObserver)

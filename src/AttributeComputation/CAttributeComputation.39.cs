@@ -1,6 +1,7 @@
 namespace DeviceDriver.AttributeComputation {
     using System;
     using global::Types;
+    using DeviceDriver.Types;
     using DeviceDriver.AttributeIdTable;
     using DeviceDriver.DeviceInteraction;
     using DeviceDriver;
@@ -32,12 +33,12 @@ namespace DeviceDriver.AttributeComputation {
                 // attribute is the unit text id.
                 eAttributeIdx relationConjuction = (eAttributeIdx)TLOAttrValue.GetItem_Label((ushort)TLO_ItemNo);            // get attribute index of the relation conjuction
                 CAttrValueStringId tmpUnit = (CAttrValueStringId)me.AttributeGetValue(relationConjuction, idx);             // get attribute value of the relation conjuction
-                newUnit = tmpUnit.value;                                                            // set the text id value
+                newUnit = (ushort)tmpUnit.value;                                                            // set the text id value
             }
             // The old id must be read before the new one is stored, because the caller compares
             // the two to decide whether to convert. The object from AttributeGetValue is written
             // in place.
-            oldUnit = ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value;                 // remember the previous text id value
+            oldUnit = (ushort)((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value;                 // remember the previous text id value
             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = newUnit;                  // store the new text id value
             // When informObserver is false the caller must clear the flag and inform observers
             // itself.
@@ -114,9 +115,9 @@ namespace DeviceDriver.AttributeComputation {
             if (TLO_ItemNo != -1) {
                 eAttributeIdx relationConjuction = (eAttributeIdx)TLOAttrValue.GetItem_Label((ushort)TLO_ItemNo);            // get attribute index of the relation conjuction
                 CAttrValueStringId tmpUnit = (CAttrValueStringId)me.AttributeGetValue(relationConjuction, idx);             // get attribute value of the relation conjuction
-                newUnit = tmpUnit.value;                                                            // set the text id value
+                newUnit = (ushort)tmpUnit.value;                                                            // set the text id value
             }
-            oldUnit = ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value;                 // remember the previous text id value
+            oldUnit = (ushort)((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value;                 // remember the previous text id value
             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = newUnit;                  // store the new text id value
             if (informObserver) {
                 me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
@@ -214,9 +215,9 @@ namespace DeviceDriver.AttributeComputation {
             if (TLO_ItemNo != -1) {
                 eAttributeIdx relationConjuction = (eAttributeIdx)TLOAttrValue.GetItem_Label((ushort)TLO_ItemNo);            // get attribute index of the relation conjuction
                 CAttrValueStringId tmpUnit = (CAttrValueStringId)me.AttributeGetValue(relationConjuction, idx);             // get attribute value of the relation conjuction
-                newUnit = tmpUnit.value;                                                            // set the text id value
+                newUnit = (ushort)tmpUnit.value;                                                            // set the text id value
             }
-            oldUnit = ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value;                 // remember the previous text id value
+            oldUnit = (ushort)((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value;                 // remember the previous text id value
             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = newUnit;                  // store the new text id value
             if (informObserver) {
                 me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
@@ -274,9 +275,9 @@ namespace DeviceDriver.AttributeComputation {
             if (TLO_ItemNo != -1) {
                 eAttributeIdx relationConjuction = (eAttributeIdx)TLOAttrValue.GetItem_Label((ushort)TLO_ItemNo);            // get attribute index of the relation conjuction
                 CAttrValueStringId tmpUnit = (CAttrValueStringId)me.AttributeGetValue(relationConjuction, idx);             // get attribute value of the relation conjuction
-                newUnit = tmpUnit.value;                                                            // set the text id value
+                newUnit = (ushort)tmpUnit.value;                                                            // set the text id value
             }
-            oldUnit = ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value;                 // remember the previous text id value
+            oldUnit = (ushort)((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value;                 // remember the previous text id value
             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = newUnit;                  // store the new text id value
             if (informObserver) {
                 me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);

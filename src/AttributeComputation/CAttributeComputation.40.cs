@@ -265,12 +265,12 @@ namespace DeviceDriver.AttributeComputation
                     // value is taken as the new unit code.
                     DeviceDriver.Types.eAttributeIdx targetAttr = (DeviceDriver.Types.eAttributeIdx)eAttrValueEnumList.GetItem_Label((UInt16)itemNo);
                     DeviceDriver.Types.CAttrValueStringId eAttrValue_StringID = (DeviceDriver.Types.CAttrValueStringId)me.AttributeGetValue(targetAttr, idx);
-                    newUnit = eAttrValue_StringID.value;
+                    newUnit = (ushort)eAttrValue_StringID.value;
                 }
 
             // Read the old unit before overwriting it. Reversing these two lines would make
             // oldUnit equal newUnit, and the caller would then skip every conversion.
-            oldUnit = ((DeviceDriver.Types.CAttrValueStringId)me.AttributeGetValue(attr, idx)).value;
+            oldUnit = (ushort)((DeviceDriver.Types.CAttrValueStringId)me.AttributeGetValue(attr, idx)).value;
                 ((DeviceDriver.Types.CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = newUnit;
                 // The StartCompute callers pass false here. They clear the flag and notify
                 // themselves only after converting or discarding the dependent values, so
@@ -309,11 +309,11 @@ namespace DeviceDriver.AttributeComputation
                 {
                     DeviceDriver.Types.eAttributeIdx targetAttr = (DeviceDriver.Types.eAttributeIdx)eAttrValueEnumList.GetItem_Label((UInt16)itemNo);
                     DeviceDriver.Types.CAttrValueStringId eAttrValue_StringID = (DeviceDriver.Types.CAttrValueStringId)me.AttributeGetValue(targetAttr, idx);
-                    newUnit = eAttrValue_StringID.value;
+                    newUnit = (ushort)eAttrValue_StringID.value;
                 }
 
             // Read the old unit before storing the new one, or the caller would see no change.
-            oldUnit = ((DeviceDriver.Types.CAttrValueStringId)me.AttributeGetValue(attr, idx)).value;
+            oldUnit = (ushort)((DeviceDriver.Types.CAttrValueStringId)me.AttributeGetValue(attr, idx)).value;
                 ((DeviceDriver.Types.CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = newUnit;
                 // Only notify here when asked to. The StartCompute caller passes false and
                 // notifies after its own conversion.

@@ -207,12 +207,12 @@ namespace DeviceDriver.AttributeComputation
 			// the unit value.
 			eAttributeIdx label =(eAttributeIdx) constStringEnum.GetItem_Label( (ushort)item_no );
 				CAttrValueStringId attrUnit = (CAttrValueStringId) (CAttrValueStringId)me.AttributeGetValue( label , idx );
-  	  	  	  	  	  newUnit = attrUnit.value;
+  	  	  	  	  	  newUnit = (ushort)attrUnit.value;
 		}
 			// oldUnit must be read before the write on the next line, because afterwards attr
 			// already holds newUnit. The write also happens when the index was not found, so attr
 			// becomes 0 in that case.
-			oldUnit = ((CAttrValueStringId)me.AttributeGetValue(attr ,idx)).value;
+			oldUnit = (ushort)((CAttrValueStringId)me.AttributeGetValue(attr ,idx)).value;
 			((CAttrValueStringId)me.AttributeGetValue(attr ,idx)).value = newUnit;
 			if (informObserver)
 			{
@@ -320,10 +320,10 @@ namespace DeviceDriver.AttributeComputation
 			// The label is an attribute id whose string id value is the unit.
 			eAttributeIdx label =(eAttributeIdx) constStringEnum.GetItem_Label( (ushort)item_no );
 				CAttrValueStringId attrUnit = (CAttrValueStringId) (CAttrValueStringId)me.AttributeGetValue( label , idx );
-  	  	  	  	  	  newUnit = attrUnit.value;
+  	  	  	  	  	  newUnit = (ushort)attrUnit.value;
 		}
 			// Read before overwriting: after the next line attr holds newUnit, even when it is 0.
-			oldUnit = ((CAttrValueStringId)me.AttributeGetValue(attr ,idx)).value;
+			oldUnit = (ushort)((CAttrValueStringId)me.AttributeGetValue(attr ,idx)).value;
 			((CAttrValueStringId)me.AttributeGetValue(attr ,idx)).value = newUnit;
 			if (informObserver)
 			{

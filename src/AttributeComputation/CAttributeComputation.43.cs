@@ -136,14 +136,14 @@ namespace DeviceDriver.AttributeComputation
             // The count check guards the upper bound. With zero items, (ushort)(0 - 1) would be
             // 65535.
             valOff.SetItem_Flags(0, (ushort)(valOff.GetItemCount() - 1),
-                                                      tListItemFlags.lisitem_computed_locally);
+                                                      tListItemFlags.INITIALIZE);
 
             CAttrValueListValueBase valOn
               = this.AttributeGetValue(attr, eOnOfflineIdx.ONLINE_INDEX)
                                     as CAttrValueListValueBase;
 
             valOn.SetItem_Flags(0, (ushort)(valOn.GetItemCount() - 1),
-                                                      tListItemFlags.lisitem_computed_locally);
+                                                      tListItemFlags.INITIALIZE);
           }
         }
       }

@@ -97,12 +97,12 @@ namespace DeviceDriver.AttributeComputation
             {
                eAttributeIdx unitStrIdx = (eAttributeIdx) attrVal.GetItem_Label((ushort) enumItemIdx);
                 CAttrValueStringId val = (CAttrValueStringId) me.AttributeGetValue(unitStrIdx, idx);
-                newUnit = val.value; 
+                newUnit = (ushort)val.value; 
             }
 
             // The old value must be read before the assignment below. Otherwise oldUnit would
             // always equal newUnit and no conversion would ever happen.
-            oldUnit = ((CAttrValueStringId) me.AttributeGetValue(attr, idx)).value; 
+            oldUnit = (ushort)((CAttrValueStringId) me.AttributeGetValue(attr, idx)).value; 
 
             ((CAttrValueStringId) (me.AttributeGetValue(attr, idx))).value = newUnit;
             if (informObserver)
@@ -189,12 +189,12 @@ namespace DeviceDriver.AttributeComputation
             {
                eAttributeIdx unitStrIdx = (eAttributeIdx) attrVal.GetItem_Label((ushort) enumItemIdx);
                 CAttrValueStringId val = (CAttrValueStringId) me.AttributeGetValue(unitStrIdx, idx);
-                newUnit = val.value; 
+                newUnit = (ushort)val.value; 
             }
 
             // This must be read before the overwrite on the next line, or no change could be
             // detected.
-            oldUnit = ((CAttrValueStringId) me.AttributeGetValue(attr, idx)).value; 
+            oldUnit = (ushort)((CAttrValueStringId) me.AttributeGetValue(attr, idx)).value; 
 
             ((CAttrValueStringId) (me.AttributeGetValue(attr, idx))).value = newUnit;
             if (informObserver)
@@ -407,12 +407,12 @@ namespace DeviceDriver.AttributeComputation
         }
         
         /// <summary>
-        /// All item flags 0x01 are reset first, then set again for one item. Without the reset, a
+        /// The INITIALIZE flag of all items is reset first, then set again for some items. Without the reset, a
         /// flag set by an earlier evaluation would remain after the units change.
         /// </summary>
         static private void StartCompute_attrIdx_sensor_transducer_1_0_PARAM14_PRIMARY_VALUE_TYPE_enumerated(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
         {
-            ((CAttrValueListValueBase) me.AttributeGetValue(attr, idx)).ResetItem_Flags((tListItemFlags) 0x01);
+            ((CAttrValueListValueBase) me.AttributeGetValue(attr, idx)).ResetItem_Flags(tListItemFlags.INITIALIZE);
             // The first branch applies when sensor 1 is in a pressure unit, a pressure gauge unit
             // or a temperature unit (1000–1003, 1342) that sensor 2 does not share.
             if (((((CAttrValueEnum2) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM16_PRIMARY_VALUE_UNIT, idx)).value == 1281) &&
@@ -429,9 +429,9 @@ namespace DeviceDriver.AttributeComputation
                     (((CAttrValueEnum2) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM16_PRIMARY_VALUE_UNIT, idx)).value != 1002) &&
                     (((CAttrValueEnum2) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM16_PRIMARY_VALUE_UNIT, idx)).value != 1003) &&
                     (((CAttrValueEnum2) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM16_PRIMARY_VALUE_UNIT, idx)).value != 1342)))) //First temperature is selected for PV1 and the second temperature is not selected for PV2.
-                ((CAttrValueListValueBase) me.AttributeGetValue(attr, idx)).SetItem_Flags((ushort) 0, (ushort) 0x00, (tListItemFlags) 0x01);
+                ((CAttrValueListValueBase) me.AttributeGetValue(attr, idx)).SetItem_Flags((ushort) 0, (ushort) 0x00, tListItemFlags.INITIALIZE);
             else
-                ((CAttrValueListValueBase) me.AttributeGetValue(attr, idx)).SetItem_Flags((ushort) 1, (ushort) 0x06, (tListItemFlags) 0x01);
+                ((CAttrValueListValueBase) me.AttributeGetValue(attr, idx)).SetItem_Flags((ushort) 1, (ushort) 0x06, tListItemFlags.INITIALIZE);
 
             // Observers are notified after the list flags are updated so they see the new set of
             // offered choices.

@@ -139,6 +139,7 @@ namespace DeviceDriver.Types
 	/// <summary>
 	/// The constant part of all 7799 attributes. Each StartCompute_X of CAttributeComputation and each
 	/// DDMethod_X of CDDMethod computes attribute X; its initial value follows from the kind of attribute.
+	/// The unit lists and unit labels (UnitTables.cs) are constant attributes with an initial value only.
 	/// Parameter value attributes are kept up to date by StartComputeGeneric4ConstValue.
 	/// </summary>
 	public static class CAttributeIdx_const
@@ -161,8 +162,14 @@ namespace DeviceDriver.Types
 				if (name == null || !Enum.IsDefined(typeof(eAttributeIdx), name) || !Enum.TryParse(name, out attr))
 					continue;
 				table[(int)attr].StartCompute = (tStartCompute)Delegate.CreateDelegate(typeof(tStartCompute), method);
-				table[(int)attr].initvalue = InitValue(name);
 			}
+			foreach (string name in Enum.GetNames(typeof(eAttributeIdx)))
+				if (name.StartsWith("attrIdx_"))
+					table[(int)Enum.Parse(typeof(eAttributeIdx), name)].initvalue = InitValue(name);
+			foreach (eParamIdx list in CUnitTables.UnitLists)
+				table[(int)CUnitTables.EnumListAttr((short)((int)list + 437))].initvalue = new CAttrValueEnumList(CUnitTables.FirstItem(list), CUnitTables.ListSize(list));
+			foreach (CUnitTables.tUnit unit in CUnitTables.Units)
+				table[(int)unit.Label].initvalue = new CAttrValueStringId { value = (uint)unit.Text };
 			tStartCompute generic = (tStartCompute)Delegate.CreateDelegate(typeof(tStartCompute),
 				typeof(CAttributeComputation).GetMethod("StartComputeGeneric4ConstValue", all));
 			for (int p = 0; p < 1375; p++)

@@ -15,7 +15,7 @@ namespace DeviceDriver.AttributeIdTable
 		private const int FirstParamItemId = 437;
 
 		/// <summary>
-		/// Attribute n of a TLO: 2 the method definition of a method, 7 the value of a variable; noAttribute
+		/// Attribute n of a TLO: 2 the method definition of a method, 7 the value of a variable, 8 its enumeration list; noAttribute
 		/// where the TLO has no such attribute.
 		/// </summary>
 		public static eAttributeIdx GetTLOAttributeId(short TLOId, int n)
@@ -24,6 +24,8 @@ namespace DeviceDriver.AttributeIdTable
 				return (eAttributeIdx)(TLOId + MethodAttributeOffset);
 			if (n == 7 && TLOId >= FirstParamItemId && TLOId < FirstParamItemId + 1375)
 				return CAttributeIdx.ParamIdx2ValueAttrIdx((eParamIdx)(TLOId - FirstParamItemId));
+			if (n == 8 && TLOId >= FirstParamItemId && TLOId < FirstParamItemId + 1375)
+				return CUnitTables.EnumListAttr(TLOId);
 			return eAttributeIdx.noAttribute;
 		}
 

@@ -1,5 +1,6 @@
 // Generated table: the attributes the driver computes (7799 slots, 0..7798; named where used).
-// 3712 + eParamIdx: parameter values; 2132..2146: refresh relations; 6867..7798: DD methods.
+// 3712 + eParamIdx: parameter values; 2132..2146: refresh relations; 5087..5104: unit lists, 5105..5111: unit labels;
+// 6867..7798: DD methods.
 namespace DeviceDriver.Types
 {
 	public enum eAttributeIdx
@@ -829,6 +830,31 @@ namespace DeviceDriver.Types
 		attrIdx___proportional_integral_derivative_block_0_PARAM63_LO_LO_ALM5_VALUE__ParamValueAttr = 5019,
 		attrIdx___proportional_integral_derivative_block_0_PARAM64_DV_HI_ALM5_VALUE__ParamValueAttr = 5024,
 		attrIdx___proportional_integral_derivative_block_0_PARAM65_DV_LO_ALM5_VALUE__ParamValueAttr = 5029,
+		attrIdx_adv_diag_transducer_0_PARAM45_RJ1_UNIT_enumerated = 5087,
+		attrIdx___analog_input_block_0_PARAM10_XD_SCALE3_UNITS_INDEX_enumerated = 5088,
+		attrIdx___analog_input_block_0_PARAM11_OUT_SCALE3_UNITS_INDEX_enumerated = 5089,
+		attrIdx___analog_input_block_1_PARAM10_XD_SCALE3_UNITS_INDEX_enumerated = 5090,
+		attrIdx___analog_input_block_1_PARAM11_OUT_SCALE3_UNITS_INDEX_enumerated = 5091,
+		attrIdx___analog_input_block_2_PARAM10_XD_SCALE3_UNITS_INDEX_enumerated = 5092,
+		attrIdx___analog_input_block_2_PARAM11_OUT_SCALE3_UNITS_INDEX_enumerated = 5093,
+		attrIdx___analog_input_block_3_PARAM10_XD_SCALE3_UNITS_INDEX_enumerated = 5094,
+		attrIdx___analog_input_block_3_PARAM11_OUT_SCALE3_UNITS_INDEX_enumerated = 5095,
+		attrIdx___analog_input_block_4_PARAM10_XD_SCALE3_UNITS_INDEX_enumerated = 5096,
+		attrIdx___analog_input_block_4_PARAM11_OUT_SCALE3_UNITS_INDEX_enumerated = 5097,
+		attrIdx___analog_input_block_5_PARAM10_XD_SCALE3_UNITS_INDEX_enumerated = 5098,
+		attrIdx___analog_input_block_5_PARAM11_OUT_SCALE3_UNITS_INDEX_enumerated = 5099,
+		attrIdx___input_selector_0_PARAM8_OUT_RANGE3_UNITS_INDEX_enumerated = 5100,
+		attrIdx___proportional_integral_derivative_block_0_PARAM10_PV_SCALE3_UNITS_INDEX_enumerated = 5101,
+		attrIdx___proportional_integral_derivative_block_0_PARAM11_OUT_SCALE3_UNITS_INDEX_enumerated = 5102,
+		attrIdx___proportional_integral_derivative_block_0_PARAM37_TRK_SCALE3_UNITS_INDEX_enumerated = 5103,
+		attrIdx___proportional_integral_derivative_block_0_PARAM41_FF_SCALE3_UNITS_INDEX_enumerated = 5104,
+		attrIdx_units_degC_label = 5105,
+		attrIdx_units_degF_label = 5106,
+		attrIdx_units_degR_label = 5107,
+		attrIdx_units_bar_label = 5108,
+		attrIdx_units_mbar_label = 5109,
+		attrIdx_units_inHg_0c_label = 5110,
+		attrIdx_units_mmHg_0c_label = 5111,
 		attrIdx___resource_block_2_0_METHOD1_method_set_to_oos_cil_method_definition_attr = 6867,
 		attrIdx___resource_block_2_0_METHOD2_method_set_to_auto_cil_method_definition_attr = 6868,
 		attrIdx___resource_block_2_0_METHOD3_method_restart_cil_method_definition_attr = 6869,

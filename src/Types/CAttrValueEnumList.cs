@@ -4,7 +4,7 @@ namespace DeviceDriver.Types
 {
 	public class CAttrValueEnumList : CAttrValueListValueBase, IAttrValueEnumList 
 	{
-		internal static readonly uint[] allEnumerators_const;
+		internal static readonly uint[] allEnumerators_const = CUnitTables.Enumerators();
 
 		internal enum eEnumeratorsFirstIdx 
 			{

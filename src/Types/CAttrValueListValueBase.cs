@@ -79,6 +79,7 @@ namespace DeviceDriver.Types
 			for (int i = 0; i < myFlags.Length; i++)
 				myFlags[i] &= ~(tListItemFlags)flags;
 		}
+		internal void ResetItem_Flags(tListItemFlags flags) { ResetItem_Flags((UInt16)flags); }
 
 		#endregion
 
