@@ -15,7 +15,7 @@ static class Program
 		CDeviceDriver driver = new CDeviceDriver(new SDKFFFmsServices(CSimulatedDevice.CreateTransmitter()));
 		driver.Start();
 		Console.WriteLine("commands: ident | read INDEX [SUBINDEX] | write INDEX [SUBINDEX] = HEXBYTES | get ATTR on|off"
-			+ " | observe ATTR on|off | unobserve ATTR on|off | set PARAM on|off VALUE | copy on|off | refresh on|off | quit");
+			+ " | observe ATTR on|off | unobserve ATTR on|off | set PARAM on|off VALUE | deps PARAM | copy on|off | refresh on|off | quit");
 		string line;
 		while ((line = Console.ReadLine()) != null)
 		{
@@ -49,6 +49,9 @@ static class Program
 					case "refresh":
 						Wait(done => driver.AttributeComputation.RefreshDataset(Dataset(w[1]), s => done()));
 						Console.WriteLine("refreshed");
+						break;
+					case "deps":
+						Deps((eParamIdx)Enum.Parse(typeof(eParamIdx), w[1]));
 						break;
 					case "ident":
 						foreach (string name in new[] { "MANUFAC_ID", "DEV_TYPE", "DEV_REV" })
@@ -88,6 +91,14 @@ static class Program
 		if (Enum.TryParse(name, out param) && !char.IsDigit(name[0]))
 			return CAttributeIdx.ParamIdx2ValueAttrIdx(param);
 		return (eAttributeIdx)Enum.Parse(typeof(eAttributeIdx), name);
+	}
+
+	/// <summary>The attributes whose computation reads the parameter (the dependency table): a change of it recomputes them.</summary>
+	static void Deps(eParamIdx param)
+	{
+		tDependendAttributes range = eAttributeIdxConvinient.ParamDependendAttributesUnion[(int)param];
+		for (int i = range.Low; i <= range.High; i++)
+			Console.WriteLine(eAttributeIdxConvinient.DependendAttributes[i]);
 	}
 
 	static eOnOfflineIdx Dataset(string name) { return name == "on" ? eOnOfflineIdx.ONLINE_INDEX : eOnOfflineIdx.OFFLINE_INDEX; }

@@ -12,20 +12,20 @@ public partial class CAttributeComputation : IAttributeComputationDirect_ForDDMe
 /// </summary>
 private static void StartCompute_attrIdx___analog_input_block_2_PARAM5_MODE_BLK4_NORMAL_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 {
-// Tests run in this order, and the first match wins. Download active equal to 1 gives 3. Otherwise
-// a data set state of 0 gives 3. Otherwise a write lock of 1 together with bit 0x80 of the actual
-// mode gives 3. Everything else gives 1. Because of short-circuiting, a later parameter is read
+// Tests run in this order, and the first match wins. Download active equal to 1 gives ReadOnly. Otherwise
+// a data set state of 0 gives ReadOnly. Otherwise a write lock of 1 together with bit 0x80 of the actual
+// mode gives ReadOnly. Everything else gives ReadWrite. Because of short-circuiting, a later parameter is read
 // only when the earlier tests fail. Download or lock values other than 1 count as not set.
-// Example: with write lock 1 and actual mode 0x08, 0x08 & 0x80 = 0, so the result is 1; with
-// actual mode 0x88 it is 3.
+// Example: with write lock 1 and actual mode 0x08, 0x08 & 0x80 = 0, so the result is ReadWrite; with
+// actual mode 0x88 it is ReadOnly.
 if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_2_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else{
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(1);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 }
 // Runs after whichever branch wrote the handling, so flag 4 is cleared for every outcome. If one
 // of the casts above throws InvalidCastException because a parameter holds another value type, the
@@ -41,20 +41,20 @@ me.AttributeInformObservers(attr, idx);
 private static void StartCompute_attrIdx___analog_input_block_2_PARAM8_OUT2_VALUE_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 {
 if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_2_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else{
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(1);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 }
 me.AttributeDelFlags(attr, idx, (tAttributeFlags)((ushort)4));
 me.AttributeInformObservers(attr, idx);
 } // StartCompute_attrIdx___analog_input_block_2_PARAM8_OUT2_VALUE_cil_handling_attr
 /// <summary>
-/// Only the simulate enable/disable parameter decides here. A value of 2 gives 3, and any other
-/// value gives 1. Download, data set state and write lock are not read, so they do not affect this
+/// Only the simulate enable/disable parameter decides here. A value of 2 gives ReadOnly, and any other
+/// value gives ReadWrite. Download, data set state and write lock are not read, so they do not affect this
 /// result.
 /// </summary>
 private static void StartCompute_attrIdx___analog_input_block_2_PARAM9_SIMULATE1_SIMULATE_STATUS_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
@@ -62,24 +62,24 @@ private static void StartCompute_attrIdx___analog_input_block_2_PARAM9_SIMULATE1
 // The enable/disable parameter is read as a CAttrValueEnum1, the same type it is read as in the
 // download and lock tests.
 if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_2_PARAM9_SIMULATE5_ENABLE_DISABLE, idx)).value == 2){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else{
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(1);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 }
 me.AttributeDelFlags(attr, idx, (tAttributeFlags)((ushort)4));
 me.AttributeInformObservers(attr, idx);
 } // StartCompute_attrIdx___analog_input_block_2_PARAM9_SIMULATE1_SIMULATE_STATUS_cil_handling_attr
 /// <summary>
-/// Same rule as the simulate status: only an enable/disable value of 2 gives 3.
+/// Same rule as the simulate status: only an enable/disable value of 2 gives ReadOnly.
 /// </summary>
 private static void StartCompute_attrIdx___analog_input_block_2_PARAM9_SIMULATE2_SIMULATE_VALUE_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 {
 if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_2_PARAM9_SIMULATE5_ENABLE_DISABLE, idx)).value == 2){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else{
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(1);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 }
 me.AttributeDelFlags(attr, idx, (tAttributeFlags)((ushort)4));
 me.AttributeInformObservers(attr, idx);
@@ -90,25 +90,25 @@ me.AttributeInformObservers(attr, idx);
 /// </summary>
 private static void StartCompute_attrIdx___analog_input_block_2_PARAM9_SIMULATE5_ENABLE_DISABLE_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 {
-// When bit 8 of BLOCK_ERR is clear, the result is 1 without reading the download, data set, lock
-// or mode parameters. Example: BLOCK_ERR 0x0008 goes on to the shared rule, while 0x0010 gives 1
+// When bit 8 of BLOCK_ERR is clear, the result is ReadWrite without reading the download, data set, lock
+// or mode parameters. Example: BLOCK_ERR 0x0008 goes on to the shared rule, while 0x0010 gives ReadWrite
 // directly. BLOCK_ERR is read as CAttrValueBitEnum2, unlike the mode, which is read as
 // CAttrValueBitEnum1.
 if(((((DeviceDriver.Types.CAttrValueBitEnum2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM6_BLOCK_ERR, idx)).value & 8) != 0)){
 // Same order as in the other methods. The mode tested is the analog input block's actual mode,
 // even though the gate bit comes from the resource block.
 if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_2_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else{
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(1);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 }
 }
 else{
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(1);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 }
 // Cleared on all three paths, including the one where bit 8 is clear.
 me.AttributeDelFlags(attr, idx, (tAttributeFlags)((ushort)4));
@@ -120,13 +120,13 @@ me.AttributeInformObservers(attr, idx);
 private static void StartCompute_attrIdx___analog_input_block_2_PARAM10_XD_SCALE1_EU_100_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 {
 if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_2_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else{
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(1);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 }
 me.AttributeDelFlags(attr, idx, (tAttributeFlags)((ushort)4));
 me.AttributeInformObservers(attr, idx);
@@ -138,13 +138,13 @@ me.AttributeInformObservers(attr, idx);
 private static void StartCompute_attrIdx___analog_input_block_2_PARAM10_XD_SCALE2_EU_0_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 {
 if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_2_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else{
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(1);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 }
 me.AttributeDelFlags(attr, idx, (tAttributeFlags)((ushort)4));
 me.AttributeInformObservers(attr, idx);
@@ -156,13 +156,13 @@ me.AttributeInformObservers(attr, idx);
 private static void StartCompute_attrIdx___analog_input_block_2_PARAM10_XD_SCALE3_UNITS_INDEX_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 {
 if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_2_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else{
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(1);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 }
 me.AttributeDelFlags(attr, idx, (tAttributeFlags)((ushort)4));
 me.AttributeInformObservers(attr, idx);
@@ -173,13 +173,13 @@ me.AttributeInformObservers(attr, idx);
 private static void StartCompute_attrIdx___analog_input_block_2_PARAM10_XD_SCALE4_DECIMAL_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 {
 if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_2_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else{
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(1);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 }
 me.AttributeDelFlags(attr, idx, (tAttributeFlags)((ushort)4));
 me.AttributeInformObservers(attr, idx);
@@ -191,13 +191,13 @@ me.AttributeInformObservers(attr, idx);
 private static void StartCompute_attrIdx___analog_input_block_2_PARAM11_OUT_SCALE1_EU_100_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 {
 if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_2_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else{
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(1);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 }
 me.AttributeDelFlags(attr, idx, (tAttributeFlags)((ushort)4));
 me.AttributeInformObservers(attr, idx);
@@ -208,13 +208,13 @@ me.AttributeInformObservers(attr, idx);
 private static void StartCompute_attrIdx___analog_input_block_2_PARAM11_OUT_SCALE2_EU_0_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 {
 if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_2_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else{
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(1);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 }
 me.AttributeDelFlags(attr, idx, (tAttributeFlags)((ushort)4));
 me.AttributeInformObservers(attr, idx);
@@ -225,13 +225,13 @@ me.AttributeInformObservers(attr, idx);
 private static void StartCompute_attrIdx___analog_input_block_2_PARAM11_OUT_SCALE3_UNITS_INDEX_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 {
 if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_2_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else{
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(1);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 }
 me.AttributeDelFlags(attr, idx, (tAttributeFlags)((ushort)4));
 me.AttributeInformObservers(attr, idx);
@@ -242,13 +242,13 @@ me.AttributeInformObservers(attr, idx);
 private static void StartCompute_attrIdx___analog_input_block_2_PARAM11_OUT_SCALE4_DECIMAL_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 {
 if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_2_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else{
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(1);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 }
 me.AttributeDelFlags(attr, idx, (tAttributeFlags)((ushort)4));
 me.AttributeInformObservers(attr, idx);
@@ -260,13 +260,13 @@ me.AttributeInformObservers(attr, idx);
 private static void StartCompute_attrIdx___analog_input_block_2_PARAM12_GRANT_DENY1_GRANT_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 {
 if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_2_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else{
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(1);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 }
 me.AttributeDelFlags(attr, idx, (tAttributeFlags)((ushort)4));
 me.AttributeInformObservers(attr, idx);
@@ -277,13 +277,13 @@ me.AttributeInformObservers(attr, idx);
 private static void StartCompute_attrIdx___analog_input_block_2_PARAM12_GRANT_DENY2_DENY_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 {
 if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_2_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else{
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(1);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 }
 me.AttributeDelFlags(attr, idx, (tAttributeFlags)((ushort)4));
 me.AttributeInformObservers(attr, idx);
@@ -294,13 +294,13 @@ me.AttributeInformObservers(attr, idx);
 private static void StartCompute_attrIdx___analog_input_block_2_PARAM13_IO_OPTS_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 {
 if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_2_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else{
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(1);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 }
 me.AttributeDelFlags(attr, idx, (tAttributeFlags)((ushort)4));
 me.AttributeInformObservers(attr, idx);
@@ -312,13 +312,13 @@ me.AttributeInformObservers(attr, idx);
 private static void StartCompute_attrIdx___analog_input_block_2_PARAM14_STATUS_OPTS_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 {
 if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else if(((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((((DeviceDriver.Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((DeviceDriver.Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_2_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))){
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(3);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 }
 else{
-((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)(1);
+((DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
 }
 me.AttributeDelFlags(attr, idx, (tAttributeFlags)((ushort)4));
 me.AttributeInformObservers(attr, idx);
