@@ -278,7 +278,7 @@ namespace DeviceDriver.AttributeComputation
             switch (((CAttrValueEnum2) me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM16_PRIMARY_VALUE_UNIT, idx)).value)
             {
                 case 1000:
-                    ((CAttrValueReal4) (me.AttributeGetValue(attr, idx))).value = 385.15f;
+                    ((CAttrValueReal4) (me.AttributeGetValue(attr, idx))).value = 358.15f;
                     break; //K
                 case 1001:
                     ((CAttrValueReal4) (me.AttributeGetValue(attr, idx))).value = 85f;  //°C
@@ -360,7 +360,7 @@ namespace DeviceDriver.AttributeComputation
             switch (((CAttrValueEnum2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM16_PRIMARY_VALUE_UNIT, idx)).value)
             {
                 case 1000:
-                    ((CAttrValueReal4)(me.AttributeGetValue(attr, idx))).value = 385.15f;
+                    ((CAttrValueReal4)(me.AttributeGetValue(attr, idx))).value = 358.15f;
                     break; //K
                 case 1001:
                     ((CAttrValueReal4)(me.AttributeGetValue(attr, idx))).value = 85f;  //°C

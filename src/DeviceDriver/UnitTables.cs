@@ -14,16 +14,19 @@ namespace DeviceDriver.Types
 		metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c = 1158,
 	}
 
-	/// <summary>Ids of the standard strings (unit labels) that attributes of kind CAttrValueStringId name.</summary>
+	/// <summary>
+	/// Ids of the standard strings (unit labels) that attributes of kind CAttrValueStringId name; degC..degR are
+	/// 6..8 as in the labels that CAttributeComputation.2.cs writes as numbers (5 K, 9..11 its other units).
+	/// </summary>
 	public enum eStdString
 	{
-		eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degC__Attr2011__UTChat = 1,
-		eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degF__Attr2011__UTChat,
-		eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degR__Attr2011__UTChat,
-		eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__bar__Attr2011__UTChat,
-		eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mbar__Attr2011__UTChat,
-		eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__inHg_0c__Attr2011__UTChat,
-		eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mmHg_0c__Attr2011__UTChat,
+		eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degC__Attr2011__UTChat = 6,
+		eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degF__Attr2011__UTChat = 7,
+		eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degR__Attr2011__UTChat = 8,
+		eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__bar__Attr2011__UTChat = 12,
+		eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mbar__Attr2011__UTChat = 13,
+		eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__inHg_0c__Attr2011__UTChat = 14,
+		eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mmHg_0c__Attr2011__UTChat = 15,
 	}
 
 	/// <summary>Enumerator values named by the handling computations (CAttributeComputation.23.cs).</summary>
