@@ -106,7 +106,13 @@ static class Program
 	static void Print(IAttributeValueBase value, tAttributeFlags attrflags, tParamFlags paramflags, int attr, eOnOfflineIdx dataset)
 	{
 		Console.WriteLine("{0} {1} = {2} [{3}] [{4}]", (eAttributeIdx)attr, dataset == eOnOfflineIdx.ONLINE_INDEX ? "on" : "off",
-			value is IAttrValueSingleValueBase ? ((IAttrValueSingleValueBase)value).GetValueString() : (object)value, attrflags, paramflags);
+			value is IAttrValueSingleValueBase ? ((IAttrValueSingleValueBase)value).GetValueString() : value is CAttrValueListValueBase ? Offered((CAttrValueListValueBase)value, dataset) : (object)value, attrflags, paramflags);
+	}
+
+	/// <summary>A list value (enumerators, actions): the items it offers.</summary>
+	static string Offered(CAttrValueListValueBase list, eOnOfflineIdx dataset)
+	{
+		return "items " + string.Join(",", Enumerable.Range(0, list.GetItemCount()).Where(i => (list.GetItem_Flags((ushort)i, null, dataset) & tListItemFlags.INITIALIZE) != 0));
 	}
 
 	/// <summary>The value and flags an observer is told first.</summary>
