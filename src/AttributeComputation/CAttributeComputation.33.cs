@@ -19,7 +19,7 @@ namespace DeviceDriver.AttributeComputation
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = true;
          else
             ((CAttrValueBoolean) me.AttributeGetValue(attr, idx)).value = false;
-         // The tAttributeFlags.attr_dirty_flag_mask flag is removed only after the new boolean has
+         // The tAttributeFlags.idxAttribCacheValid flag is removed only after the new boolean has
          // been written. Observers are informed afterwards, so they never see the flag change
          // ahead of the value. The same order is kept in every method of this file.
          me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
