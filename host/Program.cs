@@ -17,7 +17,7 @@ static class Program
 		CDeviceDriver driver = new CDeviceDriver(new SDKFFFmsServices(CSimulatedDevice.CreateTransmitter()));
 		driver.Start();
 		Console.WriteLine("commands: ident | read INDEX [SUBINDEX] | write INDEX [SUBINDEX] = HEXBYTES | get ATTR on|off"
-			+ " | observe ATTR on|off | unobserve ATTR on|off | set PARAM on|off VALUE | copy on|off | refresh on|off"
+			+ " | observe ATTR on|off | unobserve ATTR on|off | set PARAM on|off VALUE | deps PARAM | copy on|off | refresh on|off"
 			+ " | run BLOCK.0.METHOD.NAME on|off | quit");
 		string line;
 		while ((line = Console.ReadLine()) != null)
@@ -55,6 +55,9 @@ static class Program
 						break;
 					case "run":
 						RunMethod(driver, w[1], Dataset(w[2]));
+						break;
+					case "deps":
+						Deps((eParamIdx)Enum.Parse(typeof(eParamIdx), w[1]));
 						break;
 					case "ident":
 						foreach (string name in new[] { "MANUFAC_ID", "DEV_TYPE", "DEV_REV" })
@@ -96,12 +99,26 @@ static class Program
 		return (eAttributeIdx)Enum.Parse(typeof(eAttributeIdx), name);
 	}
 
+	/// <summary>The attributes whose computation reads the parameter (the dependency table): a change of it recomputes them.</summary>
+	static void Deps(eParamIdx param)
+	{
+		tDependendAttributes range = eAttributeIdxConvinient.ParamDependendAttributesUnion[(int)param];
+		for (int i = range.Low; i <= range.High; i++)
+			Console.WriteLine(eAttributeIdxConvinient.DependendAttributes[i]);
+	}
+
 	static eOnOfflineIdx Dataset(string name) { return name == "on" ? eOnOfflineIdx.ONLINE_INDEX : eOnOfflineIdx.OFFLINE_INDEX; }
 
 	static void Print(IAttributeValueBase value, tAttributeFlags attrflags, tParamFlags paramflags, int attr, eOnOfflineIdx dataset)
 	{
 		Console.WriteLine("{0} {1} = {2} [{3}] [{4}]", (eAttributeIdx)attr, dataset == eOnOfflineIdx.ONLINE_INDEX ? "on" : "off",
-			value is IAttrValueSingleValueBase ? ((IAttrValueSingleValueBase)value).GetValueString() : (object)value, attrflags, paramflags);
+			value is IAttrValueSingleValueBase ? ((IAttrValueSingleValueBase)value).GetValueString() : value is CAttrValueListValueBase ? Offered((CAttrValueListValueBase)value, dataset) : (object)value, attrflags, paramflags);
+	}
+
+	/// <summary>A list value (enumerators, actions): the items it offers.</summary>
+	static string Offered(CAttrValueListValueBase list, eOnOfflineIdx dataset)
+	{
+		return "items " + string.Join(",", Enumerable.Range(0, list.GetItemCount()).Where(i => (list.GetItem_Flags((ushort)i, null, dataset) & tListItemFlags.INITIALIZE) != 0));
 	}
 
 	/// <summary>The value and flags an observer is told first.</summary>

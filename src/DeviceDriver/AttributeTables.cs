@@ -100,12 +100,10 @@ namespace DeviceDriver.Types
 		public static readonly eAttributeIdx[] DependendAttributes;
 		public static readonly tDependendAttributes[] ParamDependendAttributesUnion;
 
+		/// <summary>A parameter's own value attribute comes first in its range, then the attributes whose computation reads it.</summary>
 		static eAttributeIdxConvinient()
 		{
-			List<eAttributeIdx> all = new List<eAttributeIdx>();
-			ParamDependendAttributesUnion = new tDependendAttributes[1375];
-			for (int p = 0; p < ParamDependendAttributesUnion.Length; p++)
-				ParamDependendAttributesUnion[p] = tDependendAttributes.Empty;
+			Dictionary<eParamIdx, string[]> readers = new Dictionary<eParamIdx, string[]>();
 			using (Stream stream = typeof(eAttributeIdxConvinient).Assembly.GetManifestResourceStream("param_dependents.tsv"))
 			using (StreamReader reader = new StreamReader(stream))
 			{
@@ -114,17 +112,25 @@ namespace DeviceDriver.Types
 				{
 					string[] cols = line.Split('\t');
 					eParamIdx param;
-					if (line.StartsWith("#") || !Enum.TryParse(cols[0], out param))
-						continue;
-					int low = all.Count;
-					foreach (string name in cols[1].Split(','))
+					if (!line.StartsWith("#") && Enum.TryParse(cols[0], out param))
+						readers[param] = cols[1].Split(',');
+				}
+			}
+			List<eAttributeIdx> all = new List<eAttributeIdx>();
+			ParamDependendAttributesUnion = new tDependendAttributes[1375];
+			for (int p = 0; p < ParamDependendAttributesUnion.Length; p++)
+			{
+				int low = all.Count;
+				all.Add(CAttributeIdx.ParamIdx2ValueAttrIdx((eParamIdx)p));
+				string[] names;
+				if (readers.TryGetValue((eParamIdx)p, out names))
+					foreach (string name in names)
 					{
 						eAttributeIdx attr;
 						if (Enum.TryParse(name, out attr) && CAttributeIdx_const.Attribute_const[(int)attr].StartCompute != null)
 							all.Add(attr);
 					}
-					ParamDependendAttributesUnion[(int)param] = new tDependendAttributes(low, all.Count - 1);
-				}
+				ParamDependendAttributesUnion[p] = new tDependendAttributes(low, all.Count - 1);
 			}
 			DependendAttributes = all.ToArray();
 		}
@@ -133,6 +139,7 @@ namespace DeviceDriver.Types
 	/// <summary>
 	/// The constant part of all 7799 attributes. Each StartCompute_X of CAttributeComputation and each
 	/// DDMethod_X of CDDMethod computes attribute X; its initial value follows from the kind of attribute.
+	/// The unit lists and unit labels (UnitTables.cs) are constant attributes with an initial value only.
 	/// Parameter value attributes are kept up to date by StartComputeGeneric4ConstValue.
 	/// </summary>
 	public static class CAttributeIdx_const
@@ -155,8 +162,14 @@ namespace DeviceDriver.Types
 				if (name == null || !Enum.IsDefined(typeof(eAttributeIdx), name) || !Enum.TryParse(name, out attr))
 					continue;
 				table[(int)attr].StartCompute = (tStartCompute)Delegate.CreateDelegate(typeof(tStartCompute), method);
-				table[(int)attr].initvalue = InitValue(name);
 			}
+			foreach (string name in Enum.GetNames(typeof(eAttributeIdx)))
+				if (name.StartsWith("attrIdx_"))
+					table[(int)Enum.Parse(typeof(eAttributeIdx), name)].initvalue = InitValue(name);
+			foreach (eParamIdx list in CUnitTables.UnitLists)
+				table[(int)CUnitTables.EnumListAttr((short)((int)list + 437))].initvalue = new CAttrValueEnumList(CUnitTables.FirstItem(list), CUnitTables.ListSize(list));
+			foreach (CUnitTables.tUnit unit in CUnitTables.Units)
+				table[(int)unit.Label].initvalue = new CAttrValueStringId { value = (uint)unit.Text };
 			tStartCompute generic = (tStartCompute)Delegate.CreateDelegate(typeof(tStartCompute),
 				typeof(CAttributeComputation).GetMethod("StartComputeGeneric4ConstValue", all));
 			for (int p = 0; p < 1375; p++)

@@ -123,10 +123,7 @@ namespace DeviceDriver.DeviceInteraction
 		public void DevParameterValueUpdate(eParamIdx param, eOnOfflineIdx OnOffl)
 		{
 			if (m_AttributeComputation != null)
-			{
 				m_AttributeComputation.ValueUpdate(param, OnOffl);
-				m_AttributeComputation.StatusUpdate(param, OnOffl);
-			}
 		}
 
 		/// <summary>Counts who needs the parameter; the first need of an online value reads it from the device.</summary>
