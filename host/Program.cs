@@ -207,8 +207,19 @@ static class Program
 				Wait(done => driver.AttributeComputation.SetValue(Gui("METHODGUI_BUTTONBARABORT_ENUM"), eOnOfflineIdx.OFFLINE_INDEX, 2, s => done()));
 				continue;
 			}
+			string device = Gui(driver, "METHODGUI_EDITFIELD_VARNAME");
 			if (answer != "" && (visible & 0x01) != 0)
 				driver.AttributeComputation.SetValue(Gui("METHODGUI_CHOICESRESULT"), eOnOfflineIdx.OFFLINE_INDEX, int.Parse(answer), null);
+			else if (answer != "" && device != "")
+			{
+				bool text = driver.DeviceInteraction.DevParameterGetValue((eParamIdx)Enum.Parse(typeof(eParamIdx), device), dataset) is CParamValueString;
+				if (!text && !double.TryParse(answer, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+				{
+					Console.WriteLine("not a number");
+					continue;
+				}
+				Wait(done => driver.AttributeComputation.SetValue(Attr(device), dataset, text ? (object)answer : number, s => done()));
+			}
 			else if (answer != "")
 				foreach (string p in DialogParams.Where(p => p.StartsWith("METHODEXEC_CLOCAL_")))
 					if (p.EndsWith("STRING") || double.TryParse(answer, NumberStyles.Float, CultureInfo.InvariantCulture, out number))

@@ -197,7 +197,8 @@ namespace DeviceDriver.DeviceInteraction
 
 		public short DevParameterGetTLOId(eParamIdx param) { return (short)((int)param + FirstItemId); }
 		public uint DevParameterGetResponsecode(eParamIdx param) { return 0; }
-		public string DevParameterGetName(eParamIdx param) { return Addresses[(int)param].Block + "." + Addresses[(int)param].Param; }
+		/// <summary>The parameter's name as the host knows it (its eParamIdx name), e.g. for the device value a method lets the user edit.</summary>
+		public string DevParameterGetName(eParamIdx param) { return param.ToString(); }
 
 		/// <summary>The pre-edit actions of a parameter: attribute attrIdx_&lt;parameter&gt;_cil_pre_edit_actions_attr.</summary>
 		public eAttributeIdx DevParameterGetPreEditActionsIdx(eParamIdx param) { return ActionsAttr(param, "_cil_pre_edit_actions_attr"); }

@@ -20,9 +20,12 @@ namespace DeviceDriver.Types
 	public interface IParamValueStringOctet : IParamValue { }
 
 	/// <summary>A parameter whose value is a string of octets (the wire bytes as they are).</summary>
-	public class CParamValueString : CAttrValueSingleValueBase, IParamValueStringOctet
+	public class CParamValueString : CAttrValueSingleValueBase, IParamValueStringOctet, IParamValueString
 	{
 		private byte[] m_Bytes = new byte[0];
+
+		/// <summary>The value as a string: what send_value sends.</summary>
+		public object GetValue() { return GetValueString(); }
 
 		public byte[] GetValueBytes() { return (byte[])m_Bytes.Clone(); }
 		public void SetValueBytes(byte[] buf, ref int pos) { m_Bytes = new byte[Math.Max(0, buf.Length - pos)]; Array.Copy(buf, pos, m_Bytes, 0, m_Bytes.Length); pos += m_Bytes.Length; }

@@ -89,7 +89,7 @@ namespace DeviceDriver.Types
 				eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mmHg_0c__Attr2011__UTChat, eAttributeIdx.attrIdx_units_mmHg_0c_label, 'P', 0.0, 133.322),
 		};
 
-		/// <summary>The unit lists the unit relations look up (GetTLOAttributeId(item, 8)): each offers the units above.</summary>
+		/// <summary>The unit lists the unit relations and get_status_string look up (GetTLOAttributeId(item, 8)): each offers the units above.</summary>
 		internal static readonly eParamIdx[] UnitLists =
 		{
 			eParamIdx.idxParam_adv_diag_transducer_0_PARAM45_RJ1_UNIT,
@@ -104,6 +104,7 @@ namespace DeviceDriver.Types
 			eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM11_OUT_SCALE3_UNITS_INDEX,
 			eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM37_TRK_SCALE3_UNITS_INDEX,
 			eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM41_FF_SCALE3_UNITS_INDEX,
+			eParamIdx.idxParam_sensor_transducer_1_0_PARAM23_SENSOR_RANGE3_UNITS_INDEX, eParamIdx.idxParam_sensor_transducer_2_0_PARAM23_SENSOR_RANGE3_UNITS_INDEX,
 		};
 
 		/// <summary>The enumeration list attribute of a variable item: attrIdx_&lt;parameter&gt;_enumerated, if there is one.</summary>

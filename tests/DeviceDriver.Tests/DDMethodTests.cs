@@ -23,7 +23,6 @@ namespace DeviceDriver.Tests
 		public DDMethodTests()
 		{
 			m_Driver = new CDeviceDriver(new SDKFFFmsServices(m_Device));
-			if (Environment.GetEnvironmentVariable("DDLOG") != null) log4net.Config.BasicConfigurator.Configure();
 			m_Driver.Start();
 		}
 
@@ -78,8 +77,11 @@ namespace DeviceDriver.Tests
 					Set(Gui("METHODGUI_BUTTONBARABORT_ENUM"), eOnOfflineIdx.OFFLINE_INDEX, 2);
 					continue;
 				}
+				string device = Value(Gui("METHODGUI_EDITFIELD_VARNAME"), eOnOfflineIdx.OFFLINE_INDEX).GetValueString();
 				if (answer != "" && (visible & 0x01) != 0)
 					Set(Gui("METHODGUI_CHOICESRESULT"), eOnOfflineIdx.OFFLINE_INDEX, int.Parse(answer));
+				else if (answer != "" && device != "")
+					Set((eParamIdx)Enum.Parse(typeof(eParamIdx), device), dataset, answer);
 				else if (answer != "")
 					foreach (string local in new[] { "FLOAT", "DOUBLE", "SINT4", "UINT4", "SINT2", "UINT2" })
 						Set(Gui("METHODEXEC_CLOCAL_" + local), eOnOfflineIdx.OFFLINE_INDEX, double.Parse(answer, System.Globalization.CultureInfo.InvariantCulture));
@@ -92,6 +94,11 @@ namespace DeviceDriver.Tests
 		private const eMethodExecStatus Ended = eMethodExecStatus.DD_APP_STATUS_SUCCESS;
 
 		private byte[] Device(string name, uint subIndex = 0) { return m_Device.Read(m_Device.IndexOf(name).Value, subIndex); }
+
+		private float DeviceFloat(string name, uint subIndex = 0)
+		{
+			return BitConverter.ToSingle(Device(name, subIndex).Reverse().ToArray(), 0);
+		}
 
 		[Fact]
 		public void SetToOutOfServiceOnline()
@@ -199,6 +206,128 @@ namespace DeviceDriver.Tests
 			}
 			Assert.Equal(Ended, Run("DTMOBJECTS.0.METHOD.DOWNLOADSENDPARAMETERS", Online));
 			Assert.Equal(new byte[] { 5 }, Device("__analog_input_block_0.ALERT_KEY"));
+		}
+
+		[Fact]
+		public void SensorQuickSetupDownloadsTheChosenSensor()
+		{
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_1.0.METHOD.METHOD_SENSOR_TRANS_QUICK_SETUP", Online, "", "1", "", "1", "1", "2", "1", "2", "4", "0.5", "", "1", "1"));
+			Assert.Equal(CSimulatedDevice.U16(148), Device("sensor_transducer_1_0.SENSOR_TYPE"));
+			Assert.Equal(CSimulatedDevice.U16(1002), Device("sensor_transducer_1_0.PRIMARY_VALUE_UNIT"));
+			Assert.Equal(0.5f, DeviceFloat("sensor_transducer_1_0.SENSOR_OFFSET"));
+			Assert.Equal(new byte[] { 0x08 }, Device("sensor_transducer_1_0.MODE_BLK", 1));
+		}
+
+		[Fact]
+		public void DisplayQuickSetupDownloadsTheEditedChannel()
+		{
+			Assert.Equal(Ended, Run("DISPLAY_TRANSDUCER.0.METHOD.METHOD_DISP_TRANS_QUICK_SETUP", Online, "", "1", "", "1", "3", "T1", "1", "1", "1"));
+			Assert.Equal(CSimulatedDevice.U16(3), Device("display_transducer_0.DISP_SOURCE_1"));
+			Assert.Equal(CSimulatedDevice.U16(0), Device("display_transducer_0.DISP_SOURCE_2"));
+			Assert.Equal(new byte[] { (byte)'T', (byte)'1' }, Device("display_transducer_0.DISP_VALUE_1_DESC"));
+		}
+
+		[Fact]
+		public void UserSensorTrimSendsBothTrimPoints()
+		{
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_2.0.METHOD.METHOD_USER_SENSOR_TRIM", Online, "", "1", "", "1", "", "-100", "", "", "400", "", "", "", "", "", "1"));
+			Assert.Equal(-100f, DeviceFloat("sensor_transducer_2_0.CAL_POINT_LO"));
+			Assert.Equal(400f, DeviceFloat("sensor_transducer_2_0.CAL_POINT_HI"));
+			Assert.Equal(new byte[] { 104 }, Device("sensor_transducer_2_0.SENSOR_CAL_METHOD"));
+		}
+
+		[Fact]
+		public void ResetUserSensorTrimSendsTheFactoryCalibrationMethod()
+		{
+			Set(eParamIdx.idxParam_sensor_transducer_2_0_PARAM34_SENSOR_CAL_METHOD, Online, 104);
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_2.0.METHOD.METHOD_RESET_USER_SENSOR_TRIM", Online, "1", "", "1", "1"));
+			Assert.Equal(new byte[] { 103 }, Device("sensor_transducer_2_0.SENSOR_CAL_METHOD"));
+		}
+
+		[Fact]
+		public void CallendarVanDusenCoefficientsAreWritten()
+		{
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_2.0.METHOD.METHOD_CONFIG_CAL_VAN_DUSEN", Online,
+				"", "1", "", "1", "1", "1", "100", "0.0039083", "-5.775E-07", "-4.183E-12", "-100", "600", "1", "1"));
+			Assert.Equal(CSimulatedDevice.U16(65531), Device("sensor_transducer_2_0.SENSOR_TYPE"));
+			Assert.Equal(-5.775E-07f, DeviceFloat("sensor_transducer_2_0.CVD_COEFF_B"));
+			Assert.Equal(600f, DeviceFloat("sensor_transducer_2_0.CVD_COEFF_MAX"));
+		}
+
+		[Fact]
+		public void PolynomCopperCoefficientsAreWritten()
+		{
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_1.0.METHOD.METHOD_POLYNOM_COPPER", Online, "", "1", "", "1", "1", "50", "0.00427", "0.0001", "0", "-50", "150", "1", "1"));
+			Assert.Equal(CSimulatedDevice.U16(65533), Device("sensor_transducer_1_0.SENSOR_TYPE"));
+			Assert.Equal(50f, DeviceFloat("sensor_transducer_1_0.POLY_COEFF_R0"));
+			Assert.Equal(150f, DeviceFloat("sensor_transducer_1_0.POLY_COEFF_MAX"));
+		}
+
+		[Fact]
+		public void PolynomNickelCoefficientsAreWritten()
+		{
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_2.0.METHOD.METHOD_POLYNOM_NICKEL", Online, "", "1", "", "1", "1", "120", "0.0054", "0.0001", "0", "-50", "150", "1", "1"));
+			Assert.Equal(CSimulatedDevice.U16(65532), Device("sensor_transducer_2_0.SENSOR_TYPE"));
+			Assert.Equal(120f, DeviceFloat("sensor_transducer_2_0.POLY_COEFF_R0"));
+			Assert.Equal(-50f, DeviceFloat("sensor_transducer_2_0.POLY_COEFF_MIN"));
+		}
+
+		[Fact]
+		public void TwoWireCompensationIsCalculatedFromTheCable()
+		{
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_1.0.METHOD.METHOD_CALC_2WIRE_COMP", Online, "", "1", "", "1", "1", "2", "0.5", "10", "", "1", "1"));
+			Assert.Equal(0.7149, DeviceFloat("sensor_transducer_1_0.TWO_WIRE_COMPENSATION"), 4);
+		}
+
+		[Fact]
+		public void UnitRelatedValuesAreConvertedOffline()
+		{
+			Set(eParamIdx.idxParam_sensor_transducer_2_0_LOCAL1_PRIMARY_VALUE_UNIT_SAVE, Offline, 1001);
+			Set(eParamIdx.idxParam_sensor_transducer_2_0_PARAM16_PRIMARY_VALUE_UNIT, Offline, 1002);
+			Set(eParamIdx.idxParam_sensor_transducer_2_0_PARAM17_THRESHOLD_VALUE, Offline, 25.0);
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_2.0.METHOD.METHOD_CONVERT_UNIT_RELATED_VALUES_OFFLINE", Offline));
+			Assert.Equal("77", Value(CAttributeIdx.ParamIdx2ValueAttrIdx(eParamIdx.idxParam_sensor_transducer_2_0_PARAM17_THRESHOLD_VALUE), Offline).GetValueString());
+			Assert.Equal(1002, Get(eParamIdx.idxParam_sensor_transducer_2_0_LOCAL1_PRIMARY_VALUE_UNIT_SAVE, Offline));
+		}
+
+		[Fact]
+		public void PostEditSensorTypeSetsItsUnitAndRange()
+		{
+			Set(eParamIdx.idxParam_sensor_transducer_2_0_PARAM21_SENSOR_TYPE, Offline, 103);
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_2.0.METHOD.METHOD_POST_EDIT_SENSOR_TYPE", Offline));
+			Assert.Equal(1243, Get(eParamIdx.idxParam_sensor_transducer_2_0_PARAM16_PRIMARY_VALUE_UNIT, Offline));
+			Assert.Equal(1243, Get(eParamIdx.idxParam_sensor_transducer_2_0_PARAM23_SENSOR_RANGE3_UNITS_INDEX, Offline));
+			Assert.Equal("100", Value(CAttributeIdx.ParamIdx2ValueAttrIdx(eParamIdx.idxParam_sensor_transducer_2_0_PARAM23_SENSOR_RANGE1_EU_100), Offline).GetValueString());
+		}
+
+		[Fact]
+		public void AbortRestoresTheBackupsAndRunsTheAbortMethod()
+		{
+			Set(eParamIdx.idxParam_sensor_transducer_1_0_PARAM34_SENSOR_CAL_METHOD, Online, 104);
+			Assert.Equal(eMethodExecStatus.meErrorAbort, Run("SENSOR_TRANSDUCER_1.0.METHOD.METHOD_USER_SENSOR_TRIM", Online, "", "1", "", "abort"));
+			Assert.Equal(0x08, Get(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK1_TARGET, Online));
+			Assert.Equal(new byte[] { 0x80 }, Device("sensor_transducer_1_0.MODE_BLK", 1));
+			Assert.Contains("Executing abort wizard\r\n        \r\n        Restoring factory settings...\r\n        \r\n        ", m_Prompts);
+			Assert.Equal(new byte[] { 103 }, Device("sensor_transducer_1_0.SENSOR_CAL_METHOD"));
+		}
+
+		[Fact]
+		public void DiscardOnExitRestoresThePutValues()
+		{
+			Set(eParamIdx.idxParam_sensor_transducer_1_0_PARAM22_SENSOR_CONNECTION, Offline, 4);
+			Set(eParamIdx.idxParam_sensor_transducer_2_0_PARAM22_SENSOR_CONNECTION, Offline, 2);
+			Set(eParamIdx.idxParam_sensor_transducer_2_0_PARAM16_PRIMARY_VALUE_UNIT, Offline, 1001);
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_1.0.METHOD.METHOD_POST_EDIT_SENSOR_CONNECTION_1", Offline));
+			Assert.Equal(0, Get(eParamIdx.idxParam_sensor_transducer_2_0_PARAM21_SENSOR_TYPE, Offline));
+			Assert.Equal(2, Get(eParamIdx.idxParam_sensor_transducer_2_0_PARAM22_SENSOR_CONNECTION, Offline));
+		}
+
+		[Fact]
+		public void ABuiltinErrorAbortsTheMethod()
+		{
+			m_Driver.DeviceInteraction.DevParameterSetFlags(eParamIdx.idxParam___resource_block_2_0_PARAM5_MODE_BLK2_ACTUAL, tParamFlags.fAbortRetries);
+			Assert.Equal(eMethodExecStatus.meErrorAbort, Run("__RESOURCE_BLOCK_2.0.METHOD.METHOD_SET_TO_OOS", Offline));
+			Assert.DoesNotContain(m_Prompts, p => p.StartsWith("Completed") || p.StartsWith("Error"));
 		}
 	}
 }
