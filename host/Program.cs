@@ -167,7 +167,9 @@ static class Program
 			Console.WriteLine("no such method: " + name);
 			return;
 		}
-		string shown = "", edited = "";
+		string shown = Gui(driver, "METHODGUI_PROMPTMESSAGE");
+		string[] locals = DialogParams.Where(p => p.StartsWith("METHODEXEC_CLOCAL_")).ToArray();
+		string[] answered = locals.Select(p => Gui(driver, p)).ToArray();	// the edit value is the one the method changed since
 		AutoResetEvent changed = new AutoResetEvent(false);
 		Action<string> show = prompt =>
 		{
@@ -179,8 +181,6 @@ static class Program
 		{
 			if ((eAttributeIdx)attr == Gui("METHODGUI_PROMPTMESSAGE"))
 				show(((IAttrValueSingleValueBase)value).GetValueString());
-			else if (DialogParams.Any(p => p.StartsWith("METHODEXEC_CLOCAL_") && Gui(p) == (eAttributeIdx)attr))
-				edited = ((IAttrValueSingleValueBase)value).GetValueString();
 			changed.Set();
 		};
 		foreach (string p in DialogParams)
@@ -190,14 +190,19 @@ static class Program
 		while (status == null)
 		{
 			changed.WaitOne(200);
+			if (Gui(driver, "METHODGUI_DIALOGBUTTON1_ENUM") != "1")
+				continue;
 			int visible = int.Parse(Gui(driver, "METHODGUI_VISIBLEDIALOGELEMENTS"));
-			if (Gui(driver, "METHODGUI_DIALOGBUTTON1_ENUM") != "1" || (visible & 0x10) == 0)
+			if ((visible & 0x10) == 0)
 				continue;
 			show(Gui(driver, "METHODGUI_PROMPTMESSAGE"));
 			if ((visible & 0x01) != 0)
 				Console.WriteLine(string.Join("  ", Gui(driver, "METHODGUI_CHOICES").Split(';').Select((c, i) => (i + 1) + ") " + c.Trim())));
-			if ((visible & 0x08) != 0)
-				Console.WriteLine("edit " + (Gui(driver, "METHODGUI_EDITFIELD_VARNAME") != "" ? Gui(driver, "METHODGUI_EDITFIELD_VARNAME") : "value") + " = " + edited);
+			string device = Gui(driver, "METHODGUI_EDITFIELD_VARNAME");
+			if ((visible & 0x08) != 0 && device != "")
+				Console.WriteLine("edit " + device + " = " + ((IAttrValueSingleValueBase)driver.DeviceInteraction.DevParameterGetValue((eParamIdx)Enum.Parse(typeof(eParamIdx), device), dataset)).GetValueString());
+			else if ((visible & 0x08) != 0)
+				Console.WriteLine("edit value = " + locals.Select(p => Gui(driver, p)).Where((v, i) => v != answered[i]).FirstOrDefault());
 			Console.Write("[Enter: OK, abort" + ((visible & 0x01) != 0 ? ", choice number" : (visible & 0x08) != 0 ? ", new value" : "") + "] ");
 			string answer = (Console.ReadLine() ?? "abort").Trim();
 			double number = 0;
@@ -207,7 +212,6 @@ static class Program
 				Wait(done => driver.AttributeComputation.SetValue(Gui("METHODGUI_BUTTONBARABORT_ENUM"), eOnOfflineIdx.OFFLINE_INDEX, 2, s => done()));
 				continue;
 			}
-			string device = Gui(driver, "METHODGUI_EDITFIELD_VARNAME");
 			if (answer != "" && (visible & 0x01) != 0)
 				driver.AttributeComputation.SetValue(Gui("METHODGUI_CHOICESRESULT"), eOnOfflineIdx.OFFLINE_INDEX, int.Parse(answer), null);
 			else if (answer != "" && device != "")
@@ -221,10 +225,11 @@ static class Program
 				Wait(done => driver.AttributeComputation.SetValue(Attr(device), dataset, text ? (object)answer : number, s => done()));
 			}
 			else if (answer != "")
-				foreach (string p in DialogParams.Where(p => p.StartsWith("METHODEXEC_CLOCAL_")))
+				foreach (string p in locals)
 					if (p.EndsWith("STRING") || double.TryParse(answer, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
 						driver.AttributeComputation.SetValue(Gui(p), eOnOfflineIdx.OFFLINE_INDEX, p.EndsWith("STRING") ? (object)answer : number, null);
 			Wait(done => driver.AttributeComputation.SetValue(Gui("METHODGUI_DIALOGBUTTON1_ENUM"), eOnOfflineIdx.OFFLINE_INDEX, 2, s => done()));
+			answered = locals.Select(p => Gui(driver, p)).ToArray();
 		}
 		foreach (string p in DialogParams)
 			driver.AttributeComputation.StopObserve(Gui(p), eOnOfflineIdx.OFFLINE_INDEX, observer);

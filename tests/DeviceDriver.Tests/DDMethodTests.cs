@@ -66,8 +66,10 @@ namespace DeviceDriver.Tests
 			for (int next = 0; status == null; Thread.Sleep(20))
 			{
 				Assert.True(DateTime.Now < end, method + " did not end");
+				if (Convert.ToInt32(Value(button1, eOnOfflineIdx.OFFLINE_INDEX).GetValueAnyType()) != 1)
+					continue;
 				int visible = Convert.ToInt32(Value(Gui("METHODGUI_VISIBLEDIALOGELEMENTS"), eOnOfflineIdx.OFFLINE_INDEX).GetValueAnyType());
-				if ((visible & 0x10) == 0 || Convert.ToInt32(Value(button1, eOnOfflineIdx.OFFLINE_INDEX).GetValueAnyType()) != 1)
+				if ((visible & 0x10) == 0)
 					continue;
 				m_Prompts.Add(Value(Gui("METHODGUI_PROMPTMESSAGE"), eOnOfflineIdx.OFFLINE_INDEX).GetValueString());
 				string answer = next < answers.Length ? answers[next++] : "";
