@@ -19,6 +19,8 @@ namespace DeviceDriver.Tests
 		private readonly CSimulatedDevice m_Device = CSimulatedDevice.CreateTransmitter();
 		private readonly CDeviceDriver m_Driver;
 		private readonly List<string> m_Prompts = new List<string>();
+		private const eOnOfflineIdx Online = eOnOfflineIdx.ONLINE_INDEX, Offline = eOnOfflineIdx.OFFLINE_INDEX;
+		private const eMethodExecStatus Ended = eMethodExecStatus.DD_APP_STATUS_SUCCESS;
 
 		public DDMethodTests()
 		{
@@ -46,6 +48,10 @@ namespace DeviceDriver.Tests
 
 		private void Set(eParamIdx param, eOnOfflineIdx dataset, object value) { Set(CAttributeIdx.ParamIdx2ValueAttrIdx(param), dataset, value); }
 
+		private byte[] Device(string name, uint subIndex = 0) { return m_Device.Read(m_Device.IndexOf(name).Value, subIndex); }
+
+		private float DeviceFloat(string name) { return BitConverter.ToSingle(Device(name).Reverse().ToArray(), 0); }
+
 		private int Get(eParamIdx param, eOnOfflineIdx dataset)
 		{
 			return Convert.ToInt32(Value(CAttributeIdx.ParamIdx2ValueAttrIdx(param), dataset).GetValueAnyType());
@@ -53,8 +59,9 @@ namespace DeviceDriver.Tests
 
 		/// <summary>
 		/// Runs the DD method as the host does and answers each dialog that waits for button 1 with the next
-		/// answer: "abort" presses the abort button, a number picks that choice (of a menu) or is the edited
-		/// value; then button 1 is pressed. Past the last answer, button 1 alone. Returns the end status.
+		/// answer: "abort" presses the abort button; otherwise a number picks that choice of a menu, or the text
+		/// is the edited value (of the named device parameter, or of the method's local), and button 1 is
+		/// pressed. Past the last answer, button 1 alone. Returns the end status; m_Prompts has each dialog.
 		/// </summary>
 		private eMethodExecStatus Run(string method, eOnOfflineIdx dataset, params string[] answers)
 		{
@@ -92,21 +99,11 @@ namespace DeviceDriver.Tests
 			return status.Value;
 		}
 
-		private const eOnOfflineIdx Online = eOnOfflineIdx.ONLINE_INDEX, Offline = eOnOfflineIdx.OFFLINE_INDEX;
-		private const eMethodExecStatus Ended = eMethodExecStatus.DD_APP_STATUS_SUCCESS;
-
-		private byte[] Device(string name, uint subIndex = 0) { return m_Device.Read(m_Device.IndexOf(name).Value, subIndex); }
-
-		private float DeviceFloat(string name, uint subIndex = 0)
-		{
-			return BitConverter.ToSingle(Device(name, subIndex).Reverse().ToArray(), 0);
-		}
-
 		[Fact]
 		public void SetToOutOfServiceOnline()
 		{
-			Assert.Equal(eMethodExecStatus.DD_APP_STATUS_SUCCESS, Run("__RESOURCE_BLOCK_2.0.METHOD.METHOD_SET_TO_OOS", eOnOfflineIdx.ONLINE_INDEX));
-			Assert.Equal(new byte[] { 0x80, 0x80, 0x88, 0x08 }, m_Device.Read(m_Device.IndexOf("__resource_block_2_0.MODE_BLK").Value, 0));
+			Assert.Equal(Ended, Run("__RESOURCE_BLOCK_2.0.METHOD.METHOD_SET_TO_OOS", Online));
+			Assert.Equal(new byte[] { 0x80, 0x80, 0x88, 0x08 }, Device("__resource_block_2_0.MODE_BLK"));
 			Assert.Contains("Completed:\r\n        Block is set to out of service mode.\r\n        ", m_Prompts);
 		}
 
