@@ -427,6 +427,15 @@ namespace DeviceDriver.AttributeComputation
         }
 
         //--------------------------------------------------------------------------------
+        /// <summary>The device interaction has read the parameter from the device: its post-read actions run.</summary>
+        internal void PostReadActions(DeviceDriver.Types.eParamIdx param)
+        {
+            eAttributeIdx postReadActionsIdx = m_DeviceInteraction.DevParameterGetPostReadActionsIdx(param);
+            if( postReadActionsIdx != eAttributeIdx.noAttribute )
+                m_ActionsComputation.EnqueueActionsForComputing(postReadActionsIdx, eOnOfflineIdx.ONLINE_INDEX, false, null);
+        }
+
+        //--------------------------------------------------------------------------------
         internal void SuspendComputeThread()
         {
             if (isDebugEnabled) log.Debug("SuspendComputeThread()");

@@ -6,11 +6,14 @@ using Types;
 namespace DeviceDriver.AttributeComputation
 {
 	/// <summary>
-	/// Runs the action lists (CAttrValueActions) of parameters and menus: each listed DD method in turn, on its
-	/// own thread, then reports to the caller.
+	/// Runs the action lists (CAttrValueActions) of parameters and menus: each enabled DD method of the list in
+	/// turn, on its own thread, then reports to the caller. An action that aborts ends the list.
 	/// </summary>
 	internal class CActionsComputation
 	{
+		/// <summary>An item runs when its list computation enabled it, or when the list is constant (all items).</summary>
+		private const tListItemFlags Enabled = tListItemFlags.INITIALIZE | tListItemFlags.lisitem_computed_locally;
+
 		private readonly CProducerConsumer m_AttributeComputation;
 		private readonly bool m_WaitForEachMethod;
 
@@ -23,22 +26,35 @@ namespace DeviceDriver.AttributeComputation
 		/// <summary>Starts the methods of the action list held by the actions attribute; the callback follows the last.</summary>
 		internal void EnqueueActionsForComputing(eAttributeIdx actionsAttr, eOnOfflineIdx OnOffl, bool allowLockGUI, tChangeScopeCallback callback)
 		{
-			CAttrValueActions actions = m_AttributeComputation.AttributeGetValue(actionsAttr, OnOffl) as CAttrValueActions;
 			new Thread(() =>
 			{
-				for (ushort item = 0; actions != null && item < actions.GetItemCount(); item++)
+				CAttrValueActions actions = CurrentValue(actionsAttr, OnOffl) as CAttrValueActions;
+				eMethodExecStatus status = eMethodExecStatus.DD_APP_STATUS_SUCCESS;
+				for (ushort item = 0; actions != null && item < actions.GetItemCount() && status == eMethodExecStatus.DD_APP_STATUS_SUCCESS; item++)
 				{
+					if ((actions.GetItem_Flags(item, null, OnOffl) & Enabled) == 0)
+						continue;
 					eAttributeIdx method = CAttributeIdTable.GetTLOAttributeId(actions.GetItemAttribute_TLOId(item), 2);
-					using (ManualResetEvent done = new ManualResetEvent(false))
-					{
-						m_AttributeComputation.TriggerMethodExecute(method, OnOffl, true, allowLockGUI, status => done.Set());
-						if (m_WaitForEachMethod)
-							done.WaitOne();
-					}
+					ManualResetEvent done = new ManualResetEvent(false);
+					m_AttributeComputation.TriggerMethodExecute(method, OnOffl, true, allowLockGUI, s => { status = s; done.Set(); });
+					if (m_WaitForEachMethod)
+						done.WaitOne();
 				}
 				if (callback != null)
 					callback(eChangeScopeStatus.ok);
 			}) { Name = "DevDrvr.Actions", IsBackground = true }.Start();
+		}
+
+		/// <summary>The attribute's value once it is computed for the dataset: observed until the first report.</summary>
+		private IAttributeValueBase CurrentValue(eAttributeIdx attr, eOnOfflineIdx OnOffl)
+		{
+			IAttributeValueBase current = null;
+			ManualResetEvent informed = new ManualResetEvent(false);
+			tObserverCallBack observer = (value, attrflags, paramflags, a, ds) => { current = value; informed.Set(); };
+			m_AttributeComputation.StartObserve(attr, OnOffl, observer);
+			informed.WaitOne();
+			m_AttributeComputation.StopObserve(attr, OnOffl, observer);
+			return current;
 		}
 	}
 }

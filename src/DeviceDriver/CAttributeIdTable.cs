@@ -20,6 +20,10 @@ namespace DeviceDriver.AttributeIdTable
 		/// </summary>
 		public static eAttributeIdx GetTLOAttributeId(short TLOId, int n)
 		{
+			eAttributeIdx actions;
+			if ((n == 4 || n == 5) && GetTLOKind(TLOId) == eTLOKind.TLO_MENU
+				&& Enum.TryParse("attrIdx_" + Menus[TLOId - 1] + (n == 4 ? "_cil_pre_edit_actions_attr" : "_cil_post_edit_actions_attr"), out actions))
+				return actions;
 			if (n == 2 && GetTLOKind(TLOId) == eTLOKind.TLO_METHOD)
 				return (eAttributeIdx)(TLOId + MethodAttributeOffset);
 			if (n == 7 && TLOId >= FirstParamItemId && TLOId < FirstParamItemId + 1375)
@@ -62,8 +66,22 @@ namespace DeviceDriver.AttributeIdTable
 			return eAttributeIdx.noAttribute;
 		}
 
+		/// <summary>
+		/// The menus, TLOs 1..94 in the order of eMenuItemListIdx (the DD gives no item ids of menus; the ids below
+		/// the first method, 110, are free). Attribute 4 of a menu: its pre-edit (enter) actions, 5: its post-edit
+		/// (exit) actions.
+		/// </summary>
+		private static readonly string[] Menus = Array.ConvertAll(Array.FindAll(Enum.GetNames(typeof(eMenuItemListIdx)), m => m.EndsWith(MenuItems)),
+			m => m.Substring("attrIdx_".Length, m.Length - "attrIdx_".Length - MenuItems.Length));
+		private const string MenuItems = "_cil_menu_items_attr";
+
+		/// <summary>The TLO id of a menu named like "__DDC_addons_0_MENU2___DDC__download_menu"; 0 for no such menu.</summary>
+		public static short GetMenuTLOId(string menu) { return (short)(Array.IndexOf(Menus, menu) + 1); }
+
 		public static eTLOKind GetTLOKind(short TLOId)
 		{
+			if (TLOId >= 1 && TLOId <= Menus.Length)
+				return eTLOKind.TLO_MENU;
 			eAttributeIdx attr = (eAttributeIdx)(TLOId + MethodAttributeOffset);
 			if (Enum.IsDefined(typeof(eAttributeIdx), attr) && CAttributeIdx.IsMethodAttrIdx(attr))
 				return eTLOKind.TLO_METHOD;

@@ -89,6 +89,8 @@ namespace DeviceDriver.DeviceInteraction
 				target.SetValueBytes(ToBytes(target, value), ref remnant);
 			if (OnOffl == eOnOfflineIdx.ONLINE_INDEX && !WriteToDevice(param))
 				EmitError("write of " + param + " refused by the device");
+			if (OnOffl == eOnOfflineIdx.ONLINE_INDEX)
+				ReadRecordAgain(param);
 			if (OnOffl == eOnOfflineIdx.OFFLINE_INDEX)
 				SetFlags(param, tParamFlags.offline_modified_flag_mask, true);
 			DevParameterValueUpdate(param, OnOffl);
@@ -160,6 +162,7 @@ namespace DeviceDriver.DeviceInteraction
 		/// <summary>The pre-edit actions of a parameter: attribute attrIdx_&lt;parameter&gt;_cil_pre_edit_actions_attr.</summary>
 		public eAttributeIdx DevParameterGetPreEditActionsIdx(eParamIdx param) { return ActionsAttr(param, "_cil_pre_edit_actions_attr"); }
 		public eAttributeIdx DevParameterGetPostEditActionsIdx(eParamIdx param) { return ActionsAttr(param, "_cil_post_edit_actions_attr"); }
+		public eAttributeIdx DevParameterGetPostReadActionsIdx(eParamIdx param) { return ActionsAttr(param, "_cil_post_read_actions_attr"); }
 
 		private static eAttributeIdx ActionsAttr(eParamIdx param, string suffix)
 		{
@@ -199,6 +202,19 @@ namespace DeviceDriver.DeviceInteraction
 			SetFlags(param, tParamFlags.notAvailableOnline, false);
 			if (report)
 				DevParameterValueUpdate(param, eOnOfflineIdx.ONLINE_INDEX);
+			if (report && m_AttributeComputation != null)
+				m_AttributeComputation.PostReadActions(param);
+		}
+
+		/// <summary>The device may change other elements of a record when one is written (MODE_BLK.ACTUAL follows TARGET).</summary>
+		private void ReadRecordAgain(eParamIdx param)
+		{
+			tParamAddress address = Addresses[(int)param];
+			if (address.Block == null || address.SubIndex == 0)
+				return;
+			for (int p = 0; p < NumParams; p++)
+				if (p != (int)param && Addresses[p].Block == address.Block && Addresses[p].Param == address.Param)
+					ReadFromDevice((eParamIdx)p, true);
 		}
 
 		private bool WriteToDevice(eParamIdx param)
