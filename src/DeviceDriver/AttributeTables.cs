@@ -174,8 +174,6 @@ namespace DeviceDriver.Types
 				typeof(CAttributeComputation).GetMethod("StartComputeGeneric4ConstValue", all));
 			for (int p = 0; p < 1375; p++)
 				table[(int)CAttributeIdx.ParamIdx2ValueAttrIdx((eParamIdx)p)].StartCompute = generic;
-			foreach (string name in Enum.GetNames(typeof(CAttrValueActions.eActionsFirstIdx)))	// also the action lists without a computation
-				if (Enum.IsDefined(typeof(eAttributeIdx), name)) table[(int)Enum.Parse(typeof(eAttributeIdx), name)].initvalue = InitValue(name);
 			return table;
 		}
 

@@ -6,14 +6,11 @@ using Types;
 namespace DeviceDriver.AttributeComputation
 {
 	/// <summary>
-	/// Runs the action lists (CAttrValueActions) of parameters and menus: each enabled DD method of the list in
+	/// Runs the action lists (CAttrValueActions) of parameters and menus: each DD method the list offers in
 	/// turn, on its own thread, then reports to the caller. An action that aborts ends the list.
 	/// </summary>
 	internal class CActionsComputation
 	{
-		/// <summary>An item runs when its list computation enabled it, or when the list is constant (all items).</summary>
-		private const tListItemFlags Enabled = tListItemFlags.INITIALIZE | tListItemFlags.lisitem_computed_locally;
-
 		private readonly CProducerConsumer m_AttributeComputation;
 		private readonly bool m_WaitForEachMethod;
 
@@ -32,8 +29,8 @@ namespace DeviceDriver.AttributeComputation
 				eMethodExecStatus status = eMethodExecStatus.DD_APP_STATUS_SUCCESS;
 				for (ushort item = 0; actions != null && item < actions.GetItemCount() && status == eMethodExecStatus.DD_APP_STATUS_SUCCESS; item++)
 				{
-					if ((actions.GetItem_Flags(item, null, OnOffl) & Enabled) == 0)
-						continue;
+					if ((actions.GetItem_Flags(item, null, OnOffl) & tListItemFlags.INITIALIZE) == 0)
+						continue;	// not offered by the list's computation (a constant list offers every item)
 					eAttributeIdx method = CAttributeIdTable.GetTLOAttributeId(actions.GetItemAttribute_TLOId(item), 2);
 					ManualResetEvent done = new ManualResetEvent(false);
 					m_AttributeComputation.TriggerMethodExecute(method, OnOffl, true, allowLockGUI, s => { status = s; done.Set(); });

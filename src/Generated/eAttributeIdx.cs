@@ -688,6 +688,7 @@ namespace DeviceDriver.Types
 		attrIdx___DDC_addons_0_MENU2___DDC__download_menu_cil_pre_edit_actions_attr = 676,
 		attrIdx___DDC_addons_0_MENU2___DDC__download_menu_cil_post_edit_actions_attr = 677,
 		attrIdx___DDC_addons_0_MENU3___DDC__upload_menu_cil_post_edit_actions_attr = 678,
+		attrIdx___DDC_addons_0_LOCAL37___DDC__IdentCheckResult_enumerated = 679,
 		attrIdx___resource_block_2_0_PARAM_LIST1_VIEW_1_cil_members_attr = 2131,
 		attrIdx_sensor_transducer_1_0_REFRESH1_refresh_relation_sensor_type_cil_refresh_relation_attr = 2132,
 		attrIdx_sensor_transducer_1_0_REFRESH2_refresh_relation_primary_value_unit_cil_refresh_relation_attr = 2133,
