@@ -14,6 +14,8 @@ static class Program
 	{
 		CDeviceDriver driver = new CDeviceDriver(new SDKFFFmsServices(CSimulatedDevice.CreateTransmitter()));
 		driver.Start();
+		Console.WriteLine("actions: identcheck | enter MENU|PARAM on|off | leave MENU|PARAM on|off | edit PARAM on|off VALUE"
+			+ " (MENU: __DDC_addons_0_MENU2___DDC__download_menu, __DDC_addons_0_MENU3___DDC__upload_menu, ...)");
 		Console.WriteLine("commands: ident | read INDEX [SUBINDEX] | write INDEX [SUBINDEX] = HEXBYTES | get ATTR on|off"
 			+ " | observe ATTR on|off | unobserve ATTR on|off | set PARAM on|off VALUE | deps PARAM | copy on|off | refresh on|off | quit");
 		string line;
@@ -71,6 +73,20 @@ static class Program
 							: driver.SDKModule.WriteIndex(uint.Parse(w[1]), bytes);
 						Console.WriteLine(error.ErrorClass == 0 ? "written" : "refused: error class " + error.ErrorClass + ", code " + error.ErrorCode);
 						break;
+					case "identcheck":
+						Wait(done => driver.AttributeComputation.TriggerGetOD(s => done()));
+						Get(driver, Attr("idxParam___DDC_addons_0_LOCAL38___DDC__GetODResult"), eOnOfflineIdx.OFFLINE_INDEX);
+						Get(driver, Attr("idxParam___DDC_addons_0_LOCAL37___DDC__IdentCheckResult"), eOnOfflineIdx.ONLINE_INDEX);
+						break;
+					case "enter":
+					case "leave":
+						Scope(driver, w[0] == "enter", w[1], Dataset(w[2]));
+						break;
+					case "edit":
+						Scope(driver, true, w[1], Dataset(w[2]));
+						Wait(done => driver.AttributeComputation.SetValue(Attr(w[1]), Dataset(w[2]), string.Join(" ", w.Skip(3)), s => done()));
+						Scope(driver, false, w[1], Dataset(w[2]));
+						break;
 					default:
 						Console.WriteLine("unknown command: " + w[0]);
 						break;
@@ -102,6 +118,26 @@ static class Program
 	}
 
 	static eOnOfflineIdx Dataset(string name) { return name == "on" ? eOnOfflineIdx.ONLINE_INDEX : eOnOfflineIdx.OFFLINE_INDEX; }
+
+	/// <summary>Enters or leaves the scope of a menu (by name) or a parameter; waits (at most 60 s) until its actions have run.</summary>
+	static void Scope(CDeviceDriver driver, bool enter, string name, eOnOfflineIdx dataset)
+	{
+		short menu = DeviceDriver.AttributeIdTable.CAttributeIdTable.GetMenuTLOId(name);
+		using (ManualResetEvent done = new ManualResetEvent(false))
+		{
+			tChangeScopeCallback callback = s => { Console.WriteLine((enter ? "entered " : "left ") + name + ": " + s); done.Set(); };
+			if (menu != 0 && enter)
+				driver.AttributeComputation.EnterScope(menu, dataset, true, callback);
+			else if (menu != 0)
+				driver.AttributeComputation.ExitScope(menu, dataset, true, callback);
+			else if (enter)
+				driver.AttributeComputation.EnterScope(Attr(name), dataset, true, callback);
+			else
+				driver.AttributeComputation.ExitScope(Attr(name), dataset, true, callback);
+			if (!done.WaitOne(60000))
+				throw new TimeoutException("no answer");
+		}
+	}
 
 	static void Print(IAttributeValueBase value, tAttributeFlags attrflags, tParamFlags paramflags, int attr, eOnOfflineIdx dataset)
 	{
