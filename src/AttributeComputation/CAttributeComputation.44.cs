@@ -427,7 +427,7 @@ namespace DeviceDriver.AttributeComputation
         }
 
         //--------------------------------------------------------------------------------
-        /// <summary>The device interaction has read the parameter from the device: its post-read actions run.</summary>
+        /// <summary>The device interaction has read the parameter from the device (any thread): its post-read actions run.</summary>
         internal void PostReadActions(DeviceDriver.Types.eParamIdx param)
         {
             eAttributeIdx postReadActionsIdx = m_DeviceInteraction.DevParameterGetPostReadActionsIdx(param);

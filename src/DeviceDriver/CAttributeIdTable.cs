@@ -67,9 +67,9 @@ namespace DeviceDriver.AttributeIdTable
 		}
 
 		/// <summary>
-		/// The menus, TLOs 1..94 in the order of eMenuItemListIdx (the DD gives no item ids of menus; the ids below
-		/// the first method, 110, are free). Attribute 4 of a menu: its pre-edit (enter) actions, 5: its post-edit
-		/// (exit) actions.
+		/// The menus, TLOs 1..94 in the order of eMenuItemListIdx (the code names no item id of a menu; the ids below
+		/// the first method's, 110, are used by nothing else here). Attribute 4 of a menu: its pre-edit (enter)
+		/// actions, 5: its post-edit (exit) actions.
 		/// </summary>
 		private static readonly string[] Menus = Array.ConvertAll(Array.FindAll(Enum.GetNames(typeof(eMenuItemListIdx)), m => m.EndsWith(MenuItems)),
 			m => m.Substring("attrIdx_".Length, m.Length - "attrIdx_".Length - MenuItems.Length));
