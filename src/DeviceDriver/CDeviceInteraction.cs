@@ -200,10 +200,10 @@ namespace DeviceDriver.DeviceInteraction
 			lock (m_Lock)
 				m_Values[1][(int)param].SetValueBytes(data, ref remnant);
 			SetFlags(param, tParamFlags.notAvailableOnline, false);
-			if (report)
-				DevParameterValueUpdate(param, eOnOfflineIdx.ONLINE_INDEX);
 			if (report && m_AttributeComputation != null)
 				m_AttributeComputation.PostReadActions(param);
+			if (report)
+				DevParameterValueUpdate(param, eOnOfflineIdx.ONLINE_INDEX);
 		}
 
 		/// <summary>The device may change other elements of a record when one is written (MODE_BLK.ACTUAL follows TARGET).</summary>
