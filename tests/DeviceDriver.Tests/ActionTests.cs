@@ -148,9 +148,10 @@ namespace DeviceDriver.Tests
 		{
 			Connect("__resource_block_2_0.WRITE_LOCK", Unlocked);
 			Wait(done => Host.EnterScope(Download, On, true, s => done()));
+			long rangeUnit = Value(RangeUnit, On), timer = Value(Timer, On);
 			Edit(Unit, On, 1002);	// no post-edit action of the unit is offered during a download
-			Assert.Equal(0, Value(RangeUnit, On));
-			Assert.Equal(0, Value(Timer, On));
+			Assert.Equal(rangeUnit, Value(RangeUnit, On));
+			Assert.Equal(timer, Value(Timer, On));
 		}
 	}
 }
