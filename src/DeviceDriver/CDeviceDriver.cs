@@ -55,10 +55,9 @@ namespace DeviceDriver
 			m_DelayedAttributeComputation.StopAttributeComputation();
 		}
 
-		/// <summary>Once the online state is granted, the queued online requests go on to the computation.</summary>
+		/// <summary>The device is connected from the start, so queued requests go on to the computation at once.</summary>
 		private void HandOnOnlineRequests()
 		{
-			m_SDKModule.OnlineRequest.WaitOne();
 			while (m_Running)
 			{
 				m_DelayedAttributeComputation.UnqueueAll();
