@@ -203,6 +203,7 @@ namespace DeviceDriver.DeviceInteraction
 		/// <summary>The pre-edit actions of a parameter: attribute attrIdx_&lt;parameter&gt;_cil_pre_edit_actions_attr.</summary>
 		public eAttributeIdx DevParameterGetPreEditActionsIdx(eParamIdx param) { return ActionsAttr(param, "_cil_pre_edit_actions_attr"); }
 		public eAttributeIdx DevParameterGetPostEditActionsIdx(eParamIdx param) { return ActionsAttr(param, "_cil_post_edit_actions_attr"); }
+		public eAttributeIdx DevParameterGetPostReadActionsIdx(eParamIdx param) { return ActionsAttr(param, "_cil_post_read_actions_attr"); }
 
 		private static eAttributeIdx ActionsAttr(eParamIdx param, string suffix)
 		{
@@ -240,6 +241,8 @@ namespace DeviceDriver.DeviceInteraction
 			lock (m_Lock)
 				m_Values[1][(int)param].SetValueBytes(data, ref remnant);
 			SetFlags(param, tParamFlags.notAvailableOnline, false);
+			if (report && m_AttributeComputation != null)
+				m_AttributeComputation.PostReadActions(param);
 			if (report)
 				DevParameterValueUpdate(param, eOnOfflineIdx.ONLINE_INDEX);
 		}
