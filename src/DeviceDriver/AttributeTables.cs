@@ -117,7 +117,7 @@ namespace DeviceDriver.Types
 				}
 			}
 			List<eAttributeIdx> all = new List<eAttributeIdx>();
-			ParamDependendAttributesUnion = new tDependendAttributes[1375];
+			ParamDependendAttributesUnion = new tDependendAttributes[CAttributeIdx.NumParams];
 			for (int p = 0; p < ParamDependendAttributesUnion.Length; p++)
 			{
 				int low = all.Count;
@@ -167,12 +167,12 @@ namespace DeviceDriver.Types
 				if (name.StartsWith("attrIdx_"))
 					table[(int)Enum.Parse(typeof(eAttributeIdx), name)].initvalue = InitValue(name);
 			foreach (eParamIdx list in CUnitTables.UnitLists)
-				table[(int)CUnitTables.EnumListAttr((short)((int)list + 437))].initvalue = new CAttrValueEnumList(CUnitTables.FirstItem(list), CUnitTables.ListSize(list));
+				table[(int)CAttributeIdx.ParamAttr(list, "_enumerated")].initvalue = new CAttrValueEnumList(CUnitTables.FirstItem(list), CUnitTables.ListSize(list));
 			foreach (CUnitTables.tUnit unit in CUnitTables.Units)
 				table[(int)unit.Label].initvalue = new CAttrValueStringId { value = (uint)unit.Text };
 			tStartCompute generic = (tStartCompute)Delegate.CreateDelegate(typeof(tStartCompute),
 				typeof(CAttributeComputation).GetMethod("StartComputeGeneric4ConstValue", all));
-			for (int p = 0; p < 1375; p++)
+			for (int p = 0; p < CAttributeIdx.NumParams; p++)
 				table[(int)CAttributeIdx.ParamIdx2ValueAttrIdx((eParamIdx)p)].StartCompute = generic;
 			return table;
 		}

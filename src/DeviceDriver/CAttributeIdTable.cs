@@ -12,8 +12,6 @@ namespace DeviceDriver.AttributeIdTable
 		/// <summary>Attribute of the method definition of method item id = item id + this offset.</summary>
 		internal const int MethodAttributeOffset = 6757;
 
-		private const int FirstParamItemId = 437;
-
 		/// <summary>
 		/// Attribute n of a TLO: 2 the method definition of a method, 7 the value of a variable, 8 its enumeration list; noAttribute
 		/// where the TLO has no such attribute.
@@ -26,10 +24,11 @@ namespace DeviceDriver.AttributeIdTable
 				return actions;
 			if (n == 2 && GetTLOKind(TLOId) == eTLOKind.TLO_METHOD)
 				return (eAttributeIdx)(TLOId + MethodAttributeOffset);
-			if (n == 7 && TLOId >= FirstParamItemId && TLOId < FirstParamItemId + 1375)
-				return CAttributeIdx.ParamIdx2ValueAttrIdx((eParamIdx)(TLOId - FirstParamItemId));
-			if (n == 8 && TLOId >= FirstParamItemId && TLOId < FirstParamItemId + 1375)
-				return CUnitTables.EnumListAttr(TLOId);
+			bool isParam = TLOId >= CAttributeIdx.FirstParamItemId && TLOId < CAttributeIdx.FirstParamItemId + CAttributeIdx.NumParams;
+			if (n == 7 && isParam)
+				return CAttributeIdx.ParamIdx2ValueAttrIdx((eParamIdx)(TLOId - CAttributeIdx.FirstParamItemId));
+			if (n == 8 && isParam)
+				return CAttributeIdx.ParamAttr((eParamIdx)(TLOId - CAttributeIdx.FirstParamItemId), "_enumerated");
 			return eAttributeIdx.noAttribute;
 		}
 

@@ -32,8 +32,7 @@ namespace DeviceDriver.DeviceInteraction
 		}
 
 		private static readonly ILog log = LogManager.GetLogger(typeof(CProducerConsumer));
-		private const int NumParams = 1375;
-		private const int FirstItemId = 437;
+		private const int NumParams = CAttributeIdx.NumParams;
 		private static readonly tParamAddress[] Addresses = LoadAddresses();
 
 		private readonly CSDKModule m_SDKModule;
@@ -195,24 +194,15 @@ namespace DeviceDriver.DeviceInteraction
 			});
 		}
 
-		public short DevParameterGetTLOId(eParamIdx param) { return (short)((int)param + FirstItemId); }
+		public short DevParameterGetTLOId(eParamIdx param) { return (short)((int)param + CAttributeIdx.FirstParamItemId); }
 		public uint DevParameterGetResponsecode(eParamIdx param) { return 0; }
 		/// <summary>The parameter's name as the host knows it (its eParamIdx name), e.g. for the device value a method lets the user edit.</summary>
 		public string DevParameterGetName(eParamIdx param) { return param.ToString(); }
 
 		/// <summary>The pre-edit actions of a parameter: attribute attrIdx_&lt;parameter&gt;_cil_pre_edit_actions_attr.</summary>
-		public eAttributeIdx DevParameterGetPreEditActionsIdx(eParamIdx param) { return ActionsAttr(param, "_cil_pre_edit_actions_attr"); }
-		public eAttributeIdx DevParameterGetPostEditActionsIdx(eParamIdx param) { return ActionsAttr(param, "_cil_post_edit_actions_attr"); }
-		public eAttributeIdx DevParameterGetPostReadActionsIdx(eParamIdx param) { return ActionsAttr(param, "_cil_post_read_actions_attr"); }
-
-		private static eAttributeIdx ActionsAttr(eParamIdx param, string suffix)
-		{
-			eAttributeIdx attr;
-			string name = param.ToString();
-			if (name.StartsWith("idxParam_") && Enum.TryParse("attrIdx_" + name.Substring("idxParam_".Length) + suffix, out attr))
-				return attr;
-			return eAttributeIdx.noAttribute;
-		}
+		public eAttributeIdx DevParameterGetPreEditActionsIdx(eParamIdx param) { return CAttributeIdx.ParamAttr(param, "_cil_pre_edit_actions_attr"); }
+		public eAttributeIdx DevParameterGetPostEditActionsIdx(eParamIdx param) { return CAttributeIdx.ParamAttr(param, "_cil_post_edit_actions_attr"); }
+		public eAttributeIdx DevParameterGetPostReadActionsIdx(eParamIdx param) { return CAttributeIdx.ParamAttr(param, "_cil_post_read_actions_attr"); }
 
 		public bool IsOverRefreshTimeAnyThread(eParamIdx param) { return false; }
 
@@ -306,9 +296,9 @@ namespace DeviceDriver.DeviceInteraction
 			if (target is CParamValueString)
 				return CDeviceDriver.ConvertStringToByteArray(Convert.ToString(value));
 			if (target is CAttrValueReal4)
-				return CWireUnsigned.ToBytes(BitConverter.ToUInt32(BitConverter.GetBytes(Convert.ToSingle(value)), 0), 4);
+				return CWireUnsigned.RealBytes(Convert.ToSingle(value), 4);
 			if (target is CAttrValueReal8)
-				return CWireUnsigned.ToBytes((ulong)BitConverter.DoubleToInt64Bits(Convert.ToDouble(value)), 8);
+				return CWireUnsigned.RealBytes(Convert.ToDouble(value), 8);
 			return CWireUnsigned.ToBytes(unchecked((ulong)Convert.ToInt64(value)), target.GetValueBytes().Length);
 		}
 

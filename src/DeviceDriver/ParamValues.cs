@@ -62,14 +62,7 @@ namespace DeviceDriver.Types
 		public override ValueType GetValueAnyType() { return value; }
 		public override string GetValueString() { return value.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
-		public byte[] GetValueBytes()
-		{
-			byte[] bytes = BitConverter.GetBytes(value);
-			if (BitConverter.IsLittleEndian)
-				Array.Reverse(bytes);
-			return bytes;
-		}
-
+		public byte[] GetValueBytes() { return CWireUnsigned.RealBytes(value, 4); }
 		public void SetValueBytes(byte[] buf, ref int pos) { value = (float)CWireUnsigned.Real(buf, 4, value, ref pos); }
 	}
 
@@ -81,7 +74,7 @@ namespace DeviceDriver.Types
 		public double GetValue() { return value; }
 		public override ValueType GetValueAnyType() { return value; }
 		public override string GetValueString() { return value.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-		public byte[] GetValueBytes() { return CWireUnsigned.ToBytes((ulong)BitConverter.DoubleToInt64Bits(value), 8); }
+		public byte[] GetValueBytes() { return CWireUnsigned.RealBytes(value, 8); }
 		public void SetValueBytes(byte[] buf, ref int pos) { value = CWireUnsigned.Real(buf, 8, value, ref pos); }
 	}
 
@@ -152,6 +145,12 @@ namespace DeviceDriver.Types
 			if (pos == start)
 				return previous;
 			return size == 4 ? BitConverter.ToSingle(BitConverter.GetBytes((uint)raw), 0) : BitConverter.Int64BitsToDouble((long)raw);
+		}
+
+		/// <summary>The IEEE 754 bytes of a value of 4 (float) or 8 (double) bytes.</summary>
+		internal static byte[] RealBytes(double value, int size)
+		{
+			return ToBytes(size == 4 ? BitConverter.ToUInt32(BitConverter.GetBytes((float)value), 0) : (ulong)BitConverter.DoubleToInt64Bits(value), size);
 		}
 	}
 

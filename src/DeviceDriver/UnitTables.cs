@@ -107,16 +107,6 @@ namespace DeviceDriver.Types
 			eParamIdx.idxParam_sensor_transducer_1_0_PARAM23_SENSOR_RANGE3_UNITS_INDEX, eParamIdx.idxParam_sensor_transducer_2_0_PARAM23_SENSOR_RANGE3_UNITS_INDEX,
 		};
 
-		/// <summary>The enumeration list attribute of a variable item: attrIdx_&lt;parameter&gt;_enumerated, if there is one.</summary>
-		internal static eAttributeIdx EnumListAttr(short TLOId)
-		{
-			eAttributeIdx attr;
-			string name = ((eParamIdx)(TLOId - 437)).ToString();
-			if (name.StartsWith("idxParam_") && Enum.TryParse("attrIdx_" + name.Substring("idxParam_".Length) + "_enumerated", out attr))
-				return attr;
-			return eAttributeIdx.noAttribute;
-		}
-
 		/// <summary>The first item of the parameter's enumerator list.</summary>
 		internal static CAttrValueEnumList.eEnumeratorsFirstIdx FirstItem(eParamIdx param)
 		{
