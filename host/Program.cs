@@ -15,6 +15,7 @@ static class Program
 	static int Main()
 	{
 		CDeviceDriver driver = new CDeviceDriver(new SDKFFFmsServices(CSimulatedDevice.CreateTransmitter()));
+		driver.SDKModule.UserMessage += Console.WriteLine;
 		driver.Start();
 		Console.WriteLine("actions: identcheck | enter MENU|PARAM on|off | leave MENU|PARAM on|off | edit PARAM on|off VALUE"
 			+ " (MENU: __DDC_addons_0_MENU2___DDC__download_menu, __DDC_addons_0_MENU3___DDC__upload_menu, ...)");
@@ -44,8 +45,9 @@ static class Program
 						driver.AttributeComputation.StopObserve(Attr(w[1]), Dataset(w[2]), Print);
 						break;
 					case "set":
-						Wait(done => driver.AttributeComputation.SetValue(Attr(w[1]), Dataset(w[2]), string.Join(" ", w.Skip(3)), s => done()));
-						Console.WriteLine("set");
+						eMethodExecStatus status = eMethodExecStatus.DD_APP_STATUS_SUCCESS;
+						Wait(done => driver.AttributeComputation.SetValue(Attr(w[1]), Dataset(w[2]), string.Join(" ", w.Skip(3)), s => { status = s; done(); }));
+						Console.WriteLine(status == eMethodExecStatus.DD_APP_STATUS_SUCCESS ? "set" : "refused: " + status);
 						break;
 					case "copy":
 						Wait(done => driver.AttributeComputation.CopyDataset(Dataset(w[1]), 1 - Dataset(w[1]), s => done()));
@@ -248,8 +250,14 @@ static class Program
 				Wait(done => driver.AttributeComputation.SetValue(Gui("METHODGUI_BUTTONBARABORT_ENUM"), eOnOfflineIdx.OFFLINE_INDEX, 2, s => done()));
 				continue;
 			}
+			int choice = 0;
+			if (answer != "" && (visible & 0x01) != 0 && !int.TryParse(answer, out choice))
+			{
+				Console.WriteLine("not a number");
+				continue;
+			}
 			if (answer != "" && (visible & 0x01) != 0)
-				driver.AttributeComputation.SetValue(Gui("METHODGUI_CHOICESRESULT"), eOnOfflineIdx.OFFLINE_INDEX, int.Parse(answer), null);
+				driver.AttributeComputation.SetValue(Gui("METHODGUI_CHOICESRESULT"), eOnOfflineIdx.OFFLINE_INDEX, choice, null);
 			else if (answer != "" && device != "")
 			{
 				bool text = driver.DeviceInteraction.DevParameterGetValue((eParamIdx)Enum.Parse(typeof(eParamIdx), device), dataset) is CParamValueString;

@@ -86,8 +86,20 @@ namespace DeviceDriver.DeviceInteraction
 		{
 			IParamValue target = m_Values[(int)OnOffl][(int)param];
 			int remnant = 0;
+			byte[] bytes;
+			try
+			{
+				bytes = ToBytes(target, value);
+			}
+			catch (FormatException)
+			{
+				EmitError("value of " + param + " not understood: " + value);
+				if (callback != null)
+					callback(eMethodExecStatus.meErrorAbort);
+				return;
+			}
 			lock (m_Lock)
-				target.SetValueBytes(ToBytes(target, value), ref remnant);
+				target.SetValueBytes(bytes, ref remnant);
 			if (OnOffl == eOnOfflineIdx.ONLINE_INDEX && !WriteToDevice(param))
 				EmitError("write of " + param + " refused by the device");
 			if (OnOffl == eOnOfflineIdx.ONLINE_INDEX)
@@ -144,7 +156,13 @@ namespace DeviceDriver.DeviceInteraction
 		}
 
 		public tParamFlags DevParameterGetFlags(eParamIdx param) { lock (m_Lock) return m_Flags[(int)param]; }
-		public void DevParameterSetFlags(eParamIdx param, tParamFlags flags) { SetFlags(param, flags, true); }
+		/// <summary>Sets flags; a value flagged online-modified (copied from the offline dataset) is written to the device.</summary>
+		public void DevParameterSetFlags(eParamIdx param, tParamFlags flags)
+		{
+			SetFlags(param, flags, true);
+			if ((flags & tParamFlags.online_modified_flag_mask) != 0)
+				WritePending(param);
+		}
 		public void DevParameterDelFlags(eParamIdx param, tParamFlags flags) { SetFlags(param, flags, false); }
 
 		private void SetFlags(eParamIdx param, tParamFlags flags, bool set, eOnOfflineIdx OnOffl = eOnOfflineIdx.ONLINE_INDEX)
@@ -218,11 +236,11 @@ namespace DeviceDriver.DeviceInteraction
 		}
 
 		#region device access
-		/// <summary>Reads the online value from the device (a local parameter has none) and reports it.</summary>
+		/// <summary>Reads the online value from the device (a local parameter has none, a value waiting to be written is kept) and reports it.</summary>
 		private void ReadFromDevice(eParamIdx param, bool report)
 		{
 			uint index;
-			if (RefreshMode == eRefreshMode._xOFFLINE || !TryAddress(param, out index))
+			if (RefreshMode == eRefreshMode._xOFFLINE || !TryAddress(param, out index) || !WritePending(param))
 				return;
 			byte[] data = m_SDKModule.Read(index, Addresses[(int)param].SubIndex);
 			if (data == null)
@@ -256,6 +274,17 @@ namespace DeviceDriver.DeviceInteraction
 			byte[] data = m_Values[1][(int)param].GetValueBytes();
 			uint sub = Addresses[(int)param].SubIndex;
 			return (sub == 0 ? m_SDKModule.WriteIndex(index, data) : m_SDKModule.WriteSubIndex(index, sub, data)).ErrorClass == 0;
+		}
+
+		/// <summary>Writes a value flagged online-modified, then clears the flag; false while it still waits to be written.</summary>
+		private bool WritePending(eParamIdx param)
+		{
+			if ((DevParameterGetFlags(param) & tParamFlags.online_modified_flag_mask) == 0)
+				return true;
+			if (!WriteToDevice(param))
+				return false;
+			SetFlags(param, tParamFlags.online_modified_flag_mask, false);
+			return true;
 		}
 
 		/// <summary>OD index of a device parameter: its block's start index (found through GetOD) + its number.</summary>

@@ -33,8 +33,11 @@ namespace DeviceDriver
 		public void PerformLockGUI() { m_GUILocked = true; }
 		public void PerformUnlockGUI() { m_GUILocked = false; }
 
-		public void ErrorMessage(string message) { log.Error(message); }
-		public void Acknowledge(string message) { log.Info(message); }
+		/// <summary>The frame shows its user what the driver addresses to them: error messages and acknowledgements.</summary>
+		public event Action<string> UserMessage;
+
+		public void ErrorMessage(string message) { log.Error(message); if (UserMessage != null) UserMessage(message); }
+		public void Acknowledge(string message) { log.Info(message); if (UserMessage != null) UserMessage(message); }
 		public bool isOfflineAborted() { return false; }
 
 		public CSDKModule(SDKFFFmsServices fms)

@@ -5,6 +5,7 @@ namespace DeviceDriver.Types
 	/// <summary>Unit codes of the sensor unit selection (fieldbus unit codes).</summary>
 	public enum gVal
 	{
+		metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______K = 1000,
 		metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC = 1001,
 		unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF = 1002,
 		metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degR = 1003,
@@ -15,11 +16,12 @@ namespace DeviceDriver.Types
 	}
 
 	/// <summary>
-	/// Ids of the standard strings (unit labels) that attributes of kind CAttrValueStringId name; degC..degR are
-	/// 6..8 as in the labels that CAttributeComputation.2.cs writes as numbers (5 K, 9..11 its other units).
+	/// Ids of the standard strings (unit labels) that attributes of kind CAttrValueStringId name; K..degR are
+	/// 5..8 as in the labels that CAttributeComputation.2.cs writes as numbers (9..11 its other units).
 	/// </summary>
 	public enum eStdString
 	{
+		eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__K__Attr2011__UTChat = 5,
 		eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degC__Attr2011__UTChat = 6,
 		eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degF__Attr2011__UTChat = 7,
 		eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degR__Attr2011__UTChat = 8,
@@ -73,6 +75,8 @@ namespace DeviceDriver.Types
 
 		internal static readonly tUnit[] Units =
 		{
+			new tUnit(gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______K,
+				eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__K__Attr2011__UTChat, eAttributeIdx.attrIdx_units_K_label, 'T', 0.0, 1.0),
 			new tUnit(gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degC,
 				eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degC__Attr2011__UTChat, eAttributeIdx.attrIdx_units_degC_label, 'T', 273.15, 1.0),
 			new tUnit(gVal.unitModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______degF,

@@ -871,6 +871,7 @@ namespace DeviceDriver.Types
 		attrIdx_units_mbar_label = 5109,
 		attrIdx_units_inHg_0c_label = 5110,
 		attrIdx_units_mmHg_0c_label = 5111,
+		attrIdx_units_K_label = 5112,
 		attrIdx_sensor_transducer_1_0_PARAM23_SENSOR_RANGE3_UNITS_INDEX_enumerated = 5120,
 		attrIdx_sensor_transducer_2_0_PARAM23_SENSOR_RANGE3_UNITS_INDEX_enumerated = 5121,
 		attrIdx___resource_block_2_0_METHOD1_method_set_to_oos_cil_method_definition_attr = 6867,

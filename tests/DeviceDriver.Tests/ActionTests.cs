@@ -138,7 +138,10 @@ namespace DeviceDriver.Tests
 		public void AnAbortedActionEndsTheList()
 		{
 			Connect("__resource_block_2_0.WRITE_LOCK", Locked);
+			string told = null;
+			m_Driver.SDKModule.UserMessage += message => told = message;
 			Wait(done => Host.EnterScope(Download, On, true, s => done()));
+			Assert.Equal("Hardwarelock is active. Parameters can't be written.", told);
 			Assert.Equal(CSimulatedDevice.ModeAuto, Actual("__resource_block_2_0"));
 			Assert.Equal(0, Value(DownloadActive, On));
 		}

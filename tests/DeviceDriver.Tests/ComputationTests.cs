@@ -113,6 +113,9 @@ namespace DeviceDriver.Tests
 			Set(eParamIdx.idxParam___analog_input_block_1_PARAM11_OUT_SCALE3_UNITS_INDEX, Off, 1002);
 			Told(unit, Label("degF"));
 			Assert.Equal("212", Cached(eParamIdx.idxParam___analog_input_block_1_PARAM11_OUT_SCALE1_EU_100, Off));
+			Set(eParamIdx.idxParam___analog_input_block_1_PARAM11_OUT_SCALE3_UNITS_INDEX, Off, 1000);
+			Told(unit, Label("K"));
+			Assert.Equal("373.15", Cached(eParamIdx.idxParam___analog_input_block_1_PARAM11_OUT_SCALE1_EU_100, Off));
 		}
 
 		[Fact]

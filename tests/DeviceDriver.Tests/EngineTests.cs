@@ -51,13 +51,15 @@ namespace DeviceDriver.Tests
 			while (Next(told) != expected) { }
 		}
 
-		private void Set(eAttributeIdx attr, eOnOfflineIdx dataset, object value)
+		private eMethodExecStatus Set(eAttributeIdx attr, eOnOfflineIdx dataset, object value)
 		{
+			eMethodExecStatus answer = eMethodExecStatus.DD_APP_STATUS_SUCCESS;
 			using (ManualResetEvent done = new ManualResetEvent(false))
 			{
-				m_Driver.AttributeComputation.SetValue(attr, dataset, value, status => done.Set());
+				m_Driver.AttributeComputation.SetValue(attr, dataset, value, status => { answer = status; done.Set(); });
 				Assert.True(done.WaitOne(10000), "SetValue not answered");
 			}
+			return answer;
 		}
 
 		private void Wait(Action<tMethodExecCallBack> request)
@@ -119,11 +121,20 @@ namespace DeviceDriver.Tests
 		}
 
 		[Fact]
+		public void AValueThatIsNoNumberIsRefusedAndChangesNothing()
+		{
+			Assert.Equal(eMethodExecStatus.meErrorAbort, Set(Unit, eOnOfflineIdx.ONLINE_INDEX, "abc"));
+			Assert.Equal("1001", Cached(Unit, eOnOfflineIdx.ONLINE_INDEX));
+			Assert.Equal(eMethodExecStatus.DD_APP_STATUS_SUCCESS, Set(Unit, eOnOfflineIdx.ONLINE_INDEX, DegF));
+		}
+
+		[Fact]
 		public void CopyDatasetCarriesTheValuesOverInBothDirections()
 		{
 			Set(TagDesc, eOnOfflineIdx.OFFLINE_INDEX, "OFFLINE");
 			Wait(done => m_Driver.AttributeComputation.CopyDataset(eOnOfflineIdx.OFFLINE_INDEX, eOnOfflineIdx.ONLINE_INDEX, done));
 			Assert.Equal("OFFLINE", Cached(TagDesc, eOnOfflineIdx.ONLINE_INDEX));
+			Assert.Equal("OFFLINE", CDeviceDriver.ConvertByteArrayToString(m_Device.Read(m_TagDescIndex, 0)));	// written to the device
 
 			m_Device.Write(m_TagDescIndex, 0, CDeviceDriver.ConvertStringToByteArray("DEVICE"));
 			Wait(done => m_Driver.AttributeComputation.RefreshDataset(eOnOfflineIdx.ONLINE_INDEX, done));
@@ -134,11 +145,11 @@ namespace DeviceDriver.Tests
 		[Fact]
 		public void RefreshDatasetRereadsTheDeviceAndInformsObservers()
 		{
-			BlockingCollection<string> unit = Observe(Unit, eOnOfflineIdx.ONLINE_INDEX);
-			Told(unit, "1001");
-			m_Device.Write(m_Device.IndexOf("sensor_transducer_1_0.PRIMARY_VALUE_UNIT").Value, 0, new byte[] { 0x03, 0xEA });
+			BlockingCollection<string> measured = Observe(CAttributeIdx.ParamIdx2ValueAttrIdx(eParamIdx.idxParam_sensor_transducer_1_0_PARAM15_PRIMARY_VALUE2_VALUE), eOnOfflineIdx.ONLINE_INDEX);
+			Told(measured, "21.5");
+			m_Device.Write(m_Device.IndexOf("sensor_transducer_1_0.PRIMARY_VALUE").Value, 0, new byte[] { 0x80, 0x41, 0xB4, 0x00, 0x00 });
 			Wait(done => m_Driver.AttributeComputation.RefreshDataset(eOnOfflineIdx.ONLINE_INDEX, done));
-			Told(unit, DegF.ToString());
+			Told(measured, "22.5");
 		}
 	}
 }
