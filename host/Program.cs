@@ -250,14 +250,16 @@ static class Program
 				Wait(done => driver.AttributeComputation.SetValue(Gui("METHODGUI_BUTTONBARABORT_ENUM"), eOnOfflineIdx.OFFLINE_INDEX, 2, s => done()));
 				continue;
 			}
-			int choice = 0;
-			if (answer != "" && (visible & 0x01) != 0 && !int.TryParse(answer, out choice))
-			{
-				Console.WriteLine("not a number");
-				continue;
-			}
+			int choice;
 			if (answer != "" && (visible & 0x01) != 0)
+			{
+				if (!int.TryParse(answer, out choice))
+				{
+					Console.WriteLine("not a number");
+					continue;
+				}
 				driver.AttributeComputation.SetValue(Gui("METHODGUI_CHOICESRESULT"), eOnOfflineIdx.OFFLINE_INDEX, choice, null);
+			}
 			else if (answer != "" && device != "")
 			{
 				bool text = driver.DeviceInteraction.DevParameterGetValue((eParamIdx)Enum.Parse(typeof(eParamIdx), device), dataset) is CParamValueString;
