@@ -105,6 +105,7 @@ static class Program
 				Console.WriteLine("error: " + e.Message);
 			}
 		}
+		driver.Stop();
 		return 0;
 	}
 
