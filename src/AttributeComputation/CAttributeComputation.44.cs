@@ -261,10 +261,10 @@ namespace DeviceDriver.AttributeComputation
             // changedFlags is 0, so no count changes.
             tParamFlags changedFlags = oldParamFlags ^ modifiedFlags;
             bool isOnline = (OnOffl == eOnOfflineIdx.ONLINE_INDEX);
-            bool isCommon = ((oldParamFlags & tParamFlags.isInited) == 0);
+            bool isCommon = ((oldParamFlags & tParamFlags.isCommon) != 0);
             bool isNotAvailChange;
             bool isAvailChange;
-            // When the update is online and isInited is clear in the old flags, the combined
+            // When the update is online and isCommon is set in the old flags, the combined
             // notAvailable bit decides. Otherwise the bit for the given data set decides:
             // notAvailableOnline or notAvailableOffline.
             if( isOnline && (isCommon != false) )
