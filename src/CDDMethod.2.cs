@@ -166,7 +166,9 @@ namespace DeviceDriver {
                             default: cancel = 1; break;
                         }
                         // The same unit code is written to both the sensor units index and the
-                        // primary value units. If cancel was set above, unit is still 0 here.
+                        // primary value units. If cancel was set above, nothing is written or sent, and no
+                        // coefficient is asked for.
+                        if (cancel == 0) {
                         item_ids[0] = __ddc__item_id(214); member_ids[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
                         eh_status = put_unsigned_value(context, item_ids[0], member_ids[0], unit);  /* Sensor Units Index */
                         if (eh_status != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -202,6 +204,7 @@ namespace DeviceDriver {
                             }
                         } while (real_02 == 0);
                         eh_status = edit_local_value(context, "\r\n        Enter coefficient C:\r\n        ", value_array, value_array, 0, "poly_copper_C", ref real_03); if (eh_status != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                        }
 
                         if (cancel == 0) {
                             // Minimum and maximum are not compared with each other, so a minimum
@@ -243,9 +246,8 @@ namespace DeviceDriver {
                                 if (boolean != 0) {
                                     eh_status = select_from_menu(context, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?" +
         "\r\n        ", value_array, subindex_array, 0, "Yes;No", ref block_mode); if (eh_status != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    // Choosing "No" here sets cancel, which sends the method
-                                    // through the abort block even though the data was already
-                                    // sent.
+                                    // Choosing "No" here leaves the block out of service; the data
+                                    // was already sent.
                                     switch (block_mode) {
                                         case 1: {
                                                 eh_status = display_message(context, "\r\n        Reading actual mode....\r\n        ", value_array, subindex_array, 0); if (eh_status != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -282,7 +284,7 @@ namespace DeviceDriver {
                                                 } else eh_status = get_acknowledgement(context, "Completed:\r\n        Block was already in auto mode.\r\n        ", value_array, subindex_array, 0);
                                                 break;
                                             }
-                                        case 2: { cancel = 1; break; }
+                                        case 2: { cancel = 0; break; }
                                         default: break;
                                     }
                                 }
@@ -291,14 +293,14 @@ namespace DeviceDriver {
                                 eh_status = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", value_array, subindex_array, 0); if (eh_status != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                         } else {
-                            // Reached when cancel was set before the coefficient entry. Clearing
-                            // it here means the final abort block below is skipped on this path.
-                            cancel = 0;
+                            // Reached when cancel was set before the coefficient entry. Keeping
+                            // it set here means the final abort block below runs on this path.
+                            cancel = 1;
                             eh_status = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", value_array, subindex_array, 0); if (eh_status != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
                     // Entered from any branch that set cancel after line 144. This includes "No"
-                    // in the summary, declining or failing the return to auto mode, and the
+                    // in the summary, failing the return to auto mode, and the
                     // earlier cancels on the paths that bypass this else.
                     if (cancel != 0) {
                         // discard_on_exit drops the values staged by this method. Values already
