@@ -184,62 +184,63 @@ namespace DeviceDriver.DDMethods {
                         oos_performed = 1;
                         break;
                     }
-                    // These writes run even when the abort choice was made, in which case
-                    // cfm_unit2 is still 0. The same code goes to both the block units index and
-                    // the sensor unit, so the primary value and the sensor value stay in one unit.
-                    item_ids[0] = __ddc__item_id(214);
-                    member_ids[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
-                    return_val = put_unsigned_value(context, item_ids[0], member_ids[0], cfm_unit2);
-                    if (return_val != 0)
-                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    item_ids[0] = __ddc__item_id(699);
-                    member_ids[0] = 0;
-                    return_val = put_unsigned_value(context, item_ids[0], member_ids[0], cfm_unit2);
-                    if (return_val != 0)
-                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    // First device write of the wizard: it sends the sensor type and units before
-                    // any coefficient is entered. The coefficients and range are only sent after
-                    // the confirmation below.
-                    return_val = send_all_values(context);
-                    if (return_val != 0)
-                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    // Repeats until R0 is within 40 to 1050 inclusive. For example, 39.9 is
-                    // rejected and 40.0 is accepted.
-                    do {
-                        return_val = edit_local_value(context, "\r\n        Enter polynomial nickel coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", prompt_ids, prompt_ids, (byte)0, "poly_nickel_R0", ref coeff_R0);
+                    // These writes are skipped when the abort choice was made. The same code goes
+                    // to both the block units index and the sensor unit, so the primary value and
+                    // the sensor value stay in one unit.
+                    if (oos_performed == 0) {
+                        item_ids[0] = __ddc__item_id(214);
+                        member_ids[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
+                        return_val = put_unsigned_value(context, item_ids[0], member_ids[0], cfm_unit2);
                         if (return_val != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        if ((coeff_R0 < 40) || (coeff_R0 > 1050)) {
-                            return_val = get_acknowledgement(context, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", prompt_ids, confirm_msgs, (byte)0);
-                            if (return_val != 0)
-                                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        }
-                    }
-                    while ((coeff_R0 < 40) || (coeff_R0 > 1050));
-                    // Coefficient A is taken without any range check; any float, including zero,
-                    // is accepted.
-                    return_val = edit_local_value(context, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", prompt_ids, prompt_ids, (byte)0, "poly_nickel_A", ref coeff_R1);
-                    if (return_val != 0)
-                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    // B must be nonzero; an exact 0 is rejected and the prompt repeats, while any
-                    // other value, however small, passes. C, entered next, is not checked.
-                    do {
-                        return_val = edit_local_value(context, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", prompt_ids, prompt_ids, (byte)0, "poly_nickel_B", ref coeff_R2);
+                        item_ids[0] = __ddc__item_id(699);
+                        member_ids[0] = 0;
+                        return_val = put_unsigned_value(context, item_ids[0], member_ids[0], cfm_unit2);
                         if (return_val != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        if (coeff_R2 == 0) {
-                            return_val = get_acknowledgement(context, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", prompt_ids, confirm_msgs, (byte)0);
+                        // First device write of the wizard: it sends the sensor type and units before
+                        // any coefficient is entered. The coefficients and range are only sent after
+                        // the confirmation below.
+                        return_val = send_all_values(context);
+                        if (return_val != 0)
+                            method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                        // Repeats until R0 is within 40 to 1050 inclusive. For example, 39.9 is
+                        // rejected and 40.0 is accepted.
+                        do {
+                            return_val = edit_local_value(context, "\r\n        Enter polynomial nickel coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", prompt_ids, prompt_ids, (byte)0, "poly_nickel_R0", ref coeff_R0);
                             if (return_val != 0)
                                 method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                            if ((coeff_R0 < 40) || (coeff_R0 > 1050)) {
+                                return_val = get_acknowledgement(context, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", prompt_ids, confirm_msgs, (byte)0);
+                                if (return_val != 0)
+                                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                            }
                         }
+                        while ((coeff_R0 < 40) || (coeff_R0 > 1050));
+                        // Coefficient A is taken without any range check; any float, including zero,
+                        // is accepted.
+                        return_val = edit_local_value(context, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", prompt_ids, prompt_ids, (byte)0, "poly_nickel_A", ref coeff_R1);
+                        if (return_val != 0)
+                            method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                        // B must be nonzero; an exact 0 is rejected and the prompt repeats, while any
+                        // other value, however small, passes. C, entered next, is not checked.
+                        do {
+                            return_val = edit_local_value(context, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", prompt_ids, prompt_ids, (byte)0, "poly_nickel_B", ref coeff_R2);
+                            if (return_val != 0)
+                                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                            if (coeff_R2 == 0) {
+                                return_val = get_acknowledgement(context, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", prompt_ids, confirm_msgs, (byte)0);
+                                if (return_val != 0)
+                                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                            }
+                        }
+                        while (coeff_R2 == 0);
+                        return_val = edit_local_value(context, "\r\n        Enter coefficient C:\r\n        ", prompt_ids, prompt_ids, (byte)0, "poly_nickel_C", ref coeff_R3);
+                        if (return_val != 0)
+                            method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
-                    while (coeff_R2 == 0);
-                    return_val = edit_local_value(context, "\r\n        Enter coefficient C:\r\n        ", prompt_ids, prompt_ids, (byte)0, "poly_nickel_C", ref coeff_R3);
-                    if (return_val != 0)
-                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // This check makes the range prompts and the write step depend on the unit
-                    // menu not having been aborted. The coefficients were already asked for by
-                    // that point, even after an abort.
+                    // menu not having been aborted. After an abort, no coefficient was asked for.
                     if (oos_performed == 0) {
                         // No check that the minimum is below the maximum, and neither value is
                         // compared with the chosen unit.
@@ -296,10 +297,9 @@ namespace DeviceDriver.DDMethods {
                             oos_performed = 1;
                             break;
                         }
-                        // Reached only after the data was sent. Declining the auto prompt sets the
-                        // abort flag, but this success branch still ends with the "successfully
-                        // completed" message. The abort handling further down then also runs,
-                        // because the flag is now set.
+                        // Reached only after the data was sent. Declining the auto prompt leaves the
+                        // abort flag clear, and this success branch ends with the "successfully
+                        // completed" message.
                         if (oos_performed == 0) {
                             if (auto_performed != 0) {
                                 // Same mode-restore sequence as the abort path below: it re-reads
@@ -370,7 +370,7 @@ namespace DeviceDriver.DDMethods {
                                     }
                                     break;
                                 case 2:
-                                    oos_performed = 1;
+                                    oos_performed = 0;
                                     break;
                                 }
                             }
@@ -380,10 +380,10 @@ namespace DeviceDriver.DDMethods {
                         }
                     }
                     else {
-                        // Reached when the unit menu was aborted. The flag is cleared here, so the
-                        // final abort block is skipped. The unit codes and sensor type were
-                        // already sent to the device, and auto mode is not offered.
-                        oos_performed = 0;
+                        // Reached when the unit menu was aborted. The flag stays set, so the final
+                        // abort block below discards the staged values and offers auto mode. The unit
+                        // codes and sensor type were not sent to the device.
+                        oos_performed = 1;
                         return_val = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", prompt_ids, confirm_msgs, (byte)0);
                         if (return_val != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -403,8 +403,8 @@ namespace DeviceDriver.DDMethods {
                     return_val = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", prompt_ids, confirm_msgs, (byte)0);
                     if (return_val != 0)
                         method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    // Can run after the success path too, when the user declined auto mode there;
-                    // in that case the same question is asked a second time.
+                    // Can run after the success path too, when the return to auto mode failed
+                    // there; in that case the same question is asked a second time.
                     if (auto_performed != 0) {
                         return_val = select_from_menu(context, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", prompt_ids, confirm_msgs, (byte)0, "Yes;No", ref act_mode);
                         if (return_val != 0)
