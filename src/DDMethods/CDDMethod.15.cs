@@ -77,7 +77,7 @@ namespace DeviceDriver.DDMethods
             	}
 
             	tmp = get_unsigned_value(context, __ddc__item_id(606), 0, ref tb_lo_limit1); 
-            	tmp = get_unsigned_value(context, __ddc__item_id(606), 0, ref tb_lo_limit2); 
+            	tmp = get_unsigned_value(context, __ddc__item_id(696), 0, ref tb_lo_limit2); 
             	tmp = get_unsigned_value(context, __ddc__item_id(615), 0, ref t_changed); 
             	tmp = get_unsigned_value(context, __ddc__item_id(705), 0, ref t_changed_temp); 
             	// Settings from the old sensor are cleared only when at least one of the two
