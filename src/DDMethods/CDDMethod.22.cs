@@ -426,7 +426,7 @@ namespace DeviceDriver.DDMethods
                 for (int idx = 0; idx < _string.Length; idx++)
                     _string[idx] = 0;
 
-				for (int iLoop = 0; iLoop < statusText.Length && iLoop <= maxlen; iLoop++)
+				for (int iLoop = 0; iLoop < statusText.Length && iLoop < maxlen - 1; iLoop++)
 				{
 					char aChar = statusText[iLoop];
 					byte[] byteArray = new byte[5];
@@ -1016,6 +1016,11 @@ namespace DeviceDriver.DDMethods
                     //Wait until send is done
                     Thread.Sleep(100);
                     waitingTime += 100;
+                    if (waitingTime >= 10000)
+                    {
+                        ret = eBIRC.BLTIN_FAIL_COMM_ERROR;
+                        break;
+                    }
                 }
 
                 // The backup entry is removed only after an offline write has finished, whether it
