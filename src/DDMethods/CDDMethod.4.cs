@@ -324,6 +324,8 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD8_method_polyn
                         }
                  }
 
+                if (criticalErrorOccured == 0)
+                {
                 // The same unit code is written to two places, the UNITS_INDEX member of item 205
                 // and item 609. The menu prompt calls these the primary value unit and the sensor
                 // value unit, and both must agree.
@@ -615,14 +617,13 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD8_method_polyn
 
                                 case 2 :
                                      {
-                                     criticalErrorOccured = 1;
+                                     criticalErrorOccured = 0;
                                      break ;
                                     }
                                  }
                           }
-                        // This completion message is shown even when the user chose not to return
-                        // to auto mode, because that choice only sets criticalErrorOccured inside
-                        // this block.
+                        // This completion message is also shown when the user chose not to return
+                        // to auto mode.
                         ErrorCode = get_acknowledgement (context , "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        " , aIdx , varSubIdx , 0 ) ;
 
                         if(ErrorCode != 0)
@@ -640,6 +641,7 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD8_method_polyn
                         if(ErrorCode != 0)
                             method_abort(context , "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                   }
+                }
 
                 }
 
