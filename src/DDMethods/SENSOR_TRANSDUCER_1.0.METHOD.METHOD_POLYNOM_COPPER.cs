@@ -498,6 +498,11 @@ namespace DeviceDriver.DDMethods
 
           } // end switch
 
+        }// not in abort
+
+        if (abort == 0)
+        {
+
 
 
 
@@ -509,8 +514,7 @@ namespace DeviceDriver.DDMethods
             // both units match.
             item_id_2[0] = __ddc__item_id(205);
             member_id_2[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
-            // This write runs even when abort was just set, in which case gDD_method_var_6 is
-            // still 0.
+            // This write runs only when a unit was selected in the menu above.
             lRetVal = put_unsigned_value(_context, item_id_2[0], member_id_2[0], gDD_method_var_6);
 
             if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1003,7 +1007,7 @@ namespace DeviceDriver.DDMethods
                     {
 
                       //Variables to set
-                      abort = 0x1;
+                      abort = 0x0;
                       break;
                     }
 
