@@ -674,13 +674,12 @@ namespace DeviceDriver.DDMethods
 								break;
 
 							case 2:
-								ending = 1;
+								ending = 0;
 								break;
 						}
 					}
 
-					// This final message is reached even when the user declined auto mode, because
-					// that No only sets ending and does not skip this call.
+					// This final message is also reached when the user declined auto mode.
 					iRet = get_acknowledgement(m,
 						/*MsgText:*/ "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ",
 						dummy0,
@@ -692,9 +691,9 @@ namespace DeviceDriver.DDMethods
 			}
 			else
 			{
-				// ending is cleared after the coefficient-menu abort, so the abort block below is
-				// skipped. No discard and no offer to restore auto mode happen on this path.
-				ending = 0;
+				// ending stays set after the coefficient-menu abort, so the abort block below
+				// discards and offers to restore auto mode.
+				ending = 1;
 				iRet = get_acknowledgement(m,
 				    /*MsgText:*/ "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ",
 					dummy0,
