@@ -272,6 +272,24 @@ namespace DeviceDriver.Tests
 		}
 
 		[Fact]
+		public void AbortAtTheUnitMenuWritesNothingAndOffersAutoMode()
+		{
+			byte[] unit = Device("sensor_transducer_2_0.PRIMARY_VALUE_UNIT"), type = Device("sensor_transducer_2_0.SENSOR_TYPE");
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_2.0.METHOD.METHOD_POLYNOM_NICKEL", Online, "", "1", "", "1", "5", "", "", "1"));
+			Assert.Equal(unit, Device("sensor_transducer_2_0.PRIMARY_VALUE_UNIT"));
+			Assert.Equal(type, Device("sensor_transducer_2_0.SENSOR_TYPE"));
+			Assert.Equal(new byte[] { 0x08 }, Device("sensor_transducer_2_0.MODE_BLK", 2));
+		}
+
+		[Fact]
+		public void DecliningAutoModeAfterTheWriteEndsTheWizardAsCompleted()
+		{
+			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_1.0.METHOD.METHOD_POLYNOM_COPPER", Online, "", "1", "", "1", "1", "50", "0.00427", "0.0001", "0", "-50", "150", "1", "2"));
+			Assert.Contains("Method successfully completed!", m_Prompts.Last());
+			Assert.DoesNotContain(m_Prompts, p => p.Contains("Method aborted!"));
+		}
+
+		[Fact]
 		public void TwoWireCompensationIsCalculatedFromTheCable()
 		{
 			Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_1.0.METHOD.METHOD_CALC_2WIRE_COMP", Online, "", "1", "", "1", "1", "2", "0.5", "10", "", "1", "1"));
