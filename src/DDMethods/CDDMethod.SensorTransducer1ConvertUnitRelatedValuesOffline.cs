@@ -20,10 +20,10 @@ namespace DeviceDriver.DDMethods
       // The cast is outside the try and before the context exists. If me is not a
       // CProducerConsumer, the InvalidCastException leaves at once: no error is emitted and
       // TerminateMethod is never called.
-      CProducerConsumer ST = (CProducerConsumer)me;
+      CProducerConsumer pc = (CProducerConsumer)me;
       // The context is created before the try so the finally block can always terminate it. Its
       // method name is the same text used in both error messages.
-      CDDMethodContext localMethCtxt = new CDDMethodContext(ST,
+      CDDMethodContext localMethCtxt = new CDDMethodContext(pc,
       attr, OnOffl, "SENSOR_TRANSDUCER_1.0.METHOD.METHOD_CONVERT_UNIT_RELATED_VALUES_OFFLINE");
       try
       {
@@ -39,33 +39,33 @@ namespace DeviceDriver.DDMethods
         byte li_device_family_hcf = 0 ;
         // This is filled from item 609 and holds the target unit code that ends up in 580. It is
         // overwritten with 1001 when the current code is 1281 or 1243.
-        uint li_new_press_unit = 0 ;
+        uint li_new_unit = 0 ;
         // This is filled from item 580, the unit the stored values are in now. The same item
         // receives the new code at the end.
-        uint li_cur_press_unit = 0 ;
-        byte li_dirty = 0 ;
+        uint li_cur_unit = 0 ;
+        byte li_is_online = 0 ;
         try
         {
           // Item 581 is read before anything else. When it is nonzero, no other item is read or
           // written.
-          returnCode = get_unsigned_value(localMethCtxt,__ddc__item_id(581),0,ref li_dirty);
+          returnCode = get_unsigned_value(localMethCtxt,__ddc__item_id(581),0,ref li_is_online);
           // Everything that follows, including the unit write and the save, runs only when item
           // 581 reads 0. Any other value makes the method do nothing but create and terminate the
           // context.
-          if (li_dirty == 0)
+          if (li_is_online == 0)
           {
             // The family value is read on every pass, even though it matters only for item 847.
             returnCode = get_unsigned_value(localMethCtxt,__ddc__item_id(654),0,ref li_device_family_hcf);
-            returnCode = get_unsigned_value(localMethCtxt,__ddc__item_id(609),0,ref li_new_press_unit);
-            returnCode = get_unsigned_value(localMethCtxt,__ddc__item_id(580),0,ref li_cur_press_unit);
+            returnCode = get_unsigned_value(localMethCtxt,__ddc__item_id(609),0,ref li_new_unit);
+            returnCode = get_unsigned_value(localMethCtxt,__ddc__item_id(580),0,ref li_cur_unit);
             // This if has no braces, so its body is the whole if/else-if chain that ends with the
             // test on 1243. The unit write and the save below sit outside it. When the new and
             // current codes are equal, no value is touched, yet 580 is still rewritten with the
             // same code and the save still runs. Each else-if after a switch binds to the inner
             // test on the current code, not to this inequality test.
-            if (li_new_press_unit != li_cur_press_unit)
-              if (li_cur_press_unit == 1000)
-                switch (li_new_press_unit)
+            if (li_new_unit != li_cur_unit)
+              if (li_cur_unit == 1000)
+                switch (li_new_unit)
                 {
                   // Targets 1001 and 1342 share one body, so both receive the same numbers. The
                   // arithmetic below subtracts 273.15 from points, which is Kelvin to Celsius.
@@ -618,8 +618,8 @@ namespace DeviceDriver.DDMethods
                     // is converted, but that code still reaches 580 below.
                     break;
                 }
-              else if (li_cur_press_unit == 1001 || li_cur_press_unit == 1342)
-                switch (li_new_press_unit)
+              else if (li_cur_unit == 1001 || li_cur_unit == 1342)
+                switch (li_new_unit)
                 {
                   // Source 1001 or 1342, handled with Celsius arithmetic, to Kelvin.
                   case 1000 :
@@ -1127,8 +1127,8 @@ namespace DeviceDriver.DDMethods
                     }
                     break;
                 }
-              else if (li_cur_press_unit == 1002)
-                switch (li_new_press_unit)
+              else if (li_cur_unit == 1002)
+                switch (li_new_unit)
                 {
                   // Fahrenheit to Kelvin.
                   case 1000 :
@@ -1639,8 +1639,8 @@ namespace DeviceDriver.DDMethods
                     }
                     break;
                 }
-              else if (li_cur_press_unit == 1003)
-                switch (li_new_press_unit)
+              else if (li_cur_unit == 1003)
+                switch (li_new_unit)
                 {
                   // Rankine to Kelvin. Both scales start at zero, so every item is only divided by
                   // 1.8.
@@ -2149,10 +2149,10 @@ namespace DeviceDriver.DDMethods
                     }
                     break;
                 }
-              else if (li_cur_press_unit == 1281)
-                li_new_press_unit = 1001;
-              else if (li_cur_press_unit == 1243)
-                li_new_press_unit = 1001;
+              else if (li_cur_unit == 1281)
+                li_new_unit = 1001;
+              else if (li_cur_unit == 1243)
+                li_new_unit = 1001;
             // This runs whenever 581 read 0, whichever branch was taken above. When the current
             // code was 1281 or 1243, the new code was replaced by 1001 at the end of the chain. In
             // that case 580 becomes 1001 whatever 609 holds, and no stored value is converted.
@@ -2161,7 +2161,7 @@ namespace DeviceDriver.DDMethods
             // written only after all values. If an exception stops the sequence partway, the items
             // already written hold converted numbers while 580 still names the old unit, and the
             // save below is not reached.
-            returnCode = put_unsigned_value(localMethCtxt,__ddc__item_id(580),0,li_new_press_unit);
+            returnCode = put_unsigned_value(localMethCtxt,__ddc__item_id(580),0,li_new_unit);
             // This is reached only when item 581 read 0 and no exception occurred, after the unit
             // code has been written.
             save_on_exit(localMethCtxt);

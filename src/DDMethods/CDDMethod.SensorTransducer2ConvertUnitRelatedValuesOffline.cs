@@ -14,7 +14,7 @@ namespace DeviceDriver.DDMethods
         /// <summary>
         /// Converts this block's temperature values from the unit code in item 671 to the code in
         /// item 699. Each result is rounded, the new code is written into 671 and the changes are
-        /// saved. This happens only when the status byte read from item 581 is 0. The code's own
+        /// saved. This happens only when the byte read from item 581 (is_online) is 0. The code's own
         /// comments map 1000, 1001, 1002 and 1003 to DEG_K, DEG_C, DEG_F and DEG_R, and 1342 is
         /// handled wherever 1001 is.
         /// </summary>
@@ -26,11 +26,11 @@ namespace DeviceDriver.DDMethods
             // The cast goes through object so it compiles without a declared conversion between
             // the two types. If me is not a CProducerConsumer, it throws InvalidCastException
             // here, before the try, so no error is emitted and TerminateMethod is not called.
-            CProducerConsumer cpscmp = (CProducerConsumer)(object)me;
+            CProducerConsumer pc = (CProducerConsumer)me;
             // The method name string is repeated in both abort messages below, so keep all three
             // copies identical. The context is built outside the try, so a failure in this
             // constructor also skips TerminateMethod.
-            CDDMethodContext ctxt = new CDDMethodContext(cpscmp, attr, OnOffl,"SENSOR_TRANSDUCER_2.0.METHOD.METHOD_CONVERT_UNIT_RELATED_VALUES_OFFLINE");
+            CDDMethodContext ctxt = new CDDMethodContext(pc, attr, OnOffl,"SENSOR_TRANSDUCER_2.0.METHOD.METHOD_CONVERT_UNIT_RELATED_VALUES_OFFLINE");
             try{
 				// result_ receives the return code of every get and put but is overwritten at each
 				// step. Inside each conversion it is also reused as the sign flag for rounding: 0
@@ -47,39 +47,39 @@ namespace DeviceDriver.DDMethods
 				// Starts at 0, so item 847 is converted only when the read of item 744 actually
 				// stores 1. Any other value leaves 847 untouched.
 				byte unit_cod=0;
-				// hard_new and hard_old are the unit codes read from items 699 and 671. hard_new
+				// new_unit and cur_unit are the unit codes read from items 699 and 671. new_unit
 				// is also the value stored into 671 at the end.
-				uint hard_new=0;
-				uint hard_old=0;
+				uint new_unit=0;
+				uint cur_unit=0;
 				// Starts at 0, so the gate below passes unless the read of item 581 stores a
 				// non-zero value.
-				byte status=0;
+				byte is_online=0;
 				    // Reading fetched variables
-					result_=get_unsigned_value(ctxt,__ddc__item_id(581),0,ref status);
-				// When the status is non-zero, nothing is read, converted or written. Item 671
+					result_=get_unsigned_value(ctxt,__ddc__item_id(581),0,ref is_online);
+				// When is_online is non-zero, nothing is read, converted or written. Item 671
 				// keeps its old code and save_on_exit is not called.
-				if(status==0){
+				if(is_online==0){
 					    // Reading fetched variables
 					result_=get_unsigned_value(ctxt,__ddc__item_id(744),0,ref unit_cod);
 				    // Both codes are read before any value changes. Item 671 is overwritten only
-				    // after all conversions, so hard_old still reflects the unit the stored values
+				    // after all conversions, so cur_unit still reflects the unit the stored values
 				    // are in.
-				    result_=get_unsigned_value(ctxt,__ddc__item_id(699),0,ref hard_new);
-				    result_=get_unsigned_value(ctxt,__ddc__item_id(671),0,ref hard_old);
+				    result_=get_unsigned_value(ctxt,__ddc__item_id(699),0,ref new_unit);
+				    result_=get_unsigned_value(ctxt,__ddc__item_id(671),0,ref cur_unit);
 				
 				    // Equal codes skip all conversion, but 671 is still rewritten with the same
 				    // code and save_on_exit still runs. Because 671 matches 699 after a successful
 				    // run, a second run converts nothing again.
-				    if(hard_new!=hard_old){
+				    if(new_unit!=cur_unit){
 				        // From kelvin. A target code that matches no case in this switch converts
 				        // nothing, yet 671 still receives that code below.
-				        if (hard_old==1000){ // hard_old == DEG_K
-				            switch(hard_new){
+				        if (cur_unit==1000){ // cur_unit == DEG_K
+				            switch(new_unit){
 				
 				                // Kelvin to Celsius, one body shared by 1001 and 1342. Offset
 				                // values subtract 273.15. Difference values (items 711 and 847)
 				                // stay unchanged, because both scales use the same step size.
-				                case 1001: // hard_new == DEG_C
+				                case 1001: // new_unit == DEG_C
 				                    case 1342:
 				
 				                        result_=get_float_value(ctxt,__ddc__item_id(700),0,ref val_it);
@@ -111,10 +111,8 @@ namespace DeviceDriver.DDMethods
 				                        result_=put_float_value(ctxt,__ddc__item_id(700),0,val_it);
 				
 				                        result_=get_float_value(ctxt,__ddc__item_id(711),0,ref val_it);
-				                        // The assignment leaves the value as it is, so item 711 is
-				                        // only rounded to two decimals in this direction; a 10 K
+				                        // Item 711 is only rounded to two decimals in this direction; a 10 K
 				                        // span stays 10.
-				                        val_it=(float)(val_it);
 				                        if(val_it>=0) result_=0;
 				                        else result_=1;
 				                        val_it*=100;
@@ -213,7 +211,6 @@ namespace DeviceDriver.DDMethods
 				                        // difference rule, so it changes only by rounding.
 				                        if(unit_cod==1){
 				                            result_=get_float_value(ctxt,__ddc__item_id(847),0,ref val_it);
-				                            val_it=(float)(val_it);
 				                            if(val_it>=0) result_=0;
 				                            else result_=1;
 				                            val_it*=100;
@@ -226,7 +223,7 @@ namespace DeviceDriver.DDMethods
 				
 				                // Kelvin to Fahrenheit. Offset values use (K-273.15)*1.8+32, and
 				                // difference values are multiplied by 1.8 with no offset.
-				                case 1002: // hard_new == DEG_F
+				                case 1002: // new_unit == DEG_F
 				
 				                        result_=get_float_value(ctxt,__ddc__item_id(700),0,ref val_it);
 				                        // Example: 300 K gives 26.85*1.8+32 = 80.33 F; 0 K gives
@@ -350,7 +347,7 @@ namespace DeviceDriver.DDMethods
 				                // Kelvin to Rankine. Both scales start at absolute zero, so offset
 				                // and difference values alike are only multiplied by 1.8.
 				                case 1003:
-				                        // hard_new == DEG_R
+				                        // new_unit == DEG_R
 				
 				                        result_=get_float_value(ctxt,__ddc__item_id(700),0,ref val_it);
 				                        // Example: 300 K gives 540 R and 273.15 K gives 491.67 R.
@@ -466,15 +463,15 @@ namespace DeviceDriver.DDMethods
 				                        break;
 				            }      // end UNIT_DEGREES_K
 				        }
-				        else if (hard_old==1001 || hard_old==1342){ // hard_old == DEG_C
+				        else if (cur_unit==1001 || cur_unit==1342){ // cur_unit == DEG_C
 				            // From Celsius, either 1001 or 1342. A change between 1001 and 1342
 				            // matches no case here, so nothing is converted and only the new code
 				            // is stored.
-				            switch(hard_new){
+				            switch(new_unit){
 				                // Celsius to kelvin. Offset values add 273.15, and difference
 				                // values stay as they are apart from rounding.
 				                case 1000:
-				                    // hard_new == DEG_K
+				                    // new_unit == DEG_K
 				                    result_=get_float_value(ctxt,__ddc__item_id(700),0,ref val_it);
 				                    // Example: 25 C gives 298.15 K and -273.15 C gives 0. Values
 				                    // below -273.15 come out negative and round away from zero.
@@ -489,7 +486,6 @@ namespace DeviceDriver.DDMethods
 				                    result_=get_float_value(ctxt,__ddc__item_id(711),0,ref val_it);
 				                    // Item 711 is unchanged by the formula; only the two-decimal
 				                    // rounding applies.
-				                    val_it=(float)(val_it);
 				                    if(val_it>=0) result_=0;
 				                    else result_=1;
 				                    val_it*=100;
@@ -581,7 +577,6 @@ namespace DeviceDriver.DDMethods
 				                        result_=get_float_value(ctxt,__ddc__item_id(847),0,ref val_it);
 				                        // Item 847 is unchanged apart from rounding, for the same
 				                        // reason as item 711.
-				                        val_it=(float)(val_it);
 				                        if(val_it>=0) result_=0;
 				                        else result_=1;
 				                        val_it*=100;
@@ -594,7 +589,7 @@ namespace DeviceDriver.DDMethods
 				                // Celsius to Fahrenheit. Offset values use C*1.8+32, and
 				                // difference values are multiplied by 1.8.
 				                case 1002:
-				                    // hard_new == DEG_F
+				                    // new_unit == DEG_F
 				                    result_=get_float_value(ctxt,__ddc__item_id(700),0,ref val_it);
 				                    // Example: 25 C gives 77 F, and -40 C gives -40 F, where the
 				                    // negative sign flag makes the rounding go away from zero.
@@ -709,7 +704,7 @@ namespace DeviceDriver.DDMethods
 				                // and then multiplied by 1.8, while difference values are only
 				                // multiplied.
 				                case 1003:
-				                    // hard_new == DEG_R
+				                    // new_unit == DEG_R
 				                    result_=get_float_value(ctxt,__ddc__item_id(700),0,ref val_it);
 				                    // Example: 25 C gives 298.15*1.8 = 536.67 R. The parentheses
 				                    // are needed, because 25+273.15*1.8 would give 516.67.
@@ -822,13 +817,13 @@ namespace DeviceDriver.DDMethods
 				                    break;
 				            }      // end UNIT_DEGREES_C
 				        }
-				        else if (hard_old==1002){ // hard_old == DEG_F
+				        else if (cur_unit==1002){ // cur_unit == DEG_F
 				            // From Fahrenheit.
-				            switch(hard_new){
+				            switch(new_unit){
 				                // Fahrenheit to kelvin. Offset values use (F-32)/1.8+273.15, and
 				                // difference values are divided by 1.8.
 				                case 1000:
-				                    // hard_new == DEG_K
+				                    // new_unit == DEG_K
 				                    result_=get_float_value(ctxt,__ddc__item_id(700),0,ref val_it);
 				                    // Example: 77 F gives 45/1.8+273.15 = 298.15 K, and 32 F gives
 				                    // 273.15 K. The literal 32 is an int and is promoted to float.
@@ -942,7 +937,7 @@ namespace DeviceDriver.DDMethods
 				
 				                // Fahrenheit to Celsius for 1001 and 1342 alike. Offset values use
 				                // (F-32)/1.8, and difference values are divided by 1.8.
-				                case 1001: // hard_new == DEG_C
+				                case 1001: // new_unit == DEG_C
 				                    case 1342:
 				
 				                        result_=get_float_value(ctxt,__ddc__item_id(700),0,ref val_it);
@@ -1062,7 +1057,7 @@ namespace DeviceDriver.DDMethods
 				                // Fahrenheit to Rankine. The step size is the same, so offset
 				                // values add 459.67 and difference values are only rounded.
 				                case 1003:
-				                        // hard_new == DEG_R
+				                        // new_unit == DEG_R
 				
 				                        result_=get_float_value(ctxt,__ddc__item_id(700),0,ref val_it);
 				                        // Example: 77 F gives 536.67 R, and -459.67 F gives 0.
@@ -1076,7 +1071,6 @@ namespace DeviceDriver.DDMethods
 				
 				                        result_=get_float_value(ctxt,__ddc__item_id(711),0,ref val_it);
 				                        // Item 711 is unchanged apart from rounding.
-				                        val_it=(float)(val_it);
 				                        if(val_it>=0) result_=0;
 				                        else result_=1;
 				                        val_it*=100;
@@ -1164,7 +1158,6 @@ namespace DeviceDriver.DDMethods
 				                            result_=get_float_value(ctxt,__ddc__item_id(847),0,ref val_it);
 				                            // Item 847 is unchanged apart from rounding, like item
 				                            // 711.
-				                            val_it=(float)(val_it);
 				                            if(val_it>=0) result_=0;
 				                            else result_=1;
 				                            val_it*=100;
@@ -1175,16 +1168,16 @@ namespace DeviceDriver.DDMethods
 				                        break;
 				
 				                case 1002:
-				                    // hard_new == DEG_F
+				                    // new_unit == DEG_F
 				                    break;
 				            }      // end UNIT_DEGREES_F
 				        }
-				        else if (hard_old==1003){ // hard_old == DEG_R
+				        else if (cur_unit==1003){ // cur_unit == DEG_R
 				            // From Rankine.
-				            switch(hard_new){
+				            switch(new_unit){
 				                // Rankine to kelvin. Both scales start at absolute zero, so every
 				                // converted value, offset or difference, is divided by 1.8.
-				                case 1000: // hard_new == DEG_K
+				                case 1000: // new_unit == DEG_K
 				                    result_=get_float_value(ctxt,__ddc__item_id(700),0,ref val_it);
 				                    // Example: 536.67 R gives 298.15 K, and 491.67 R gives 273.15
 				                    // K.
@@ -1300,7 +1293,7 @@ namespace DeviceDriver.DDMethods
 				
 				                // Rankine to Celsius for 1001 and 1342 alike. Offset values use
 				                // (R-491.67)/1.8, and difference values are divided by 1.8.
-				                case 1001: // hard_new == DEG_C
+				                case 1001: // new_unit == DEG_C
 				                    case 1342:
 				
 				                        result_=get_float_value(ctxt,__ddc__item_id(700),0,ref val_it);
@@ -1419,7 +1412,7 @@ namespace DeviceDriver.DDMethods
 				                // Rankine to Fahrenheit. Offset values subtract 459.67, and
 				                // difference values are only rounded.
 				                case 1002:
-				                        // hard_new == DEG_F
+				                        // new_unit == DEG_F
 				
 				                        result_=get_float_value(ctxt,__ddc__item_id(700),0,ref val_it);
 				                        // Example: 536.67 R gives 77 F, and 0 R gives -459.67 F.
@@ -1434,7 +1427,6 @@ namespace DeviceDriver.DDMethods
 				                        result_=get_float_value(ctxt,__ddc__item_id(711),0,ref val_it);
 				                        // Item 711 is unchanged apart from rounding, since both
 				                        // scales share a step size.
-				                        val_it=(float)(val_it);
 				                        if(val_it>=0) result_=0;
 				                        else result_=1;
 				                        val_it*=100;
@@ -1522,7 +1514,6 @@ namespace DeviceDriver.DDMethods
 				                            result_=get_float_value(ctxt,__ddc__item_id(847),0,ref val_it);
 				                            // Item 847 is unchanged apart from rounding, like item
 				                            // 711.
-				                            val_it=(float)(val_it);
 				                            if(val_it>=0) result_=0;
 				                            else result_=1;
 				                            val_it*=100;
@@ -1535,16 +1526,16 @@ namespace DeviceDriver.DDMethods
 				            }      // end UNIT_DEGREES_RANKINE
 				        }
 				        // konvert
-				        else if(hard_old==1281) hard_new=1001;
-				        else if(hard_old==1243) hard_new=1001;
+				        else if(cur_unit==1281) new_unit=1001;
+				        else if(cur_unit==1243) new_unit=1001;
 				    }
 				    // Stores the target code as the current unit once conversion is done. This
-				    // runs whenever the status gate passed, even when no case matched and nothing
+				    // runs whenever the is_online gate passed, even when no case matched and nothing
 				    // was converted. When the old code is 1281 or 1243 and differs from 699,
-				    // hard_new is forced to 1001 just above. In that case 671 becomes 1001 without
+				    // new_unit is forced to 1001 just above. In that case 671 becomes 1001 without
 				    // any value being converted, and item 699 keeps the code that was read.
-				    result_=put_unsigned_value(ctxt,__ddc__item_id(671),0,hard_new);
-				    // Reached only on this path. A non-zero status, or an exception anywhere
+				    result_=put_unsigned_value(ctxt,__ddc__item_id(671),0,new_unit);
+				    // Reached only on this path. A non-zero is_online, or an exception anywhere
 				    // above, means save_on_exit is not called.
 				    save_on_exit(ctxt);
 				}
