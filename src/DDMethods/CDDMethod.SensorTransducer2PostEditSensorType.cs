@@ -17,33 +17,33 @@ namespace DeviceDriver.DDMethods
     {
         internal static void DDMethod_attrIdx_sensor_transducer_2_0_METHOD14_method_post_edit_sensor_type_cil_method_definition_attr(CAttributeComputation /* DD.DeviceDriver.AttributeComputation.CAttributeComputation */ me, eAttributeIdx attr, eOnOfflineIdx OnOffl) 
         {
-			CProducerConsumer ApplInt /* DD.DeviceDriver.AttributeComputation.CProducerConsumer */ = (CProducerConsumer)(object) me;
+			CProducerConsumer pc /* DD.DeviceDriver.AttributeComputation.CProducerConsumer */ = (CProducerConsumer)me;
 			// The method name string identifies this method in the context and matches the name
 			// used in the abort messages.
-			CDDMethodContext context /* CDDMethod.CDDMethodContext */ = new CDDMethodContext(ApplInt, attr, OnOffl, "SENSOR_TRANSDUCER_2.0.METHOD.METHOD_POST_EDIT_SENSOR_TYPE");
+			CDDMethodContext context /* CDDMethod.CDDMethodContext */ = new CDDMethodContext(pc, attr, OnOffl, "SENSOR_TRANSDUCER_2.0.METHOD.METHOD_POST_EDIT_SENSOR_TYPE");
 			try 
         	{
             	int tmp = 0; 
             	UInt32 sensor_type_temp = 0; 
-            	UInt32 cache = 0; 
-            	UInt32 tb_lo_limit1 = 0; 
-            	UInt32 tb_lo_limit2 = 0; 
-            	UInt32 tb_up_limit1 = 0; 
-            	UInt32 tb_up_limit2 = 0; 
+            	UInt32 pv_unit = 0; 
+            	UInt32 dl_cpd_tag_part_ident = 0; 
+            	UInt32 dl_cpd_tag_part_order_num = 0; 
+            	UInt32 param_rejected1 = 0; 
+            	UInt32 param_rejected2 = 0; 
             	UInt32 t_changed = 0; 
             	UInt32 t_changed_temp = 0; 
-            	UInt32 config_err1 = 0; 
+            	UInt32 param_rejected3 = 0; 
             	byte write_mode = 0; 
 
             	tmp = get_unsigned_value(context, __ddc__item_id(1775), 0, ref write_mode); 
 
             	tmp = get_unsigned_value(context, __ddc__item_id(705), 0, ref sensor_type_temp); 
-            	tmp = get_unsigned_value(context, __ddc__item_id(699), 0, ref cache); 
+            	tmp = get_unsigned_value(context, __ddc__item_id(699), 0, ref pv_unit); 
 
             	// These five codes count as temperature units. When the sensor is a temperature
             	// type and the current unit is one of them, the unit is kept. Otherwise it is
             	// forced to 1001.
-            	bool temperature_unit = cache == 1000 || cache == 1001 || cache == 1002 || cache == 1003 || cache == 1342;
+            	bool temperature_unit = pv_unit == 1000 || pv_unit == 1001 || pv_unit == 1002 || pv_unit == 1003 || pv_unit == 1342;
             	// Codes 65533 and 65532 follow the primary branch here, even though they are not
             	// in the primary list.
             	if ((PostEditSensorType_IsPrimaryTemperatureSensor(sensor_type_temp) || sensor_type_temp == 65533 || sensor_type_temp == 65532) && !temperature_unit)
@@ -58,12 +58,12 @@ namespace DeviceDriver.DDMethods
                 	// Unlike the primary branch, the secondary branch also writes 3 to item 706.
                 	tmp = put_unsigned_value(context, __ddc__item_id(706), 0, 3);
             	}
-            	else if ((sensor_type_temp == 104 || sensor_type_temp == 65528) && cache != 1281)
+            	else if ((sensor_type_temp == 104 || sensor_type_temp == 65528) && pv_unit != 1281)
             	{
                 	tmp = put_unsigned_value(context, __ddc__item_id(699), 0, 1281);
                 	tmp = put_unsigned_value(context, __ddc__item_id(214), __ddc__member_id(eUsedMemberIds.UNITS_INDEX), 1281);
             	}
-            	else if (sensor_type_temp == 103 && cache != 1243)
+            	else if (sensor_type_temp == 103 && pv_unit != 1243)
             	{
                 	tmp = put_unsigned_value(context, __ddc__item_id(699), 0, 1243);
                 	tmp = put_unsigned_value(context, __ddc__item_id(214), __ddc__member_id(eUsedMemberIds.UNITS_INDEX), 1243);
@@ -76,13 +76,13 @@ namespace DeviceDriver.DDMethods
                 	tmp = put_unsigned_value(context, __ddc__item_id(706), 0, 3);
             	}
 
-            	tmp = get_unsigned_value(context, __ddc__item_id(606), 0, ref tb_lo_limit1); 
-            	tmp = get_unsigned_value(context, __ddc__item_id(696), 0, ref tb_lo_limit2); 
+            	tmp = get_unsigned_value(context, __ddc__item_id(606), 0, ref dl_cpd_tag_part_ident); 
+            	tmp = get_unsigned_value(context, __ddc__item_id(696), 0, ref dl_cpd_tag_part_order_num); 
             	tmp = get_unsigned_value(context, __ddc__item_id(615), 0, ref t_changed); 
             	tmp = get_unsigned_value(context, __ddc__item_id(705), 0, ref t_changed_temp); 
             	// Settings from the old sensor are cleared only when at least one of the two
             	// values read is nonzero.
-            	if (tb_lo_limit1 > 0 || tb_lo_limit2 > 0)
+            	if (dl_cpd_tag_part_ident > 0 || dl_cpd_tag_part_order_num > 0)
             	{
                 	bool old_is_temperature = PostEditSensorType_IsTemperatureSensor(t_changed);
                 	bool new_is_temperature = PostEditSensorType_IsTemperatureSensor(t_changed_temp);
@@ -121,111 +121,111 @@ namespace DeviceDriver.DDMethods
                         	break; 
                     	case 128: 
                         	// The range is given in Celsius and converted into the unit held in
-                        	// cache. For example, -200..850 in unit 1002 becomes -328..1562.
-                        	PostEditSensorType_PutRange(context, cache, -200, 850); 
+                        	// pv_unit. For example, -200..850 in unit 1002 becomes -328..1562.
+                        	PostEditSensorType_PutRange(context, pv_unit, -200, 850); 
                         	break; 
                     	case 130: 
-                        	PostEditSensorType_PutRange(context, cache, -200, 850); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -200, 850); 
                         	break; 
                     	case 131: 
-                        	PostEditSensorType_PutRange(context, cache, -200, 250); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -200, 250); 
                         	break; 
                     	case 148: 
-                        	PostEditSensorType_PutRange(context, cache, -200, 250); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -200, 250); 
                         	break; 
                     	case 65523: 
-                        	PostEditSensorType_PutRange(context, cache, -200, 1100); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -200, 1100); 
                         	break; 
                     	case 65524: 
-                        	PostEditSensorType_PutRange(context, cache, -200, 850); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -200, 850); 
                         	break; 
                     	case 65525: 
-                        	PostEditSensorType_PutRange(context, cache, -200, 200); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -200, 200); 
                         	break; 
                     	case 65526: 
-                        	PostEditSensorType_PutRange(context, cache, -200, 200); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -200, 200); 
                         	break; 
                     	case 129: 
-                        	PostEditSensorType_PutRange(context, cache, -200, 649); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -200, 649); 
                         	break; 
                     	case 65522: 
-                        	PostEditSensorType_PutRange(context, cache, -100, 700); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -100, 700); 
                         	break; 
                     	case 65520: 
-                        	PostEditSensorType_PutRange(context, cache, -60, 250); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -60, 250); 
                         	break; 
                     	case 65521: 
-                        	PostEditSensorType_PutRange(context, cache, -60, 150); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -60, 150); 
                         	break; 
                     	case 132: 
-                        	PostEditSensorType_PutRange(context, cache, -70, 270); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -70, 270); 
                         	break; 
                     	case 133: 
-                        	PostEditSensorType_PutRange(context, cache, 4.294967295e+09, -1e+09); 
+                        	PostEditSensorType_PutRange(context, pv_unit, 4.294967295e+09, -1e+09); 
                         	break; 
                     	case 65531: 
-                        	PostEditSensorType_PutRange(context, cache, 0, 100); 
+                        	PostEditSensorType_PutRange(context, pv_unit, 0, 100); 
                         	// For this type, items 729 and 730 receive the same 0..100 °C span,
                         	// converted into the current unit.
-                        	tmp = put_float_value(context, __ddc__item_id(729), 0, PostEditSensorType_ToUnits(0, cache)); 
-                        	tmp = put_float_value(context, __ddc__item_id(730), 0, PostEditSensorType_ToUnits(100, cache)); 
+                        	tmp = put_float_value(context, __ddc__item_id(729), 0, PostEditSensorType_ToUnits(0, pv_unit)); 
+                        	tmp = put_float_value(context, __ddc__item_id(730), 0, PostEditSensorType_ToUnits(100, pv_unit)); 
                         	break; 
                     	case 65533: 
-                        	PostEditSensorType_PutRange(context, cache, 0, 100); 
-                        	tmp = put_float_value(context, __ddc__item_id(735), 0, PostEditSensorType_ToUnits(0, cache)); 
-                        	tmp = put_float_value(context, __ddc__item_id(736), 0, PostEditSensorType_ToUnits(100, cache)); 
+                        	PostEditSensorType_PutRange(context, pv_unit, 0, 100); 
+                        	tmp = put_float_value(context, __ddc__item_id(735), 0, PostEditSensorType_ToUnits(0, pv_unit)); 
+                        	tmp = put_float_value(context, __ddc__item_id(736), 0, PostEditSensorType_ToUnits(100, pv_unit)); 
                         	// The coefficients are written as fixed numbers and are not converted
                         	// into the selected unit. Only the 735/736 span and the range follow
-                        	// cache.
+                        	// pv_unit.
                         	tmp = put_float_value(context, __ddc__item_id(731), 0, 0.00428); 
                         	tmp = put_float_value(context, __ddc__item_id(732), 0, -6.2032e-07); 
                         	tmp = put_float_value(context, __ddc__item_id(733), 0, 8.5154e-10); 
                         	tmp = put_float_value(context, __ddc__item_id(734), 0, 100d); 
                         	break; 
                     	case 65532: 
-                        	PostEditSensorType_PutRange(context, cache, 0, 100); 
-                        	tmp = put_float_value(context, __ddc__item_id(735), 0, PostEditSensorType_ToUnits(0, cache)); 
-                        	tmp = put_float_value(context, __ddc__item_id(736), 0, PostEditSensorType_ToUnits(100, cache)); 
+                        	PostEditSensorType_PutRange(context, pv_unit, 0, 100); 
+                        	tmp = put_float_value(context, __ddc__item_id(735), 0, PostEditSensorType_ToUnits(0, pv_unit)); 
+                        	tmp = put_float_value(context, __ddc__item_id(736), 0, PostEditSensorType_ToUnits(100, pv_unit)); 
                         	tmp = put_float_value(context, __ddc__item_id(731), 0, 0.0054963); 
                         	tmp = put_float_value(context, __ddc__item_id(732), 0, 6.7556e-06); 
                         	tmp = put_float_value(context, __ddc__item_id(733), 0, 0d); 
                         	tmp = put_float_value(context, __ddc__item_id(734), 0, 100d); 
                         	break; 
                     	case 134: 
-                        	PostEditSensorType_PutRange(context, cache, 0, 1820); 
+                        	PostEditSensorType_PutRange(context, pv_unit, 0, 1820); 
                         	break; 
                     	case 135: 
-                        	PostEditSensorType_PutRange(context, cache, 0, 2315); 
+                        	PostEditSensorType_PutRange(context, pv_unit, 0, 2315); 
                         	break; 
                     	case 65527: 
-                        	PostEditSensorType_PutRange(context, cache, 0, 2315); 
+                        	PostEditSensorType_PutRange(context, pv_unit, 0, 2315); 
                         	break; 
                     	case 136: 
-                        	PostEditSensorType_PutRange(context, cache, -270, 1000); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -270, 1000); 
                         	break; 
                     	case 137: 
-                        	PostEditSensorType_PutRange(context, cache, -210, 1200); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -210, 1200); 
                         	break; 
                     	case 138: 
-                        	PostEditSensorType_PutRange(context, cache, -270, 1372); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -270, 1372); 
                         	break; 
                     	case 143: 
-                        	PostEditSensorType_PutRange(context, cache, -200, 900); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -200, 900); 
                         	break; 
                     	case 139: 
-                        	PostEditSensorType_PutRange(context, cache, -270, 1300); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -270, 1300); 
                         	break; 
                     	case 140: 
-                        	PostEditSensorType_PutRange(context, cache, -50, 1768); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -50, 1768); 
                         	break; 
                     	case 141: 
-                        	PostEditSensorType_PutRange(context, cache, -50, 1768); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -50, 1768); 
                         	break; 
                     	case 142: 
-                        	PostEditSensorType_PutRange(context, cache, -270, 400); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -270, 400); 
                         	break; 
                     	case 144: 
-                        	PostEditSensorType_PutRange(context, cache, -200, 600); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -200, 600); 
                         	break; 
                     	case 104: 
                         	// For these types, the range is written directly without unit
@@ -250,22 +250,22 @@ namespace DeviceDriver.DDMethods
                 	} 
             	} 
 
-            	tmp = get_unsigned_value(context, __ddc__item_id(789), 0, ref tb_up_limit1); 
-            	tmp = get_unsigned_value(context, __ddc__item_id(795), 0, ref tb_up_limit2); 
-            	tmp = get_unsigned_value(context, __ddc__item_id(801), 0, ref config_err1); 
+            	tmp = get_unsigned_value(context, __ddc__item_id(789), 0, ref param_rejected1); 
+            	tmp = get_unsigned_value(context, __ddc__item_id(795), 0, ref param_rejected2); 
+            	tmp = get_unsigned_value(context, __ddc__item_id(801), 0, ref param_rejected3); 
             	// Only the codes 1 and 2 are cleared when leaving type 127, and only the codes 8
             	// and 16 when entering it. Other codes in these items are kept.
             	if (t_changed == 127) 
             	{ 
-                	if ((tb_up_limit1 == 1) || (tb_up_limit1 == 2)) put_unsigned_value(context, __ddc__item_id(789), 0, 0); 
-                	if ((tb_up_limit2 == 1) || (tb_up_limit2 == 2)) put_unsigned_value(context, __ddc__item_id(795), 0, 0); 
-                	if ((config_err1 == 1) || (config_err1 == 2)) put_unsigned_value(context, __ddc__item_id(801), 0, 0); 
+                	if ((param_rejected1 == 1) || (param_rejected1 == 2)) put_unsigned_value(context, __ddc__item_id(789), 0, 0); 
+                	if ((param_rejected2 == 1) || (param_rejected2 == 2)) put_unsigned_value(context, __ddc__item_id(795), 0, 0); 
+                	if ((param_rejected3 == 1) || (param_rejected3 == 2)) put_unsigned_value(context, __ddc__item_id(801), 0, 0); 
             	} 
             	if (t_changed_temp == 127) 
             	{ 
-                	if ((tb_up_limit1 == 8) || (tb_up_limit1 == 16)) put_unsigned_value(context, __ddc__item_id(789), 0, 0); 
-                	if ((tb_up_limit2 == 8) || (tb_up_limit2 == 16)) put_unsigned_value(context, __ddc__item_id(795), 0, 0); 
-                	if ((config_err1 == 8) || (config_err1 == 16)) put_unsigned_value(context, __ddc__item_id(801), 0, 0); 
+                	if ((param_rejected1 == 8) || (param_rejected1 == 16)) put_unsigned_value(context, __ddc__item_id(789), 0, 0); 
+                	if ((param_rejected2 == 8) || (param_rejected2 == 16)) put_unsigned_value(context, __ddc__item_id(795), 0, 0); 
+                	if ((param_rejected3 == 8) || (param_rejected3 == 16)) put_unsigned_value(context, __ddc__item_id(801), 0, 0); 
             	} 
             	// Local changes are saved before any device transfer, so they are kept even when
             	// write_mode is not 1.
