@@ -6,7 +6,7 @@ namespace DeviceDriver.AttributeComputation
     public partial class CAttributeComputation : IAttributeComputationDirect_ForDDMethods
     {
 		/// <summary>
-		/// Decides whether LOW_CUT is editable (enumWrite) or greyed for the given online or
+		/// Decides whether LOW_CUT is editable (ReadWrite) or greyed (ReadOnly) for the given online or
 		/// offline index. A running download wins over every other condition.
 		/// </summary>
 		private static void StartCompute_attrIdx___analog_input_block_1_PARAM17_LOW_CUT_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
@@ -15,12 +15,12 @@ namespace DeviceDriver.AttributeComputation
 			// (WRITE_LOCK == 1 && bit 0x80 of MODE_BLK2_ACTUAL set). A zero dataset state greys
 			// the setting whatever the lock or mode. The write lock greys it only while bit 0x80
 			// is set. For example, WRITE_LOCK = 1 with MODE_BLK2_ACTUAL = 0x08 still gives
-			// enumWrite, while 0x88 gives enumGreyed. Adding brackets around the || would change
+			// ReadWrite, while 0x88 gives ReadOnly. Adding brackets around the || would change
 			// this behaviour.
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1) ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80) != 0) ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
-			// The eF_new flag is cleared before observers are told, so any observer that reads the
+			// The attr_dirty_flag_mask flag is cleared before observers are told, so any observer that reads the
 			// attribute's flags during the notification already sees it as computed.
 			me.AttributeDelFlags(attr, idx, tAttributeFlags.attr_dirty_flag_mask);
 			// Observers are informed on every call, even when the handling value is unchanged.
@@ -51,7 +51,7 @@ namespace DeviceDriver.AttributeComputation
 			// Unlike the limit, priority, filter and fail-safe settings, this alarm setting
 			// ignores the block mode. A write lock of 1 greys it even when bit 0x80 of
 			// MODE_BLK2_ACTUAL is clear. For example, WRITE_LOCK = 1 with mode 0x08 gives
-			// enumGreyed here but enumWrite for LOW_CUT.
+			// ReadOnly here but ReadWrite for LOW_CUT.
 			if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_DTMObjects_0_LOCAL1_DOWNLOAD_ACTIVE, idx)).value == 1) ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
 			else ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
