@@ -42,8 +42,8 @@ namespace DeviceDriver.DDMethods
 				uint [] member_id_buf = new uint[1];
 				uint actual_mode = 0;			//DD type: UNSIGNED = 1
 												//	used to select block mode
-				uint auswahl1 = 0;				//DD type: UNSIGNED = 1
-				uint auswahl_in = 0;			//DD type: UNSIGNED = 1
+				uint dimension_input_nautic = 0;				//DD type: UNSIGNED = 1
+				uint dimension_input_metric = 0;			//DD type: UNSIGNED = 1
 				byte imput_system = 0;
 				byte switch_imput_material = 0;
 				float resistivity = 0.0f;		//DD type: FLOAT = 9
@@ -55,11 +55,11 @@ namespace DeviceDriver.DDMethods
 				float cable_length_metric = 0.0f;//DD type: FLOAT = 9
 				float cable_length_nautic = 0.0f;//DD type: FLOAT = 9
 				float two_wire_compensation = 0.0f; //DD type: FLOAT = 9
-				float wire_length = 0.0f;		//DD type: FLOAT = 9
+				float wire_resistance = 0.0f;		//DD type: FLOAT = 9
 				float nautic_radius = 0.0f;
-				float nautic_area = 0.0f;		//DD type: FLOAT = 9
-				float nautic_area_temp = 0.0f;	//DD type: FLOAT = 9
-				float nautic_area_temp2 = 0.0f;	//DD type: FLOAT = 9
+				float metric_radius = 0.0f;		//DD type: FLOAT = 9
+				float nautic_radius_squared = 0.0f;	//DD type: FLOAT = 9
+				float nautic_radius_estimate = 0.0f;	//DD type: FLOAT = 9
 
 				// ------------------------------------------------------------
 				// Initialize locals
@@ -248,7 +248,7 @@ namespace DeviceDriver.DDMethods
 					if (rc != 0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						// Any menu value other than 1 to 3 leaves imput_system at 0 and fault at
 						// 0. Neither unit branch then runs, and the result step computes with
-						// wire_length still 0.
+						// wire_resistance still 0.
 						switch (mode)
 						{
 							case 1:	//Metric
@@ -312,25 +312,25 @@ namespace DeviceDriver.DDMethods
 						"by AWG;by profile;by diameter;Abort wizard\r\n        ",
 						ref mode);
 					if (rc != 0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					// auswahl_in records the input style: 1 is the AWG table, 2 is cross-section,
+					// dimension_input_metric records the input style: 1 is the AWG table, 2 is cross-section,
 					// 3 is diameter.
 					switch (mode)
 					{
 						case 1:	// by AWG
-							auswahl_in =1;
+							dimension_input_metric =1;
 							break;
 						case 2: // by Profile
-							auswahl_in =2;
+							dimension_input_metric =2;
 							break;
 						case 3: // by Diameter
-							auswahl_in =3;
+							dimension_input_metric =3;
 							break;
 						case 4:	// Cancel Method
 							fault = 1;
 							break;
 					}
 
-					if ((auswahl_in == 2)&&(fault==0))
+					if ((dimension_input_metric == 2)&&(fault==0))
 					{
 						rc = edit_local_value(
 							ctx,
@@ -353,7 +353,7 @@ namespace DeviceDriver.DDMethods
 							fault = 1;
 						}
 					}
-					else if ((auswahl_in == 1)&&(fault==0))
+					else if ((dimension_input_metric == 1)&&(fault==0))
 					{
 						rc = select_from_menu(
 							ctx,
@@ -388,7 +388,7 @@ namespace DeviceDriver.DDMethods
 									break;
 							}
 					}
-					else if ((auswahl_in == 3)&&(fault==0))
+					else if ((dimension_input_metric == 3)&&(fault==0))
 					{	//Edit Diameter
 						rc = edit_local_value(
 							ctx,
@@ -434,9 +434,9 @@ namespace DeviceDriver.DDMethods
 													
 					//Calculate wire resistance in Ohm for metric unit system
 					if ((switch_imput_material == 1)&&(fault==0))
-						wire_length = cable_length_metric*0.01786f / cable_area_metric;
+						wire_resistance = cable_length_metric*0.01786f / cable_area_metric;
 					else if ((switch_imput_material == 2)&&(fault==0))
-						wire_length = cable_length_metric*0.016f / cable_area_metric;
+						wire_resistance = cable_length_metric*0.016f / cable_area_metric;
 					else if ((switch_imput_material == 3)&&(fault==0))
 					{	//Edit If Resistivity Value
 						rc = edit_local_value(
@@ -449,7 +449,7 @@ namespace DeviceDriver.DDMethods
 						if (rc != 0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						// The user's ρ must be in Ω·mm²/m to match the metres and mm² used here.
 						// Zero gives zero resistance; it is not rejected.
-						wire_length = cable_length_metric*resistivity / cable_area_metric;
+						wire_resistance = cable_length_metric*resistivity / cable_area_metric;
 					}
 					else if ((switch_imput_material == 4)&&(fault==0))
 					{
@@ -474,7 +474,7 @@ namespace DeviceDriver.DDMethods
 							fault = 1; 
 						}
 						// R = L/(κ·A). For example, 100 m / (56 × 1 mm²) ≈ 1.786 Ω.
-						if (fault == 0) wire_length = cable_length_metric/(conductivity*cable_area_metric);
+						if (fault == 0) wire_resistance = cable_length_metric/(conductivity*cable_area_metric);
 					}
 				}
 				else if ((imput_system == 2)&&(fault==0))	// UK & US STANDARD
@@ -491,20 +491,20 @@ namespace DeviceDriver.DDMethods
 						switch (mode)
 						{
 							case 1:	// by AWG
-								auswahl1 =1;
+								dimension_input_nautic =1;
 								break;
 							case 2: // by Profile
-								auswahl1 =2;
+								dimension_input_nautic =2;
 								break;
 							case 3: // by Diameter
-								auswahl1 =3;
+								dimension_input_nautic =3;
 								break;
 							case 4:	// Cancel Method
 								fault = 1;
 								break;
 						}
 
-						if ((auswahl1 == 2)&&(fault==0))
+						if ((dimension_input_nautic == 2)&&(fault==0))
 						{
 							rc = edit_local_value(
 								ctx,
@@ -531,16 +531,16 @@ namespace DeviceDriver.DDMethods
 								// Radius from cross-section: r = √(A/π), with the square root
 								// found by Newton iteration. Each pass x = ½(S/x + x) starts from
 								// 2 and runs 21 times.
-								nautic_area_temp = cable_area_nautic/3.1415f;
-								nautic_area_temp2 = 2.0f;
+								nautic_radius_squared = cable_area_nautic/3.1415f;
+								nautic_radius_estimate = 2.0f;
 								for (cnt = 0; cnt <=20; cnt++)
-									nautic_area_temp2 = 0.5f*(nautic_area_temp/nautic_area_temp2+nautic_area_temp2);
+									nautic_radius_estimate = 0.5f*(nautic_radius_squared/nautic_radius_estimate+nautic_radius_estimate);
 								// Radius in inches. For example, 0.001 in² gives A/π ≈ 0.000318
 								// and r ≈ 0.01784 in.
-								nautic_radius = nautic_area_temp2;
+								nautic_radius = nautic_radius_estimate;
 							}
 						}
-						else if ((auswahl1 == 1)&&(fault==0))
+						else if ((dimension_input_nautic == 1)&&(fault==0))
 						{
 							rc = select_from_menu(
 								ctx,
@@ -575,7 +575,7 @@ namespace DeviceDriver.DDMethods
 									break;
 							}
 						}
-						else if ((auswahl1 == 3)&&(fault==0))
+						else if ((dimension_input_nautic == 3)&&(fault==0))
 						{
 							rc = edit_local_value(
 								ctx,
@@ -603,10 +603,10 @@ namespace DeviceDriver.DDMethods
 						// The AWG path already holds mm², so only the profile and diameter paths
 						// are converted. The inch radius × 25.4 gives mm, then π·r² gives mm². For
 						// example, 0.01784 in → 0.4532 mm → ≈ 0.645 mm².
-						if (auswahl1 != 1)
+						if (dimension_input_nautic != 1)
 						{	
-							nautic_area = nautic_radius * 25.4f;
-							cable_area_metric = nautic_area*nautic_area*3.1415f;
+							metric_radius = nautic_radius * 25.4f;
+							cable_area_metric = metric_radius*metric_radius*3.1415f;
 						}
 
 						//Edit Cable Length (in US & UK Standard) Feet
@@ -627,9 +627,9 @@ namespace DeviceDriver.DDMethods
 
 						//Calculate wire resistance in Ohm for US & UK Standard unit system
 						if ((switch_imput_material == 1)&&(fault==0))
-							wire_length = cable_length_metric*0.01786f / cable_area_metric;
+							wire_resistance = cable_length_metric*0.01786f / cable_area_metric;
 						else if ((switch_imput_material == 2)&&(fault==0))
-							wire_length = cable_length_metric*0.016f / cable_area_metric;
+							wire_resistance = cable_length_metric*0.016f / cable_area_metric;
 						else if ((switch_imput_material == 3)&&(fault==0))
 						{	//Edit If Resistivity Value						
 							rc = edit_local_value(
@@ -640,7 +640,7 @@ namespace DeviceDriver.DDMethods
 								0,
 								"resistivity",ref resistivity); //resistivity
 							if (rc != 0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-							wire_length = cable_length_metric*resistivity / cable_area_metric;
+							wire_resistance = cable_length_metric*resistivity / cable_area_metric;
 						}
 						else if ((switch_imput_material == 4)&&(fault==0))
 						{
@@ -664,7 +664,7 @@ namespace DeviceDriver.DDMethods
 								if (rc != 0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 								fault=1; 
 							}
-							if (fault==0) wire_length = cable_length_metric/(conductivity*cable_area_metric);
+							if (fault==0) wire_resistance = cable_length_metric/(conductivity*cable_area_metric);
 						}
 					}
 
@@ -674,7 +674,7 @@ namespace DeviceDriver.DDMethods
 				if (fault==0)
 				{	
 					// Get the result for wire resistance in an decent variable
-					two_wire_compensation = 2*wire_length + 0.0005f;
+					two_wire_compensation = 2*wire_resistance + 0.0005f;
 					rc = get_acknowledgement(
 						ctx,
 						"\r\n        The wire resistance is "+__ddc__ToString(two_wire_compensation, "")+" Ohm (for the loop).\r\n        ",
