@@ -40,7 +40,7 @@ namespace DeviceDriver.DDMethods
 
         byte abort = ((byte)(0));
 
-        byte oldBlocktarget = ((byte)(0));
+        byte setBackToAuto = ((byte)(0));
 
         float R0 = ((float)(0));
 
@@ -56,7 +56,7 @@ namespace DeviceDriver.DDMethods
 
         UInt32 gDD_method_var_3 = ((UInt32)(0));
 
-        UInt32 gDD_method_var_1 = ((UInt32)(0));
+        UInt32 actualMode = ((UInt32)(0));
 
         // item_id_2 and member_id_2 are reused as scratch ids for several writes and also passed
         // as abort identifiers to two menus, so their contents at those points depend on the
@@ -71,25 +71,25 @@ namespace DeviceDriver.DDMethods
 
         UInt32 gDD_method_var_5 = ((UInt32)(0));
 
-        UInt16 gDD_method_var_0 = ((UInt16)(0));
+        UInt16 retriesOrSensorType = ((UInt16)(0));
 
-        UInt16 gDD_method_var_6 = ((UInt16)(0));
+        UInt16 unitCode = ((UInt16)(0));
 
         float gDD_method_var_7 = ((float)(0));
 
-        float gDD_method_var_8 = ((float)(0));
+        float coeffA = ((float)(0));
 
-        float gDD_method_var_9 = ((float)(0));
+        float coeffB = ((float)(0));
 
-        float gDD_method_var_10 = ((float)(0));
+        float coeffC = ((float)(0));
 
         float gDD_method_var_11 = ((float)(0));
 
         float gDD_method_var_12 = ((float)(0));
 
-        float gDD_method_var_13 = ((float)(0));
+        float measRangeMax = ((float)(0));
 
-        float gDD_method_var_14 = ((float)(0));
+        float measRangeMin = ((float)(0));
 
         float gDD_method_var_15 = ((float)(0));
 
@@ -109,9 +109,9 @@ namespace DeviceDriver.DDMethods
 
         abort = 0;
 
-        oldBlocktarget= 0;
+        setBackToAuto= 0;
 
-        gDD_method_var_9 = 0;
+        coeffB = 0;
 
         R0= 0;
 
@@ -256,12 +256,12 @@ namespace DeviceDriver.DDMethods
 
                   // Poll counter: the loop reads the actual mode up to 15 times with a 1 second
                   // delay each, e.g. a device that never switches is given about 15 seconds.
-                  gDD_method_var_0 = 0;
+                  retriesOrSensorType = 0;
 
                   // Loop:do/for/while
                   do
                   {
-                    gDD_method_var_0 = (UInt16)(gDD_method_var_0 + 1);
+                    retriesOrSensorType = (UInt16)(retriesOrSensorType + 1);
 
                     #region got_formvar
                     {
@@ -277,7 +277,7 @@ namespace DeviceDriver.DDMethods
 
                       if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                      lRetVal = get_unsigned_value(_context, item_id_1[0], member_id_1[0], ref gDD_method_var_1);
+                      lRetVal = get_unsigned_value(_context, item_id_1[0], member_id_1[0], ref actualMode);
 
 
                     }
@@ -285,7 +285,7 @@ namespace DeviceDriver.DDMethods
 
                     if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                    gDD_method_var_1 = (UInt32)(gDD_method_var_1 & (0x000000FF));
+                    actualMode = (UInt32)(actualMode & (0x000000FF));
 
                     lRetVal = delayfor(_context, 1,
                           "Checking device...\r\n        ",
@@ -294,13 +294,13 @@ namespace DeviceDriver.DDMethods
                               0); // transaction number for user aborted call
 
                     if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                  } while (gDD_method_var_1 != (0x80) &&  gDD_method_var_0< 15);
+                  } while (actualMode != (0x80) &&  retriesOrSensorType< 15);
 
 
 
                   // Counter equal to 15 is treated as timeout; note that a switch detected exactly
                   // on the 15th read also ends with the counter at 15.
-                  if (gDD_method_var_0 == (0x0F))
+                  if (retriesOrSensorType == (0x0F))
                   {
 
                     lRetVal = get_acknowledgement(_context,"Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....",
@@ -334,7 +334,7 @@ namespace DeviceDriver.DDMethods
                 }
 
                 //Variables to set
-                oldBlocktarget =(byte)0x1;
+                setBackToAuto =(byte)0x1;
                 break;
               }
             case (0x2): //* No *//
@@ -372,7 +372,7 @@ namespace DeviceDriver.DDMethods
 
             // Item 615 holds the sensor type; 0xFFFD is the value this method writes and expects
             // for polynomial copper.
-            lRetVal = get_unsigned_value(_context, item_id_2[0], member_id_2[0], ref gDD_method_var_0);
+            lRetVal = get_unsigned_value(_context, item_id_2[0], member_id_2[0], ref retriesOrSensorType);
 
 
           }
@@ -380,7 +380,7 @@ namespace DeviceDriver.DDMethods
 
           if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-          if (gDD_method_var_0 != (0xFFFD))
+          if (retriesOrSensorType != (0xFFFD))
           {
 
             lRetVal = select_from_menu(_context,"The selected sensor type is not \"RTD- Polynomial Copper\". Do you want to set the sensor type to \"RTD- Polynomial Copper\".\r\n        Otherwise the wizard will abort.\r\n        ",
@@ -419,7 +419,7 @@ namespace DeviceDriver.DDMethods
 
 
                   //Variables to set
-                  gDD_method_var_0 =(UInt16)0xFFFD;
+                  retriesOrSensorType =(UInt16)0xFFFD;
                   break;
                 }
               case (0x2): //* Abort wizard *//
@@ -463,28 +463,28 @@ namespace DeviceDriver.DDMethods
               {
 
                 //Variables to set
-                gDD_method_var_6 =(UInt16)(0x03E9);
+                unitCode =(UInt16)(0x03E9);
                 break;
               }
             case (0x2): //* Fahrenheit (deg F) *//
               {
 
                 //Variables to set
-                gDD_method_var_6 =(UInt16)(0x03EA);
+                unitCode =(UInt16)(0x03EA);
                 break;
               }
             case (0x3): //* Rankine (deg R) *//
               {
 
                 //Variables to set
-                gDD_method_var_6 =(UInt16)(0x03EB);
+                unitCode =(UInt16)(0x03EB);
                 break;
               }
             case (0x4): //* Kelvin (K) *//
               {
 
                 //Variables to set
-                gDD_method_var_6 =(UInt16)(0x03E8);
+                unitCode =(UInt16)(0x03E8);
                 break;
               }
             case (0x5): //* Abort wizard *//
@@ -515,7 +515,7 @@ namespace DeviceDriver.DDMethods
             item_id_2[0] = __ddc__item_id(205);
             member_id_2[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
             // This write runs only when a unit was selected in the menu above.
-            lRetVal = put_unsigned_value(_context, item_id_2[0], member_id_2[0], gDD_method_var_6);
+            lRetVal = put_unsigned_value(_context, item_id_2[0], member_id_2[0], unitCode);
 
             if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -526,7 +526,7 @@ namespace DeviceDriver.DDMethods
             member_id_2[0] = 0/*not_in_variable_list value*/;
 
 
-            lRetVal = put_unsigned_value(_context, item_id_2[0], member_id_2[0], gDD_method_var_6);
+            lRetVal = put_unsigned_value(_context, item_id_2[0], member_id_2[0], unitCode);
 
             if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -572,7 +572,7 @@ namespace DeviceDriver.DDMethods
             method_id, // variable id that should be aborted when the user selects the 'Abort' button "wizard_sensor_type_copper"
             method_id, // id of method call for abort
             0, // transaction number for user aborted call
-            "poly_copper_A", ref gDD_method_var_8);
+            "poly_copper_A", ref coeffA);
 
           if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -584,11 +584,11 @@ namespace DeviceDriver.DDMethods
           method_id, // variable id that should be aborted when the user selects the 'Abort' button "wizard_sensor_type_copper"
             method_id,  // id of method call for abort
               0, // transaction number for user aborted call
-             "poly_copper_B", ref gDD_method_var_9);
+             "poly_copper_B", ref coeffB);
 
             if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-            if (gDD_method_var_9 == 0)
+            if (coeffB == 0)
             {
               lRetVal = get_acknowledgement(_context, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ",
              method_id, // variable id that should be aborted when the user selects the 'Abort' button
@@ -597,7 +597,7 @@ namespace DeviceDriver.DDMethods
 
               if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
             }
-          } while (gDD_method_var_9 == 0);
+          } while (coeffB == 0);
 
 
           // Coefficient C accepts any value, including zero.
@@ -605,7 +605,7 @@ namespace DeviceDriver.DDMethods
             method_id, // variable id that should be aborted when the user selects the 'Abort' button "wizard_sensor_type_copper"
             method_id, // id of method call for abort
             0, // transaction number for user aborted call
-            "poly_copper_C", ref gDD_method_var_10);
+            "poly_copper_C", ref coeffC);
 
           if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -629,7 +629,7 @@ namespace DeviceDriver.DDMethods
               method_id, // variable id that should be aborted when the user selects the 'Abort' button "wizard_sensor_type_copper"
               method_id, // id of method call for abort
               0, // transaction number for user aborted call
-              "meas_range_minimum", ref gDD_method_var_14);
+              "meas_range_minimum", ref measRangeMin);
 
             if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -637,7 +637,7 @@ namespace DeviceDriver.DDMethods
               method_id, // variable id that should be aborted when the user selects the 'Abort' button "wizard_sensor_type_copper"
               method_id, // id of method call for abort
               0, // transaction number for user aborted call
-              "meas_range_maximum", ref gDD_method_var_13);
+              "meas_range_maximum", ref measRangeMax);
 
             if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -648,7 +648,7 @@ namespace DeviceDriver.DDMethods
 
 
 
-            lRetVal = select_from_menu(_context, "\r\n        You have entered following data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(gDD_method_var_8, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(gDD_method_var_9, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(gDD_method_var_10, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(gDD_method_var_13, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(gDD_method_var_14, "") + "\r\n        Do you want to write this data to the device?\r\n        ",
+            lRetVal = select_from_menu(_context, "\r\n        You have entered following data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(coeffA, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(coeffB, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(coeffC, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(measRangeMax, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(measRangeMin, "") + "\r\n        Do you want to write this data to the device?\r\n        ",
               item_id_2, // variable id that should be aborted when the user selects the 'Abort' button;
               member_id_2, // id of method call for abort
               0, // transaction number for user aborted call
@@ -692,7 +692,7 @@ namespace DeviceDriver.DDMethods
                     member_id_2[0] = 0/*not_in_variable_list value*/;
 
 
-                    lRetVal = put_float_value(_context, item_id_2[0], member_id_2[0], gDD_method_var_8);
+                    lRetVal = put_float_value(_context, item_id_2[0], member_id_2[0], coeffA);
 
 
 
@@ -712,7 +712,7 @@ namespace DeviceDriver.DDMethods
                     member_id_2[0] = 0/*not_in_variable_list value*/;
 
 
-                    lRetVal = put_float_value(_context, item_id_2[0], member_id_2[0], gDD_method_var_9);
+                    lRetVal = put_float_value(_context, item_id_2[0], member_id_2[0], coeffB);
 
 
 
@@ -732,7 +732,7 @@ namespace DeviceDriver.DDMethods
                     member_id_2[0] = 0/*not_in_variable_list value*/;
 
 
-                    lRetVal = put_float_value(_context, item_id_2[0], member_id_2[0], gDD_method_var_10);
+                    lRetVal = put_float_value(_context, item_id_2[0], member_id_2[0], coeffC);
 
 
 
@@ -752,7 +752,7 @@ namespace DeviceDriver.DDMethods
                     member_id_2[0] = 0/*not_in_variable_list value*/;
 
 
-                    lRetVal = put_float_value(_context, item_id_2[0], member_id_2[0], gDD_method_var_13);
+                    lRetVal = put_float_value(_context, item_id_2[0], member_id_2[0], measRangeMax);
 
 
 
@@ -772,7 +772,7 @@ namespace DeviceDriver.DDMethods
                     member_id_2[0] = 0/*not_in_variable_list value*/;
 
 
-                    lRetVal = put_float_value(_context, item_id_2[0], member_id_2[0], gDD_method_var_14);
+                    lRetVal = put_float_value(_context, item_id_2[0], member_id_2[0], measRangeMin);
 
 
 
@@ -825,7 +825,7 @@ namespace DeviceDriver.DDMethods
               //================================================================================
 
 
-              if (oldBlocktarget != 0)
+              if (setBackToAuto != 0)
               {
 
                 lRetVal = select_from_menu(_context,"Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ",
@@ -925,12 +925,12 @@ namespace DeviceDriver.DDMethods
 
                         // Same 15-attempt, 1 second poll as for the OOS switch, now waiting for
                         // auto mode.
-                        gDD_method_var_0 = 0;
+                        retriesOrSensorType = 0;
 
                         // Loop:do/for/while
                         do
                         {
-                          gDD_method_var_0 = (UInt16)(gDD_method_var_0 + 1);
+                          retriesOrSensorType = (UInt16)(retriesOrSensorType + 1);
 
                           #region got_formvar
                           {
@@ -944,7 +944,7 @@ namespace DeviceDriver.DDMethods
 
                             if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                            lRetVal = get_unsigned_value(_context, item_id_1[0], member_id_1[0], ref gDD_method_var_1);
+                            lRetVal = get_unsigned_value(_context, item_id_1[0], member_id_1[0], ref actualMode);
 
 
                           }
@@ -952,7 +952,7 @@ namespace DeviceDriver.DDMethods
 
                           if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                          gDD_method_var_1 = (UInt32)(gDD_method_var_1 & (0x000000FF));
+                          actualMode = (UInt32)(actualMode & (0x000000FF));
 
                           lRetVal = delayfor(_context, 1,
                                 "Checking device...\r\n        ",
@@ -961,11 +961,11 @@ namespace DeviceDriver.DDMethods
                                     0); // transaction number for user aborted call
 
                           if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        } while (gDD_method_var_1 != (0x08) &&  gDD_method_var_0< 15);
+                        } while (actualMode != (0x08) &&  retriesOrSensorType< 15);
 
 
 
-                        if (gDD_method_var_0 == (0x0F))
+                        if (retriesOrSensorType == (0x0F))
                         {
 
                           lRetVal = get_acknowledgement(_context,"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....",
@@ -1072,7 +1072,7 @@ namespace DeviceDriver.DDMethods
 
           // Same restore sequence as above; on failure or "No" abort stays set and the method
           // simply ends.
-          if (oldBlocktarget != 0)
+          if (setBackToAuto != 0)
           {
 
             lRetVal = select_from_menu(_context,"Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ",
@@ -1168,12 +1168,12 @@ namespace DeviceDriver.DDMethods
 
 
                     // Same 15-attempt poll waiting for auto mode.
-                    gDD_method_var_0 = 0;
+                    retriesOrSensorType = 0;
 
                     // Loop:do/for/while
                     do
                     {
-                      gDD_method_var_0 = (UInt16)(gDD_method_var_0 + 1);
+                      retriesOrSensorType = (UInt16)(retriesOrSensorType + 1);
 
                       #region got_formvar
                       {
@@ -1187,7 +1187,7 @@ namespace DeviceDriver.DDMethods
 
                         if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                        lRetVal = get_unsigned_value(_context, item_id_1[0], member_id_1[0], ref gDD_method_var_1);
+                        lRetVal = get_unsigned_value(_context, item_id_1[0], member_id_1[0], ref actualMode);
 
 
                       }
@@ -1195,7 +1195,7 @@ namespace DeviceDriver.DDMethods
 
                       if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                      gDD_method_var_1 = (UInt32)(gDD_method_var_1 & (0x000000FF));
+                      actualMode = (UInt32)(actualMode & (0x000000FF));
 
                       lRetVal = delayfor(_context, 1,
                             "Checking device...\r\n        ",
@@ -1204,11 +1204,11 @@ namespace DeviceDriver.DDMethods
                                 0); // transaction number for user aborted call
 
                       if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    } while (gDD_method_var_1 != (0x08) &&  gDD_method_var_0< 15);
+                    } while (actualMode != (0x08) &&  retriesOrSensorType< 15);
 
 
 
-                    if (gDD_method_var_0 == (0x0F))
+                    if (retriesOrSensorType == (0x0F))
                     {
 
                       lRetVal = get_acknowledgement(_context,"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....",

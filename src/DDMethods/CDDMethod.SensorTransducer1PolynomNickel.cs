@@ -47,7 +47,7 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD8_method_polyn
         UInt32[] iddItemID = new UInt32[1];
         UInt32[] iddMemberID = new UInt32[1];
         UInt32 temp_actual_mode = 0;
-        UInt32 tester = 0;
+        UInt32 actual_mode = 0;
         UInt32[] aIdxArr = new UInt32[2];
         UInt32[] varSubIdxArr = new UInt32[2];
         UInt32 units_temp = 0;
@@ -175,22 +175,22 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD8_method_polyn
                                 if(ErrorCode != 0)
                                     method_abort(context , "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                                ErrorCode = get_unsigned_value (context , iddItemID[0] , iddMemberID[0] , ref tester ) ;
+                                ErrorCode = get_unsigned_value (context , iddItemID[0] , iddMemberID[0] , ref actual_mode ) ;
 
                                 if(ErrorCode != 0)
                                     method_abort(context , "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 
-                                // tester is 32 bits wide. Only the low byte takes part in the
+                                // actual_mode is 32 bits wide. Only the low byte takes part in the
                                 // comparison with 128.
-                                tester &= 0xff;
+                                actual_mode &= 0xff;
 
                                 ErrorCode = delayfor (context , 1 , "Checking device...\r\n        " , aIdx , varSubIdx , 0 ) ;
 
                                 if(ErrorCode != 0)
                                     method_abort(context , "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                               }
-                            while((tester != 128) && (method_retries < 15));
+                            while((actual_mode != 128) && (method_retries < 15));
 
                             // This check tests the retry counter, not the mode that was read, to
                             // decide whether the switch timed out.
@@ -574,20 +574,20 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD8_method_polyn
                                             if(ErrorCode != 0)
                                                 method_abort(context , "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                                            ErrorCode = get_unsigned_value (context , iddItemID[0] , iddMemberID[0] , ref tester ) ;
+                                            ErrorCode = get_unsigned_value (context , iddItemID[0] , iddMemberID[0] , ref actual_mode ) ;
 
                                             if(ErrorCode != 0)
                                                 method_abort(context , "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 
-                                            tester &= 0xff;
+                                            actual_mode &= 0xff;
 
                                             ErrorCode = delayfor (context , 1 , "Checking device...\r\n        " , aIdx , varSubIdx , 0 ) ;
 
                                             if(ErrorCode != 0)
                                                 method_abort(context , "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                           }
-                                        while((tester != 8) && (method_retries < 15));
+                                        while((actual_mode != 8) && (method_retries < 15));
 
                                         if(method_retries == 15)
                                           {
@@ -725,20 +725,20 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD8_method_polyn
                                     if(ErrorCode != 0)
                                         method_abort(context , "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                                    ErrorCode = get_unsigned_value (context , iddItemID[0] , iddMemberID[0] , ref tester ) ;
+                                    ErrorCode = get_unsigned_value (context , iddItemID[0] , iddMemberID[0] , ref actual_mode ) ;
 
                                     if(ErrorCode != 0)
                                         method_abort(context , "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 
-                                    tester &= 0xff;
+                                    actual_mode &= 0xff;
 
                                     ErrorCode = delayfor (context , 1 , "Checking device...\r\n        " , aIdx , varSubIdx , 0 ) ;
 
                                     if(ErrorCode != 0)
                                         method_abort(context , "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                   }
-                                while((tester != 8) && (method_retries < 15));
+                                while((actual_mode != 8) && (method_retries < 15));
 
                                 if(method_retries == 15)
                                   {

@@ -24,18 +24,18 @@ namespace DeviceDriver.DDMethods
 		UInt32[] member_id /* UInt32[1] */ = { 0 };
 		UInt16 PVUnitsVal = 0;
 		UInt32 ActualMode = 0;
-		Single bysen_val_r0 = 0;
-		Single bysen_val_a = 0;
-		Single bysen_val_b = 0;
-		Single bysen_val_c = 0;
+		Single coefficient_r0 = 0;
+		Single coefficient_a = 0;
+		Single coefficient_b = 0;
+		Single coefficient_c = 0;
 		Single coefficient_alpha = 0;
 		Single coefficient_beta = 0;
-		Single dependent_parameter = 0;
+		Single coefficient_delta = 0;
 		Single data_lower_range = 0;
 		Single data_upper_range = 0;
-		UInt16 SenTP = 0;
+		UInt16 SensorType = 0;
 		SByte Coefficient_Type;
-		UInt32[] msg_sends_attr_val_less_values_more_responses_indexes = { 208 };
+		UInt32[] mode_item_indexes = { 208 };
 		byte ending;
 		ending = 0;
 		Coefficient_Type = 3;
@@ -48,7 +48,7 @@ namespace DeviceDriver.DDMethods
 		if (iRet != 0)
 			method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-		item_id[0] = __ddc__item_id(msg_sends_attr_val_less_values_more_responses_indexes[0]);
+		item_id[0] = __ddc__item_id(mode_item_indexes[0]);
 		member_id[0] = __ddc__member_id(DeviceDriver.DDMethods.CDDMethod.eUsedMemberIds.ACTUAL);
 		iRet = get_unsigned_value(m, item_id[0], member_id[0], ref Mode);
 		if (iRet != 0)
@@ -84,7 +84,7 @@ namespace DeviceDriver.DDMethods
 					0);
 					if (iRet != 0)
 						method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					item_id[0] = __ddc__item_id(msg_sends_attr_val_less_values_more_responses_indexes[0]);
+					item_id[0] = __ddc__item_id(mode_item_indexes[0]);
 					member_id[0] = __ddc__member_id(DeviceDriver.DDMethods.CDDMethod.eUsedMemberIds.ACTUAL);
 					// Reads the mode again before writing the target, since the block may have
 					// changed while the prompt was open.
@@ -96,7 +96,7 @@ namespace DeviceDriver.DDMethods
 						method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					if (Mode != 128)
 					{
-						item_id[0] = __ddc__item_id(msg_sends_attr_val_less_values_more_responses_indexes[0]);
+						item_id[0] = __ddc__item_id(mode_item_indexes[0]);
 						member_id[0] = __ddc__member_id(DeviceDriver.DDMethods.CDDMethod.eUsedMemberIds.TARGET);
 						// Writes the TARGET member, then sends it with send_value. ACTUAL is then
 						// polled, because ACTUAL only changes once the device has acted on the
@@ -120,7 +120,7 @@ namespace DeviceDriver.DDMethods
 						do
 						{
 							cycle = (short)(cycle + 1);
-							item_id[0] = __ddc__item_id(msg_sends_attr_val_less_values_more_responses_indexes[0]);
+							item_id[0] = __ddc__item_id(mode_item_indexes[0]);
 							member_id[0] = __ddc__member_id(DeviceDriver.DDMethods.CDDMethod.eUsedMemberIds.ACTUAL);
 							// read_value refreshes ACTUAL from the device. Without it,
 							// get_unsigned_value would keep returning the cached value and the
@@ -189,10 +189,10 @@ namespace DeviceDriver.DDMethods
 			// value leads to the prompt below.
 			item_id[0] = __ddc__item_id(705);
 			member_id[0] = 0;
-			iRet = get_unsigned_value(m, item_id[0], member_id[0], ref SenTP);
+			iRet = get_unsigned_value(m, item_id[0], member_id[0], ref SensorType);
 			if (iRet != 0)
 				method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-			if (SenTP != 65531)
+			if (SensorType != 65531)
 			{
 				iRet = select_from_menu(m,
 				    /*MsgText:*/  "The selected sensor type is not \"RTD- Callendar-Van Dusen\". Do you want to set the sensor type to \"RTD- Callendar-Van Dusen\".\r\n        Otherwise the wizard will abort.\r\n        ",
@@ -206,12 +206,12 @@ namespace DeviceDriver.DDMethods
 				switch (Mode)
 				{
 					case 1:
-						SenTP = 65531;
+						SensorType = 65531;
 						item_id[0] = __ddc__item_id(705);
 						member_id[0] = 0;
 						// The result of this put is not checked, and the value is not sent here.
 						// It goes to the device with the send_all_values after the unit writes.
-						iRet = put_unsigned_value(m, item_id[0], member_id[0], SenTP);
+						iRet = put_unsigned_value(m, item_id[0], member_id[0], SensorType);
 						break;
 
 					case 2:
@@ -320,12 +320,12 @@ namespace DeviceDriver.DDMethods
                         dummy0,
                         /*context:*/ 0,
                         /*item_name:*/ "cal_van_dusen_R0",
-						ref bysen_val_r0);
+						ref coefficient_r0);
 					if (iRet != 0)
 						method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					// R0 is forced into the range 40 to 1050 ohms inclusive. Entry repeats until
 					// the value lies inside that range.
-					if (bysen_val_r0 < 40 || bysen_val_r0 > 1050)
+					if (coefficient_r0 < 40 || coefficient_r0 > 1050)
 					{
 						iRet = get_acknowledgement(m,
 						    /*MsgText:*/ "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ",
@@ -335,7 +335,7 @@ namespace DeviceDriver.DDMethods
 						if (iRet != 0)
 							method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
-				} while (bysen_val_r0 < 40 || bysen_val_r0 > 1050);
+				} while (coefficient_r0 < 40 || coefficient_r0 > 1050);
 
 				iRet = edit_local_value(m,
 					/*MsgText:*/ "\r\n        Enter Callendar Van Dusen coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ",
@@ -343,7 +343,7 @@ namespace DeviceDriver.DDMethods
 					/*DD-Items:*/ dummy0,
 					/*context:*/ 0,
 					/*item_name:*/ "cal_van_dusen_A",
-					ref bysen_val_a);
+					ref coefficient_a);
 				if (iRet != 0)
 					method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				do
@@ -354,12 +354,12 @@ namespace DeviceDriver.DDMethods
 						/*DD-Items:*/ dummy0,
 						/*context:*/ 0,
 						/*item_name:*/ "cal_van_dusen_B",
-						ref bysen_val_b);
+						ref coefficient_b);
 					if (iRet != 0)
 						method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					// B must be nonzero, which is checked by exact float comparison. A and C take
 					// any value.
-					if (bysen_val_b == 0)
+					if (coefficient_b == 0)
 					{
 						iRet = get_acknowledgement(m,
 							/*MsgText:*/ "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ",
@@ -369,14 +369,14 @@ namespace DeviceDriver.DDMethods
 						if (iRet != 0)
 							method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
-				} while(bysen_val_b == 0);
+				} while(coefficient_b == 0);
 				iRet = edit_local_value(m,
 				    /*MsgText:*/ "\r\n        Enter Callendar Van Dusen coefficient C:\r\n        ",
 					/*Menu:*/ dummy0,
 					/*DD-Items:*/ dummy0,
 					/*context:*/ 0,
 					/*item_name:*/ "cal_van_dusen_C",
-					ref bysen_val_c);
+					ref coefficient_c);
 				if (iRet != 0)
 					method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			}
@@ -390,10 +390,10 @@ namespace DeviceDriver.DDMethods
 						/*DD-Items:*/ dummy0,
 						/*context:*/ 0,
 						/*item_name:*/ "cal_van_dusen_R0",
-						ref bysen_val_r0);
+						ref coefficient_r0);
 					if (iRet != 0)
 						method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					if (bysen_val_r0 < 40 || bysen_val_r0 > 1050)
+					if (coefficient_r0 < 40 || coefficient_r0 > 1050)
 					{
 						iRet = get_acknowledgement(m,
 						    /*MsgText:*/ "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ",
@@ -403,7 +403,7 @@ namespace DeviceDriver.DDMethods
 						if (iRet != 0)
 							method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
-				} while (bysen_val_r0 < 40 || bysen_val_r0 > 1050);
+				} while (coefficient_r0 < 40 || coefficient_r0 > 1050);
 
 				iRet = edit_local_value(m,
 				    /*MsgText:*/ "Enter coefficient Alpha:\r\n        (To enter the coefficients you can use the scientific notation e.g. '3.85E-03'.)\r\n        ",
@@ -421,7 +421,7 @@ namespace DeviceDriver.DDMethods
 					/*DD-Items:*/ dummy0,
 					/*context:*/ 0,
 					/*item_name:*/ "flDelta",
-					ref dependent_parameter);
+					ref coefficient_delta);
 				if (iRet != 0)
 					method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				do
@@ -452,13 +452,13 @@ namespace DeviceDriver.DDMethods
 				// Delta/Beta conversion, assuming Alpha is per °C, Delta per 100 °C and Beta per
 				// (100 °C)^4. A = α(1 + δ/100), B = −αδ/10^4, C = −αβ/10^8. Example: α=0.00385,
 				// δ=1.5, β=0.11 gives A≈3.908E-03, B≈-5.775E-07, C≈-4.235E-12.
-				bysen_val_a = (Single)(coefficient_alpha + coefficient_alpha * dependent_parameter / 100.0f);
+				coefficient_a = (Single)(coefficient_alpha + coefficient_alpha * coefficient_delta / 100.0f);
 				// Because Beta may not be zero, C can never be zero here. B is zero whenever Delta
 				// or Alpha is zero, since neither is checked.
-				bysen_val_b = (Single)(-coefficient_alpha * dependent_parameter / 10000.0f);
+				coefficient_b = (Single)(-coefficient_alpha * coefficient_delta / 10000.0f);
 				// The divisors are float literals, so the whole expression is evaluated in single
 				// precision. The (Single) cast changes nothing.
-				bysen_val_c = (Single)(-coefficient_alpha * coefficient_beta / 100000000.0f);
+				coefficient_c = (Single)(-coefficient_alpha * coefficient_beta / 100000000.0f);
 
 
 			}
@@ -491,13 +491,13 @@ namespace DeviceDriver.DDMethods
 				// compared with each other.
 				iRet = select_from_menu(m,
 				    /*MsgText:*/  "\r\n        You have entered following data:\r\n        \r\n        Resistance R0:                     " 
-						+ __ddc__ToString(bysen_val_r0, "") 
+						+ __ddc__ToString(coefficient_r0, "") 
 						+ "\r\n        Coefficient A:                     " 
-						+ __ddc__ToString(bysen_val_a, "") 
+						+ __ddc__ToString(coefficient_a, "") 
 						+ "\r\n        Coefficient B:                     " 
-						+ __ddc__ToString(bysen_val_b, "") 
+						+ __ddc__ToString(coefficient_b, "") 
 						+ "\r\n        Coefficient C:                     " 
-						+ __ddc__ToString(bysen_val_c, "") 
+						+ __ddc__ToString(coefficient_c, "") 
 						+ "\r\n        Measurement range maximum value:   " 
 						+ __ddc__ToString(data_upper_range, "") 
 						+ "\r\n        Measurement range minimum value:   "
@@ -518,22 +518,22 @@ namespace DeviceDriver.DDMethods
 						member_id[0] = 0;
 						// Item ids 725 to 730 take R0, A, B, C, the upper range and the lower
 						// range. They are sent together by the following send_all_values.
-						iRet = put_float_value(m, item_id[0], member_id[0], bysen_val_r0);
+						iRet = put_float_value(m, item_id[0], member_id[0], coefficient_r0);
 						if (iRet != 0)
 							method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						item_id[0] = __ddc__item_id(725);
 						member_id[0] = 0;
-						iRet = put_float_value(m, item_id[0], member_id[0], bysen_val_a);
+						iRet = put_float_value(m, item_id[0], member_id[0], coefficient_a);
 						if (iRet != 0)
 							method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						item_id[0] = __ddc__item_id(726);
 						member_id[0] = 0;
-						iRet = put_float_value(m, item_id[0], member_id[0], bysen_val_b);
+						iRet = put_float_value(m, item_id[0], member_id[0], coefficient_b);
 						if (iRet != 0)
 							method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						item_id[0] = __ddc__item_id(727);
 						member_id[0] = 0;
-						iRet = put_float_value(m, item_id[0], member_id[0], bysen_val_c);
+						iRet = put_float_value(m, item_id[0], member_id[0], coefficient_c);
 						if (iRet != 0)
 							method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						item_id[0] = __ddc__item_id(729);
@@ -587,7 +587,7 @@ namespace DeviceDriver.DDMethods
 									0);
 								if (iRet != 0)
 									method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-								item_id[0] = __ddc__item_id(msg_sends_attr_val_less_values_more_responses_indexes[0]);
+								item_id[0] = __ddc__item_id(mode_item_indexes[0]);
 								member_id[0] = __ddc__member_id(DeviceDriver.DDMethods.CDDMethod.eUsedMemberIds.ACTUAL);
 								iRet = get_unsigned_value(m, item_id[0], member_id[0], ref Mode);
 								if (iRet != 0)
@@ -598,7 +598,7 @@ namespace DeviceDriver.DDMethods
 
 								if (Mode != 8)
 								{
-									item_id[0] = __ddc__item_id(msg_sends_attr_val_less_values_more_responses_indexes[0]);
+									item_id[0] = __ddc__item_id(mode_item_indexes[0]);
 									member_id[0] = __ddc__member_id(DeviceDriver.DDMethods.CDDMethod.eUsedMemberIds.TARGET);
 									iRet = put_unsigned_value(m, item_id[0], member_id[0], 8u);
 									if (iRet != 0)
@@ -618,7 +618,7 @@ namespace DeviceDriver.DDMethods
 									do
 									{
 										cycle = (short)(cycle + 1);
-										item_id[0] = __ddc__item_id(msg_sends_attr_val_less_values_more_responses_indexes[0]);
+										item_id[0] = __ddc__item_id(mode_item_indexes[0]);
 										member_id[0] = __ddc__member_id(DeviceDriver.DDMethods.CDDMethod.eUsedMemberIds.ACTUAL);
 										iRet = read_value(m, item_id[0], member_id[0]);
 										if (iRet != 0)
@@ -741,7 +741,7 @@ namespace DeviceDriver.DDMethods
 							0);
 						if (iRet != 0)
 							method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						item_id[0] = __ddc__item_id(msg_sends_attr_val_less_values_more_responses_indexes[0]);
+						item_id[0] = __ddc__item_id(mode_item_indexes[0]);
 						member_id[0] = __ddc__member_id(DeviceDriver.DDMethods.CDDMethod.eUsedMemberIds.ACTUAL);
 						iRet = get_unsigned_value(m, item_id[0], member_id[0], ref Mode);
 						if (iRet != 0)
@@ -752,7 +752,7 @@ namespace DeviceDriver.DDMethods
 
 						if (Mode != 8)
 						{
-							item_id[0] = __ddc__item_id(msg_sends_attr_val_less_values_more_responses_indexes[0]);
+							item_id[0] = __ddc__item_id(mode_item_indexes[0]);
 							member_id[0] = __ddc__member_id(DeviceDriver.DDMethods.CDDMethod.eUsedMemberIds.TARGET);
 							iRet = put_unsigned_value(m, item_id[0], member_id[0], 8u);
 							if (iRet != 0)
@@ -772,7 +772,7 @@ namespace DeviceDriver.DDMethods
 							do
 							{
 								cycle = (short)(cycle + 1);
-								item_id[0] = __ddc__item_id(msg_sends_attr_val_less_values_more_responses_indexes[0]);
+								item_id[0] = __ddc__item_id(mode_item_indexes[0]);
 								member_id[0] = __ddc__member_id(DeviceDriver.DDMethods.CDDMethod.eUsedMemberIds.ACTUAL);
 								iRet = read_value(m, item_id[0], member_id[0]);
 								if (iRet != 0)

@@ -6,9 +6,8 @@ namespace DeviceDriver.DDMethods {
         /// <summary>
         /// Guided setup for the polynomial nickel sensor: optionally forces the block out of
         /// service, sets sensor type and unit, collects R0, A, B, C and the measuring range, writes
-        /// them on confirmation, then offers to restore auto mode. The flag oos_performed means
-        /// "abort requested", not "out of service reached"; every later stage is skipped once it is
-        /// set.
+        /// them on confirmation, then offers to restore auto mode. Every later stage is skipped once
+        /// the flag cancel is set.
         /// </summary>
         internal static void DDMethod_attrIdx_sensor_transducer_2_0_METHOD8_method_polynom_nickel_cil_method_definition_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx OnOffl) {
             CProducerConsumer cProducerConsumer = (CProducerConsumer)me;
@@ -16,9 +15,9 @@ namespace DeviceDriver.DDMethods {
             try {
                 byte act_mode = 0;
                 int return_val = 0;
-                byte oos_performed = 0;
+                byte cancel = 0;
                 short count_read = 0;
-                byte auto_performed = 0;
+                byte set_back_to_auto = 0;
                 uint actual_mode = 0;
                 uint[] prompt_ids = new uint[1];
                 uint[] confirm_msgs = new uint[1];
@@ -26,14 +25,14 @@ namespace DeviceDriver.DDMethods {
                 uint[] member_ids = new uint[1];
                 prompt_ids[0] = 0;
                 confirm_msgs[0] = 0;
-                auto_performed = 0;
-                oos_performed = 0;
+                set_back_to_auto = 0;
+                cancel = 0;
                 float coeff_R0 = 0f;
-                float msgMax = 0f;
-                float msgMin = 0f;
-                float coeff_R1 = 0f;
-                float coeff_R2 = 0f;
-                float coeff_R3 = 0f;
+                float meas_range_max = 0f;
+                float meas_range_min = 0f;
+                float coeff_A = 0f;
+                float coeff_B = 0f;
+                float coeff_C = 0f;
                 return_val = get_acknowledgement(context, "Welcome to the setup wizard. This wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynomial Nickel\" sensor type.\r\n        ", prompt_ids, confirm_msgs, (byte)0);
                 if (return_val != 0)
                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -46,7 +45,7 @@ namespace DeviceDriver.DDMethods {
                 if (return_val != 0)
                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 // Mode 128 is the out-of-service value used throughout; if the block already
-                // reports it, no prompt is shown and auto_performed stays 0, so the wizard never
+                // reports it, no prompt is shown and set_back_to_auto stays 0, so the wizard never
                 // offers to return to auto at the end.
                 if (act_mode != 128) {
                     // The menu answer is written back into act_mode, reusing it as a 1-based
@@ -110,7 +109,7 @@ namespace DeviceDriver.DDMethods {
                                 return_val = get_acknowledgement(context, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", prompt_ids, confirm_msgs, (byte)0);
                                 if (return_val != 0)
                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                oos_performed = 1;
+                                cancel = 1;
                             }
                             else {
                                 return_val = get_acknowledgement(context, "Completed:\r\n        Block is set to out of service mode.\r\n        ", prompt_ids, confirm_msgs, (byte)0);
@@ -124,14 +123,14 @@ namespace DeviceDriver.DDMethods {
                         // Set on every path through choice 1, including when the block was already
                         // out of service or the switch failed. The later prompt therefore says the
                         // block "was in auto mode" even when that was not read from the device.
-                        auto_performed = 1;
+                        set_back_to_auto = 1;
                         break;
                     case 2:
-                        oos_performed = 1;
+                        cancel = 1;
                         break;
                     }
                 }
-                if (oos_performed == 0) {
+                if (cancel == 0) {
                     item_ids[0] = __ddc__item_id(705);
                     member_ids[0] = 0;
                     ushort sensorType = 0;
@@ -154,48 +153,48 @@ namespace DeviceDriver.DDMethods {
                             return_val = put_unsigned_value(context, item_ids[0], member_ids[0], sensorType);
                             break;
                         case 2:
-                            oos_performed = 1;
+                            cancel = 1;
                             break;
                         }
                     }
                 }
-                if (oos_performed == 0) {
+                if (cancel == 0) {
                     // Choices map to unit codes in menu order: 1 becomes 1001, 2 becomes 1002, 3
                     // becomes 1003, and 4 (Kelvin) becomes 1000. Choice 5, or anything else, sets
                     // the abort flag.
                     return_val = select_from_menu(context, "Select unit: (primary value unit & sensor value unit) \r\n        ", item_ids, member_ids, (byte)0, "Celsius (deg C);Fahrenheit (deg F);Rankine (deg R);Kelvin (K);Abort wizard\r\n        ", ref act_mode);
                     if (return_val != 0)
                         method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    ushort cfm_unit2 = 0;
+                    ushort unit = 0;
                     switch (act_mode) {
                     case 1:
-                        cfm_unit2 = 1001;
+                        unit = 1001;
                         break;
                     case 2:
-                        cfm_unit2 = 1002;
+                        unit = 1002;
                         break;
                     case 3:
-                        cfm_unit2 = 1003;
+                        unit = 1003;
                         break;
                     case 4:
-                        cfm_unit2 = 1000;
+                        unit = 1000;
                         break;
                     default:
-                        oos_performed = 1;
+                        cancel = 1;
                         break;
                     }
                     // These writes are skipped when the abort choice was made. The same code goes
                     // to both the block units index and the sensor unit, so the primary value and
                     // the sensor value stay in one unit.
-                    if (oos_performed == 0) {
+                    if (cancel == 0) {
                         item_ids[0] = __ddc__item_id(214);
                         member_ids[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
-                        return_val = put_unsigned_value(context, item_ids[0], member_ids[0], cfm_unit2);
+                        return_val = put_unsigned_value(context, item_ids[0], member_ids[0], unit);
                         if (return_val != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         item_ids[0] = __ddc__item_id(699);
                         member_ids[0] = 0;
-                        return_val = put_unsigned_value(context, item_ids[0], member_ids[0], cfm_unit2);
+                        return_val = put_unsigned_value(context, item_ids[0], member_ids[0], unit);
                         if (return_val != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // First device write of the wizard: it sends the sensor type and units before
@@ -219,38 +218,38 @@ namespace DeviceDriver.DDMethods {
                         while ((coeff_R0 < 40) || (coeff_R0 > 1050));
                         // Coefficient A is taken without any range check; any float, including zero,
                         // is accepted.
-                        return_val = edit_local_value(context, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", prompt_ids, prompt_ids, (byte)0, "poly_nickel_A", ref coeff_R1);
+                        return_val = edit_local_value(context, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", prompt_ids, prompt_ids, (byte)0, "poly_nickel_A", ref coeff_A);
                         if (return_val != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // B must be nonzero; an exact 0 is rejected and the prompt repeats, while any
                         // other value, however small, passes. C, entered next, is not checked.
                         do {
-                            return_val = edit_local_value(context, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", prompt_ids, prompt_ids, (byte)0, "poly_nickel_B", ref coeff_R2);
+                            return_val = edit_local_value(context, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", prompt_ids, prompt_ids, (byte)0, "poly_nickel_B", ref coeff_B);
                             if (return_val != 0)
                                 method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                            if (coeff_R2 == 0) {
+                            if (coeff_B == 0) {
                                 return_val = get_acknowledgement(context, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", prompt_ids, confirm_msgs, (byte)0);
                                 if (return_val != 0)
                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                         }
-                        while (coeff_R2 == 0);
-                        return_val = edit_local_value(context, "\r\n        Enter coefficient C:\r\n        ", prompt_ids, prompt_ids, (byte)0, "poly_nickel_C", ref coeff_R3);
+                        while (coeff_B == 0);
+                        return_val = edit_local_value(context, "\r\n        Enter coefficient C:\r\n        ", prompt_ids, prompt_ids, (byte)0, "poly_nickel_C", ref coeff_C);
                         if (return_val != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                     // This check makes the range prompts and the write step depend on the unit
                     // menu not having been aborted. After an abort, no coefficient was asked for.
-                    if (oos_performed == 0) {
+                    if (cancel == 0) {
                         // No check that the minimum is below the maximum, and neither value is
                         // compared with the chosen unit.
-                        return_val = edit_local_value(context, "\r\n        Enter measurement range minimum value:\r\n        ", prompt_ids, prompt_ids, (byte)0, "meas_range_minimum", ref msgMin);
+                        return_val = edit_local_value(context, "\r\n        Enter measurement range minimum value:\r\n        ", prompt_ids, prompt_ids, (byte)0, "meas_range_minimum", ref meas_range_min);
                         if (return_val != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        return_val = edit_local_value(context, "\r\n        Enter measurement range maximum value:\r\n        ", prompt_ids, prompt_ids, (byte)0, "meas_range_maximum", ref msgMax);
+                        return_val = edit_local_value(context, "\r\n        Enter measurement range maximum value:\r\n        ", prompt_ids, prompt_ids, (byte)0, "meas_range_maximum", ref meas_range_max);
                         if (return_val != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        return_val = select_from_menu(context, "\r\n        You have entered following data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString((object)coeff_R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString((object)coeff_R1, "") + "\r\n        Coefficient B:                     " + __ddc__ToString((object)coeff_R2, "") + "\r\n        Coefficient C:                     " + __ddc__ToString((object)coeff_R3, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString((object)msgMax, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString((object)msgMin, "") + "\r\n        Do you want to write this data to the device?\r\n        ", item_ids, member_ids, (byte)0, "Yes;No", ref act_mode);
+                        return_val = select_from_menu(context, "\r\n        You have entered following data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString((object)coeff_R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString((object)coeff_A, "") + "\r\n        Coefficient B:                     " + __ddc__ToString((object)coeff_B, "") + "\r\n        Coefficient C:                     " + __ddc__ToString((object)coeff_C, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString((object)meas_range_max, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString((object)meas_range_min, "") + "\r\n        Do you want to write this data to the device?\r\n        ", item_ids, member_ids, (byte)0, "Yes;No", ref act_mode);
                         if (return_val != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         switch (act_mode) {
@@ -265,27 +264,27 @@ namespace DeviceDriver.DDMethods {
                                 method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             item_ids[0] = __ddc__item_id(731);
                             member_ids[0] = 0;
-                            return_val = put_float_value(context, item_ids[0], member_ids[0], coeff_R1);
+                            return_val = put_float_value(context, item_ids[0], member_ids[0], coeff_A);
                             if (return_val != 0)
                                 method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             item_ids[0] = __ddc__item_id(732);
                             member_ids[0] = 0;
-                            return_val = put_float_value(context, item_ids[0], member_ids[0], coeff_R2);
+                            return_val = put_float_value(context, item_ids[0], member_ids[0], coeff_B);
                             if (return_val != 0)
                                 method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             item_ids[0] = __ddc__item_id(733);
                             member_ids[0] = 0;
-                            return_val = put_float_value(context, item_ids[0], member_ids[0], coeff_R3);
+                            return_val = put_float_value(context, item_ids[0], member_ids[0], coeff_C);
                             if (return_val != 0)
                                 method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             item_ids[0] = __ddc__item_id(735);
                             member_ids[0] = 0;
-                            return_val = put_float_value(context, item_ids[0], member_ids[0], msgMax);
+                            return_val = put_float_value(context, item_ids[0], member_ids[0], meas_range_max);
                             if (return_val != 0)
                                 method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             item_ids[0] = __ddc__item_id(736);
                             member_ids[0] = 0;
-                            return_val = put_float_value(context, item_ids[0], member_ids[0], msgMin);
+                            return_val = put_float_value(context, item_ids[0], member_ids[0], meas_range_min);
                             if (return_val != 0)
                                 method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             return_val = send_all_values(context);
@@ -294,14 +293,14 @@ namespace DeviceDriver.DDMethods {
                             return_val = display_message(context, "All data has been sent to the device.", prompt_ids, confirm_msgs, (byte)0);
                             break;
                         case 2:
-                            oos_performed = 1;
+                            cancel = 1;
                             break;
                         }
                         // Reached only after the data was sent. Declining the auto prompt leaves the
                         // abort flag clear, and this success branch ends with the "successfully
                         // completed" message.
-                        if (oos_performed == 0) {
-                            if (auto_performed != 0) {
+                        if (cancel == 0) {
+                            if (set_back_to_auto != 0) {
                                 // Same mode-restore sequence as the abort path below: it re-reads
                                 // ACTUAL, and if the mode is not 8 it writes TARGET 8, sends it
                                 // and polls up to 15 times.
@@ -357,7 +356,7 @@ namespace DeviceDriver.DDMethods {
                                             return_val = get_acknowledgement(context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", prompt_ids, confirm_msgs, (byte)0);
                                             if (return_val != 0)
                                                 method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                            oos_performed = 1;
+                                            cancel = 1;
                                         }
                                         else {
                                             return_val = get_acknowledgement(context, "Completed:\r\n        Block is set to auto mode.\r\n        ", prompt_ids, confirm_msgs, (byte)0);
@@ -370,7 +369,7 @@ namespace DeviceDriver.DDMethods {
                                     }
                                     break;
                                 case 2:
-                                    oos_performed = 0;
+                                    cancel = 0;
                                     break;
                                 }
                             }
@@ -383,7 +382,7 @@ namespace DeviceDriver.DDMethods {
                         // Reached when the unit menu was aborted. The flag stays set, so the final
                         // abort block below discards the staged values and offers auto mode. The unit
                         // codes and sensor type were not sent to the device.
-                        oos_performed = 1;
+                        cancel = 1;
                         return_val = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", prompt_ids, confirm_msgs, (byte)0);
                         if (return_val != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -391,7 +390,7 @@ namespace DeviceDriver.DDMethods {
                 }
                 // Common exit for an abort. It discards the locally staged values and then, if the
                 // block had been switched out of service, offers to restore auto mode.
-                if (oos_performed != 0) {
+                if (cancel != 0) {
                     // discard_on_exit only affects values not yet sent. Anything already written
                     // by send_all_values, such as the sensor type and unit, is not undone, even
                     // though the next message says nothing in the device was modified.
@@ -405,7 +404,7 @@ namespace DeviceDriver.DDMethods {
                         method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // Can run after the success path too, when the return to auto mode failed
                     // there; in that case the same question is asked a second time.
-                    if (auto_performed != 0) {
+                    if (set_back_to_auto != 0) {
                         return_val = select_from_menu(context, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", prompt_ids, confirm_msgs, (byte)0, "Yes;No", ref act_mode);
                         if (return_val != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -455,7 +454,7 @@ namespace DeviceDriver.DDMethods {
                                     return_val = get_acknowledgement(context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", prompt_ids, confirm_msgs, (byte)0);
                                     if (return_val != 0)
                                         method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    oos_performed = 1;
+                                    cancel = 1;
                                 }
                                 else {
                                     return_val = get_acknowledgement(context, "Completed:\r\n        Block is set to auto mode.\r\n        ", prompt_ids, confirm_msgs, (byte)0);
@@ -468,7 +467,7 @@ namespace DeviceDriver.DDMethods {
                             }
                             break;
                         case 2:
-                            oos_performed = 1;
+                            cancel = 1;
                             break;
                         }
                     }
