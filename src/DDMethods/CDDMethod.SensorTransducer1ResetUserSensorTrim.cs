@@ -31,18 +31,18 @@ namespace DeviceDriver.DDMethods
                 // Set to 1 only when the operator agreed to the out-of-service step, whether the
                 // block had to be switched or was already there. Later it decides whether the
                 // routine offers to return the block to auto mode.
-                byte _methvar_block_already_in_oss = 0;
+                byte _methvar_offer_auto_mode = 0;
                 // Abort flag. While it is 0 the routine keeps going; any "No" answer or a mode
                 // change that never lands sets it to 1. The reset command is sent only if it is
                 // still 0 after both prompts.
-                byte _methvar_dIaBort = 0;
+                byte _methvar_abort = 0;
                 uint[] _methbuiltin_item_id = new uint[1];
                 uint[] _methbuiltin_item_id_subindex = new uint[1];
                 uint _methbuiltin_unsigned = 0;
                 // Single-element arrays are passed to the UI builtins. They stay at 0 throughout,
-                // so no dialog uses a delay or a progress bar.
-                uint[] _methbuiltin_delay_time = new uint[1];
-                uint[] _methbuiltin_progress_bar = new uint[1];
+                // and each call passes a count of 0, so no prompt shows a device value.
+                uint[] _methbuiltin_prompt_ids = new uint[1];
+                uint[] _methbuiltin_prompt_indices = new uint[1];
                 uint _methbuiltin_value = 0;
                 uint _methbuiltin_value2 = 0;
                 uint[] _methbuiltin_item_id_list = new uint[2];
@@ -54,10 +54,10 @@ namespace DeviceDriver.DDMethods
                 uint _methbuiltin_timeout = 0;
 
                 // set variables
-                _methbuiltin_delay_time[0] = 0;
-                _methbuiltin_progress_bar[0] = 0;
-                _methvar_block_already_in_oss = 0;
-                _methvar_dIaBort = 0;
+                _methbuiltin_prompt_ids[0] = 0;
+                _methbuiltin_prompt_indices[0] = 0;
+                _methvar_offer_auto_mode = 0;
+                _methvar_abort = 0;
                 // get current actual mode
                 _methbuiltin_item_id[0] = __ddc__item_id(ddl_item_id.RESOURCE_BLOCK_ID_IDATS0_BLOCK);
                 _methbuiltin_item_id_subindex[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
@@ -81,13 +81,13 @@ namespace DeviceDriver.DDMethods
                 }
                 // 128 is the mode value that is written as TARGET when the operator agrees to out
                 // of service. If the block already reports it, the prompt is skipped and the
-                // already-in-OOS flag stays 0.
+                // _methvar_offer_auto_mode flag stays 0.
                 if (sel_value != 128)
                 {
                     retCode = select_from_menu(cddm, @"During the wizard execution the block should be in out of service mode.
          Would you like to set the block to out of service mode (OOS)?
          Otherwise the wizard execution will be cancelled.
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0, "Yes;No", ref sel_value);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0, "Yes;No", ref sel_value);
                     if (retCode != 0)
                     {
                         method_abort(cddm, @"
@@ -102,7 +102,7 @@ namespace DeviceDriver.DDMethods
                         case 1:
                             retCode = display_message(cddm, @"
         Reading actual mode....
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                             if (retCode != 0)
                             {
                                 method_abort(cddm, @"
@@ -142,7 +142,7 @@ namespace DeviceDriver.DDMethods
         ");
                                 }
                                 retCode = display_message(cddm, @"Sending OOS mode to device...
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                                 if (retCode != 0)
                                 {
                                     method_abort(cddm, @"
@@ -188,7 +188,7 @@ namespace DeviceDriver.DDMethods
                                     _methbuiltin_value = (_methbuiltin_value & 255);
 
                                     retCode = delayfor(cddm, 1, @"Checking device...
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                                     if (retCode != 0)
                                     {
                                         method_abort(cddm, @"
@@ -203,20 +203,20 @@ namespace DeviceDriver.DDMethods
                                 {
                                     retCode = get_acknowledgement(cddm, @"Error:
         Block does not change to out of service mode.
-        Routine will abort....", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        Routine will abort....", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                                     if (retCode != 0)
                                     {
                                         method_abort(cddm, @"
         Buildin Error. Try to check write lock.
         ");
                                     }
-                                    _methvar_dIaBort = 1;
+                                    _methvar_abort = 1;
                                 }
                                 else
                                 {
                                     retCode = get_acknowledgement(cddm, @"Completed:
         Block is set to out of service mode.
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                                     if (retCode != 0)
                                     {
                                         method_abort(cddm, @"
@@ -229,18 +229,18 @@ namespace DeviceDriver.DDMethods
                             {
                                 retCode = get_acknowledgement(cddm, @"Completed:
         Block was already in out of service mode.
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                             }
                             // Set on both branches of "Yes", including when the block was already
                             // out of service. That means the auto-mode offer at the end appears in
                             // either case.
-                            _methvar_block_already_in_oss = 1;
+                            _methvar_offer_auto_mode = 1;
                             break;
                         case 2:
                             // "No" cancels the whole routine. The reset prompt and the command
                             // below are then skipped, and the else branch at the end discards
                             // pending values.
-                            _methvar_dIaBort = 1;
+                            _methvar_abort = 1;
                             break;
                         default:
                             break;
@@ -248,10 +248,10 @@ namespace DeviceDriver.DDMethods
                 }
                 // This confirmation is the last point where the operator can back out before the
                 // device is written.
-                if (_methvar_dIaBort == 0)
+                if (_methvar_abort == 0)
                 {
                     retCode = select_from_menu(cddm, @"This method will restore the factory trim settings.
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0, "Yes;No", ref sel_value);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0, "Yes;No", ref sel_value);
                     if (retCode != 0)
                     {
                         method_abort(cddm, @"
@@ -265,13 +265,13 @@ namespace DeviceDriver.DDMethods
                         case 1:
                             break;
                         case 2:
-                            _methvar_dIaBort = 1;
+                            _methvar_abort = 1;
                             break;
                         default:
                             break;
                     }
                 }
-                if (_methvar_dIaBort == 0)
+                if (_methvar_abort == 0)
                 {
                     // The reset is requested by writing the command code 103 into subindex 0 of
                     // this item. The value is device-defined and is passed through unchanged.
@@ -298,7 +298,7 @@ namespace DeviceDriver.DDMethods
                     retCode = delayfor(cddm, 10, @"
         Restoring factory trim. Wait...
         
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                     if (retCode != 0)
                     {
                         method_abort(cddm, @"
@@ -308,10 +308,10 @@ namespace DeviceDriver.DDMethods
                     // The auto-mode offer appears only if the operator went through the
                     // out-of-service step earlier. If the block started out of service, it is left
                     // as it was.
-                    if (_methvar_block_already_in_oss != 0)
+                    if (_methvar_offer_auto_mode != 0)
                     {
                         retCode = select_from_menu(cddm, @"Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0, "Yes;No", ref sel_value);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0, "Yes;No", ref sel_value);
                         if (retCode != 0)
                         {
                             method_abort(cddm, @"
@@ -323,7 +323,7 @@ namespace DeviceDriver.DDMethods
                             case 1:
                                 retCode = display_message(cddm, @"
         Reading actual mode....
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                                 if (retCode != 0)
                                 {
                                     method_abort(cddm, @"
@@ -362,7 +362,7 @@ namespace DeviceDriver.DDMethods
                                     }
                                     retCode = display_message(cddm, @"
         Sending auto mode to device...
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                                     if (retCode != 0)
                                     {
                                         method_abort(cddm, @"
@@ -401,7 +401,7 @@ namespace DeviceDriver.DDMethods
                                         _methbuiltin_value = (_methbuiltin_value & 255);
 
                                         retCode = delayfor(cddm, 1, @"Checking device...
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                                         if (retCode != 0)
                                         {
                                             method_abort(cddm, @"
@@ -413,7 +413,7 @@ namespace DeviceDriver.DDMethods
                                     {
                                         retCode = get_acknowledgement(cddm, @"Error:
         Block does not change to auto mode.
-        Routine will abort....", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        Routine will abort....", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                                         if (retCode != 0)
                                         {
                                             method_abort(cddm, @"
@@ -422,13 +422,13 @@ namespace DeviceDriver.DDMethods
                                         }
                                         // Setting the abort flag here does not undo the reset. It
                                         // only selects the "completed with errors" summary below.
-                                        _methvar_dIaBort = 1;
+                                        _methvar_abort = 1;
                                     }
                                     else
                                     {
                                         retCode = get_acknowledgement(cddm, @"Completed:
         Block is set to auto mode.
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                                         if (retCode != 0)
                                         {
                                             method_abort(cddm, @"
@@ -441,13 +441,13 @@ namespace DeviceDriver.DDMethods
                                 {
                                     retCode = get_acknowledgement(cddm, @"Completed:
         Block was already in auto mode.
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                                 }
                                 break;
                             case 2:
                                 // Declining the return to auto also sets the flag, so the summary
                                 // again reports errors even though the reset was sent.
-                                _methvar_dIaBort = 1;
+                                _methvar_abort = 1;
                                 break;
                             default:
                                 break;
@@ -455,12 +455,12 @@ namespace DeviceDriver.DDMethods
                     }
                     // The flag here can only have been set by the auto-mode step, because the
                     // reset branch runs only when it was 0.
-                    if (_methvar_dIaBort == 0)
+                    if (_methvar_abort == 0)
                     {
                         retCode = get_acknowledgement(cddm, @"------------------------------------------------------------
          Method successfully completed!
         ------------------------------------------------------------
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                         if (retCode != 0)
                         {
                             method_abort(cddm, @"
@@ -472,12 +472,12 @@ namespace DeviceDriver.DDMethods
                     {
                         // The flag is cleared before the final message, and nothing after this
                         // point reads it.
-                        _methvar_dIaBort = 0;
+                        _methvar_abort = 0;
                         retCode = get_acknowledgement(cddm, @"------------------------------------------------------------
          Method completed with errors!
          Device did not chance to auto mode
         ------------------------------------------------------------
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                         if (retCode != 0)
                         {
                             method_abort(cddm, @"
@@ -502,7 +502,7 @@ namespace DeviceDriver.DDMethods
                     retCode = get_acknowledgement(cddm, @"------------------------------------------------------------
          Method aborted! No data within the device was modified.
         ------------------------------------------------------------
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                     if (retCode != 0)
                     {
                         method_abort(cddm, @"
@@ -511,10 +511,10 @@ namespace DeviceDriver.DDMethods
                     }
                     // Even after a cancel, a block that the operator agreed to put out of service
                     // is offered a return to auto mode.
-                    if (_methvar_block_already_in_oss != 0)
+                    if (_methvar_offer_auto_mode != 0)
                     {
                         retCode = select_from_menu(cddm, @"Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0, "Yes;No", ref  sel_value);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0, "Yes;No", ref  sel_value);
                         if (retCode != 0)
                         {
                             method_abort(cddm, @"
@@ -526,7 +526,7 @@ namespace DeviceDriver.DDMethods
                             case 1:
                                 retCode = display_message(cddm, @"
         Reading actual mode....
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                                 if (retCode != 0)
                                 {
                                     method_abort(cddm, @"
@@ -563,7 +563,7 @@ namespace DeviceDriver.DDMethods
                                     }
                                     retCode = display_message(cddm, @"
         Sending auto mode to device...
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                                     if (retCode != 0)
                                     {
                                         method_abort(cddm, @"
@@ -600,7 +600,7 @@ namespace DeviceDriver.DDMethods
                                         _methbuiltin_value = (_methbuiltin_value & 255);
 
                                         retCode = delayfor(cddm, 1, @"Checking device...
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                                         if (retCode != 0)
                                         {
                                             method_abort(cddm, @"
@@ -612,20 +612,20 @@ namespace DeviceDriver.DDMethods
                                     {
                                         retCode = get_acknowledgement(cddm, @"Error:
         Block does not change to auto mode.
-        Routine will abort....", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        Routine will abort....", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                                         if (retCode != 0)
                                         {
                                             method_abort(cddm, @"
         Buildin Error. Try to check write lock.
         ");
                                         }
-                                        _methvar_dIaBort = 1;
+                                        _methvar_abort = 1;
                                     }
                                     else
                                     {
                                         retCode = get_acknowledgement(cddm, @"Completed:
         Block is set to auto mode.
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                                         if (retCode != 0)
                                         {
                                             method_abort(cddm, @"
@@ -638,11 +638,11 @@ namespace DeviceDriver.DDMethods
                                 {
                                     retCode = get_acknowledgement(cddm, @"Completed:
         Block was already in auto mode.
-        ", _methbuiltin_delay_time, _methbuiltin_progress_bar, 0);
+        ", _methbuiltin_prompt_ids, _methbuiltin_prompt_indices, 0);
                                 }
                                 break;
                             case 2:
-                                _methvar_dIaBort = 1;
+                                _methvar_abort = 1;
                                 break;
                             default:
                                 break;

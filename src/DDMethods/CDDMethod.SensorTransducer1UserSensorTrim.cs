@@ -24,17 +24,17 @@ namespace DeviceDriver.DDMethods
             CDDMethod.CDDMethodContext mctx = new CDDMethod.CDDMethodContext((CProducerConsumer)(object)me, attr, OnOffl, "SENSOR_TRANSDUCER_1.0.METHOD.METHOD_USER_SENSOR_TRIM");
             try
             {
-                // abort_auto_actual is reused for two kinds of value: the block mode byte read
+                // mode_or_choice is reused for two kinds of value: the block mode byte read
                 // from item 199 and the 1-based choice returned by each Yes/No menu. Every menu
                 // overwrites it, so any mode value read earlier is gone after the next menu call.
-                byte abort_auto_actual = 0;
+                byte mode_or_choice = 0;
                 int s = 0;
                 byte process_aborted = 0;
                 short checktime_counter = 0;
                 byte auto_mod_flag = 0;
                 uint dia_ref_modus = 0;
-                uint[] PageNum = new uint[1];
-                uint[] pMethCmdVarId = new uint[1];
+                uint[] pPromptIds = new uint[1];
+                uint[] pPromptIndices = new uint[1];
                 uint[] pItemId = new uint[1];
                 uint[] pMemberId = new uint[1];
                 uint pMemItemId = 0;
@@ -42,30 +42,30 @@ namespace DeviceDriver.DDMethods
                 uint[] pItemIds = new uint[2];
                 uint[] pMemberIds = new uint[2];
                 uint pDataValue = 0;
-                uint pRetVal = 0;
+                uint pUnitsIndex = 0;
                 uint pDDRevLevel = 0;
                 uint pDDItemID = 0;
-                float out_fhi = 0.0F;
-                float out_flo = 0.0F;
+                float range_high = 0.0F;
+                float range_low = 0.0F;
                 sbyte[] strbuf = new sbyte[256];
                 float calpoint_low = 0.0F;
                 float calpoint_high = 0.0F;
-                float sensorrange_min = 0.0F;
-                byte inputsignal_wrong = 0;
+                float min_span = 0.0F;
+                byte try_again = 0;
                 byte inputsignal_flag = 0;
-                PageNum[0] = 0;
-                pMethCmdVarId[0] = 0;
+                pPromptIds[0] = 0;
+                pPromptIndices[0] = 0;
                 auto_mod_flag = (byte)0;
                 process_aborted = (byte)0;
                 pDataValue = (uint)0;
-                s = get_acknowledgement(mctx, "Welcome to the user trim wizard.  This wizard will guide you through the trim process of the sensor 1 measurement.\r\n        ", PageNum, pMethCmdVarId, 0);
+                s = get_acknowledgement(mctx, "Welcome to the user trim wizard.  This wizard will guide you through the trim process of the sensor 1 measurement.\r\n        ", pPromptIds, pPromptIndices, 0);
                 if (s != 0)
                 {
                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
                 pItemId[0] = __ddc__item_id(199);
                 pMemberId[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
-                s = get_unsigned_value(mctx, pItemId[0], pMemberId[0], ref abort_auto_actual);
+                s = get_unsigned_value(mctx, pItemId[0], pMemberId[0], ref mode_or_choice);
                 if (s != 0)
                 {
                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -73,7 +73,7 @@ namespace DeviceDriver.DDMethods
                 // Masking with 255 does nothing to a byte. It keeps this read in the same shape as
                 // the uint mode reads further down, where the mask does cut the value to its low 8
                 // bits.
-                abort_auto_actual &= (byte)255;
+                mode_or_choice &= (byte)255;
                 if (s != 0)
                 {
                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -81,9 +81,9 @@ namespace DeviceDriver.DDMethods
                 // 128 is the value this method writes as the out-of-service target. If the actual
                 // mode already equals it, the first menu is skipped and auto_mod_flag stays 0, so
                 // the wizard will never offer to restore auto mode afterwards.
-                if (abort_auto_actual != (byte)128)
+                if (mode_or_choice != (byte)128)
                 {
-                    s = select_from_menu(mctx, "During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", PageNum, pMethCmdVarId, 0, "Yes;No", ref abort_auto_actual);
+                    s = select_from_menu(mctx, "During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", pPromptIds, pPromptIndices, 0, "Yes;No", ref mode_or_choice);
                     if (s != 0)
                     {
                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -91,10 +91,10 @@ namespace DeviceDriver.DDMethods
                     // "Yes;No" maps to 1 for Yes and 2 for No. Any other value matches no case,
                     // and the wizard then carries on as if Yes had been chosen for the trim but
                     // without setting auto_mod_flag.
-                    switch (abort_auto_actual)
+                    switch (mode_or_choice)
                     {
                         case 1:
-                            s = display_message(mctx, "\r\n        Reading actual mode....\r\n        ", PageNum, pMethCmdVarId, 0);
+                            s = display_message(mctx, "\r\n        Reading actual mode....\r\n        ", pPromptIds, pPromptIndices, 0);
                             if (s != 0)
                             {
                                 method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -102,18 +102,18 @@ namespace DeviceDriver.DDMethods
                             pItemId[0] = __ddc__item_id(199);
                             pMemberId[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
                             // The mode is read again because the menu call above overwrote
-                            // abort_auto_actual with the menu choice.
-                            s = get_unsigned_value(mctx, pItemId[0], pMemberId[0], ref abort_auto_actual);
+                            // mode_or_choice with the menu choice.
+                            s = get_unsigned_value(mctx, pItemId[0], pMemberId[0], ref mode_or_choice);
                             if (s != 0)
                             {
                                 method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            abort_auto_actual &= (byte)255;
+                            mode_or_choice &= (byte)255;
                             if (s != 0)
                             {
                                 method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            if (abort_auto_actual != (byte)128)
+                            if (mode_or_choice != (byte)128)
                             {
                                 pItemId[0] = __ddc__item_id(199);
                                 pMemberId[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
@@ -125,7 +125,7 @@ namespace DeviceDriver.DDMethods
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                s = display_message(mctx, "Sending OOS mode to device...\r\n        ", PageNum, pMethCmdVarId, 0);
+                                s = display_message(mctx, "Sending OOS mode to device...\r\n        ", pPromptIds, pPromptIndices, 0);
                                 if (s != 0)
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -159,7 +159,7 @@ namespace DeviceDriver.DDMethods
                                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                     pDataValue &= (uint)255;
-                                    s = delayfor(mctx, 1, "Checking device...\r\n        ", PageNum, pMethCmdVarId, 0);
+                                    s = delayfor(mctx, 1, "Checking device...\r\n        ", pPromptIds, pPromptIndices, 0);
                                     if (s != 0)
                                     {
                                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -169,7 +169,7 @@ namespace DeviceDriver.DDMethods
                                 // are then skipped and the factory reset at the end runs.
                                 if (checktime_counter == (short)15)
                                 {
-                                    s = get_acknowledgement(mctx, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", PageNum, pMethCmdVarId, 0);
+                                    s = get_acknowledgement(mctx, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", pPromptIds, pPromptIndices, 0);
                                     if (s != 0)
                                     {
                                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -178,7 +178,7 @@ namespace DeviceDriver.DDMethods
                                 }
                                 else
                                 {
-                                    s = get_acknowledgement(mctx, "Completed:\r\n        Block is set to out of service mode.\r\n        ", PageNum, pMethCmdVarId, 0);
+                                    s = get_acknowledgement(mctx, "Completed:\r\n        Block is set to out of service mode.\r\n        ", pPromptIds, pPromptIndices, 0);
                                     if (s != 0)
                                     {
                                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -187,7 +187,7 @@ namespace DeviceDriver.DDMethods
                             }
                             else
                             {
-                                s = get_acknowledgement(mctx, "Completed:\r\n        Block was already in out of service mode.\r\n        ", PageNum, pMethCmdVarId, 0);
+                                s = get_acknowledgement(mctx, "Completed:\r\n        Block was already in out of service mode.\r\n        ", pPromptIds, pPromptIndices, 0);
                             }
                             // This is set on the Yes branch even when the block was already out of
                             // service here. That makes both end paths ask whether to return the
@@ -204,12 +204,12 @@ namespace DeviceDriver.DDMethods
                     // Registers method item 124 as the abort method. From here on, a method_abort
                     // call also runs it. Before this point, an abort only ends the wizard.
                     add_abort_method(mctx, __ddc__item_id(124));
-                    s = select_from_menu(mctx, "User sensor trim routine will be started. Are you sure?", PageNum, pMethCmdVarId, 0, "Yes;No", ref abort_auto_actual);
+                    s = select_from_menu(mctx, "User sensor trim routine will be started. Are you sure?", pPromptIds, pPromptIndices, 0, "Yes;No", ref mode_or_choice);
                     if (s != 0)
                     {
                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
-                    switch (abort_auto_actual)
+                    switch (mode_or_choice)
                     {
                         case 1:
                             break;
@@ -240,14 +240,14 @@ namespace DeviceDriver.DDMethods
                     // The units index of item 205 is turned into its display text in strbuf (at
                     // most 256 bytes). That text is only appended to the prompts, so a wrong unit
                     // changes the wording but not the checks.
-                    s = get_unsigned_value(mctx, pItemId[0], pMemberId[0], ref pRetVal);
+                    s = get_unsigned_value(mctx, pItemId[0], pMemberId[0], ref pUnitsIndex);
                     if (s != 0)
                     {
                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                     pMemItemId = __ddc__item_id(205);
                     pMemberIdIndex = __ddc__member_id(CDDMethod.eUsedMemberIds.UNITS_INDEX);
-                    s = get_status_string(mctx, pMemItemId, pMemberIdIndex, pRetVal, strbuf, 256);
+                    s = get_status_string(mctx, pMemItemId, pMemberIdIndex, pUnitsIndex, strbuf, 256);
                     if (s != 0)
                     {
                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -257,14 +257,14 @@ namespace DeviceDriver.DDMethods
                     // high point.
                     pItemId[0] = __ddc__item_id(205);
                     pMemberId[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.EU_0);
-                    s = get_float_value(mctx, pItemId[0], pMemberId[0], ref out_flo);
+                    s = get_float_value(mctx, pItemId[0], pMemberId[0], ref range_low);
                     if (s != 0)
                     {
                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                     pItemId[0] = __ddc__item_id(205);
                     pMemberId[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.EU_100);
-                    s = get_float_value(mctx, pItemId[0], pMemberId[0], ref out_fhi);
+                    s = get_float_value(mctx, pItemId[0], pMemberId[0], ref range_high);
                     if (s != 0)
                     {
                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -274,7 +274,7 @@ namespace DeviceDriver.DDMethods
                     // rejected.
                     pItemId[0] = __ddc__item_id(629);
                     pMemberId[0] = 0;
-                    s = get_float_value(mctx, pItemId[0], pMemberId[0], ref sensorrange_min);
+                    s = get_float_value(mctx, pItemId[0], pMemberId[0], ref min_span);
                     if (s != 0)
                     {
                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -282,14 +282,14 @@ namespace DeviceDriver.DDMethods
                     // This starting value is overwritten by the device read of item 628 just
                     // below. That read becomes the default the user sees in the edit box.
                     calpoint_low = -10000f;
-                    inputsignal_wrong = (byte)0;
+                    try_again = (byte)0;
                     inputsignal_flag = (byte)0;
-                    // The low point loop repeats only while inputsignal_wrong is 1, which is set
+                    // The low point loop repeats only while try_again is 1, which is set
                     // only when the user answers Yes to a "Try again?" menu. Answering No sets
                     // process_aborted instead and leaves the loop.
                     do
                     {
-                        s = get_acknowledgement(mctx, "\r\n        Connect the low trim reference input signal in the range " + __ddc__ToString(out_flo, "") + " to " + __ddc__ToString(out_fhi, "") + " " + __ddc__ToString(strbuf, "") + ":\r\n        Press NEXT when connected...\r\n        ", PageNum, pMethCmdVarId, 0);
+                        s = get_acknowledgement(mctx, "\r\n        Connect the low trim reference input signal in the range " + __ddc__ToString(range_low, "") + " to " + __ddc__ToString(range_high, "") + " " + __ddc__ToString(strbuf, "") + ":\r\n        Press NEXT when connected...\r\n        ", pPromptIds, pPromptIndices, 0);
                         if (s != 0)
                         {
                             method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -300,7 +300,7 @@ namespace DeviceDriver.DDMethods
                         // The entered value is held locally as cal_value_low. It reaches the
                         // device only through the put_float_value and send_all_values calls in the
                         // accepted branch.
-                        s = edit_local_value(mctx, "\r\n        Enter low trim reference input value in the range\r\n         " + __ddc__ToString(out_flo, "") + " to " + __ddc__ToString(out_fhi, "") + " " + __ddc__ToString(strbuf, "") + ":\r\n        ", PageNum, PageNum, 0, "cal_value_low", ref calpoint_low);
+                        s = edit_local_value(mctx, "\r\n        Enter low trim reference input value in the range\r\n         " + __ddc__ToString(range_low, "") + " to " + __ddc__ToString(range_high, "") + " " + __ddc__ToString(strbuf, "") + ":\r\n        ", pPromptIds, pPromptIds, 0, "cal_value_low", ref calpoint_low);
                         if (s != 0)
                         {
                             method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -308,35 +308,35 @@ namespace DeviceDriver.DDMethods
                         // The low point is compared with EU_0 only. A low value above EU_100
                         // passes this check here and is rejected later only through the span check
                         // of the high point.
-                        if (calpoint_low < out_flo)
+                        if (calpoint_low < range_low)
                         {
-                            s = select_from_menu(mctx, "\r\n        Value is below the lower sensor range limit. Try again?\r\n        ", PageNum, pMethCmdVarId, 0, "Yes;No", ref abort_auto_actual);
+                            s = select_from_menu(mctx, "\r\n        Value is below the lower sensor range limit. Try again?\r\n        ", pPromptIds, pPromptIndices, 0, "Yes;No", ref mode_or_choice);
                             if (s != 0)
                             {
                                 method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            switch (abort_auto_actual)
+                            switch (mode_or_choice)
                             {
                                 case 1:
-                                    inputsignal_wrong = (byte)1;
+                                    try_again = (byte)1;
                                     break;
                                 case 2:
-                                    inputsignal_wrong = (byte)0;
+                                    try_again = (byte)0;
                                     process_aborted = (byte)1;
                                     break;
                             }
                         }
                         else
                         {
-                            inputsignal_wrong = (byte)0;
-                            s = display_message(mctx, "\r\n        Detecting input signal on sensor 1 terminals...\r\n        ", PageNum, pMethCmdVarId, 0);
+                            try_again = (byte)0;
+                            s = display_message(mctx, "\r\n        Detecting input signal on sensor 1 terminals...\r\n        ", pPromptIds, pPromptIndices, 0);
                             if (s != 0)
                             {
                                 method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                             // Waits 10 seconds so that the reference signal the user just
                             // connected can settle before the status is read.
-                            s = delayfor(mctx, 10, "System is working, please wait...\r\n        \r\n        ", PageNum, pMethCmdVarId, 0);
+                            s = delayfor(mctx, 10, "System is working, please wait...\r\n        \r\n        ", pPromptIds, pPromptIndices, 0);
                             if (s != 0)
                             {
                                 method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -350,7 +350,7 @@ namespace DeviceDriver.DDMethods
                             {
                                 method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            s = delayfor(mctx, 1, " ", PageNum, pMethCmdVarId, 0);
+                            s = delayfor(mctx, 1, " ", pPromptIds, pPromptIndices, 0);
                             if (s != 0)
                             {
                                 method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -375,18 +375,18 @@ namespace DeviceDriver.DDMethods
                             }
                             if (inputsignal_flag == (byte)0)
                             {
-                                s = select_from_menu(mctx, "\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", PageNum, pMethCmdVarId, 0, "Yes;No", ref abort_auto_actual);
+                                s = select_from_menu(mctx, "\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", pPromptIds, pPromptIndices, 0, "Yes;No", ref mode_or_choice);
                                 if (s != 0)
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                switch (abort_auto_actual)
+                                switch (mode_or_choice)
                                 {
                                     case 1:
-                                        inputsignal_wrong = (byte)1;
+                                        try_again = (byte)1;
                                         break;
                                     case 2:
-                                        inputsignal_wrong = (byte)0;
+                                        try_again = (byte)0;
                                         process_aborted = (byte)1;
                                         break;
                                 }
@@ -403,7 +403,7 @@ namespace DeviceDriver.DDMethods
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                s = delayfor(mctx, 5, " ", PageNum, pMethCmdVarId, 0);
+                                s = delayfor(mctx, 5, " ", pPromptIds, pPromptIndices, 0);
                                 if (s != 0)
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -413,12 +413,12 @@ namespace DeviceDriver.DDMethods
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                s = get_acknowledgement(mctx, "Low trim point completed...\r\n        ", PageNum, pMethCmdVarId, 0);
+                                s = get_acknowledgement(mctx, "Low trim point completed...\r\n        ", pPromptIds, pPromptIndices, 0);
                                 if (s != 0)
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                inputsignal_wrong = (byte)0;
+                                try_again = (byte)0;
                             }
                         }
                         // s at this point holds the result of the last builtin called in whichever
@@ -428,17 +428,17 @@ namespace DeviceDriver.DDMethods
                         {
                             method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
-                    } while (inputsignal_wrong == (byte)1);
+                    } while (try_again == (byte)1);
                     if (process_aborted == (byte)0)
                     {
                         // Like the low point, this starting value is replaced by the device read
                         // of item 627. That read is the default offered for editing.
                         calpoint_high = 10000f;
-                        inputsignal_wrong = (byte)0;
+                        try_again = (byte)0;
                         inputsignal_flag = (byte)0;
                         do
                         {
-                            s = get_acknowledgement(mctx, "\r\n        Connect the high trim reference input signal in the range " + __ddc__ToString(out_flo, "") + " to " + __ddc__ToString(out_fhi, "") + " " + __ddc__ToString(strbuf, "") + ":\r\n        Press NEXT when connected...\r\n        ", PageNum, pMethCmdVarId, 0);
+                            s = get_acknowledgement(mctx, "\r\n        Connect the high trim reference input signal in the range " + __ddc__ToString(range_low, "") + " to " + __ddc__ToString(range_high, "") + " " + __ddc__ToString(strbuf, "") + ":\r\n        Press NEXT when connected...\r\n        ", pPromptIds, pPromptIndices, 0);
                             if (s != 0)
                             {
                                 method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -450,7 +450,7 @@ namespace DeviceDriver.DDMethods
                             {
                                 method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            s = edit_local_value(mctx, "\r\n        Enter high trim reference input value in the range\r\n         " + __ddc__ToString(out_flo, "") + " to " + __ddc__ToString(out_fhi, "") + " " + __ddc__ToString(strbuf, "") + ":\r\n        ", PageNum, PageNum, 0, "cal_value_high", ref calpoint_high);
+                            s = edit_local_value(mctx, "\r\n        Enter high trim reference input value in the range\r\n         " + __ddc__ToString(range_low, "") + " to " + __ddc__ToString(range_high, "") + " " + __ddc__ToString(strbuf, "") + ":\r\n        ", pPromptIds, pPromptIds, 0, "cal_value_high", ref calpoint_high);
                             if (s != 0)
                             {
                                 method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -459,51 +459,51 @@ namespace DeviceDriver.DDMethods
                             // low point and above EU_100 gets the span message. The negated form
                             // also rejects a NaN difference, because any comparison with NaN is
                             // false.
-                            if (!(calpoint_high - calpoint_low >= sensorrange_min))
+                            if (!(calpoint_high - calpoint_low >= min_span))
                             {
-                                s = select_from_menu(mctx, "\r\n        The span between the calibration poins is too low. Try again?\r\n        ", PageNum, pMethCmdVarId, 0, "Yes;No", ref abort_auto_actual);
+                                s = select_from_menu(mctx, "\r\n        The span between the calibration poins is too low. Try again?\r\n        ", pPromptIds, pPromptIndices, 0, "Yes;No", ref mode_or_choice);
                                 if (s != 0)
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                switch (abort_auto_actual)
+                                switch (mode_or_choice)
                                 {
                                     case 1:
-                                        inputsignal_wrong = (byte)1;
+                                        try_again = (byte)1;
                                         break;
                                     case 2:
-                                        inputsignal_wrong = (byte)0;
+                                        try_again = (byte)0;
                                         process_aborted = (byte)1;
                                         break;
                                 }
                             }
-                            else if (calpoint_high > out_fhi)
+                            else if (calpoint_high > range_high)
                             {
-                                s = select_from_menu(mctx, "\r\n        Value is above the higher sensor range limit. Try again?\r\n        ", PageNum, pMethCmdVarId, 0, "Yes;No", ref abort_auto_actual);
+                                s = select_from_menu(mctx, "\r\n        Value is above the higher sensor range limit. Try again?\r\n        ", pPromptIds, pPromptIndices, 0, "Yes;No", ref mode_or_choice);
                                 if (s != 0)
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                switch (abort_auto_actual)
+                                switch (mode_or_choice)
                                 {
                                     case 1:
-                                        inputsignal_wrong = (byte)1;
+                                        try_again = (byte)1;
                                         break;
                                     case 2:
-                                        inputsignal_wrong = (byte)0;
+                                        try_again = (byte)0;
                                         process_aborted = (byte)1;
                                         break;
                                 }
                             }
                             else
                             {
-                                inputsignal_wrong = (byte)0;
-                                s = display_message(mctx, "\r\n        Detecting input signal on sensor 1 terminals...\r\n        ", PageNum, pMethCmdVarId, 0);
+                                try_again = (byte)0;
+                                s = display_message(mctx, "\r\n        Detecting input signal on sensor 1 terminals...\r\n        ", pPromptIds, pPromptIndices, 0);
                                 if (s != 0)
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                s = delayfor(mctx, 10, "System is working, please wait...\r\n        \r\n        ", PageNum, pMethCmdVarId, 0);
+                                s = delayfor(mctx, 10, "System is working, please wait...\r\n        \r\n        ", pPromptIds, pPromptIndices, 0);
                                 if (s != 0)
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -515,7 +515,7 @@ namespace DeviceDriver.DDMethods
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                s = delayfor(mctx, 1, " ", PageNum, pMethCmdVarId, 0);
+                                s = delayfor(mctx, 1, " ", pPromptIds, pPromptIndices, 0);
                                 if (s != 0)
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -537,18 +537,18 @@ namespace DeviceDriver.DDMethods
                                 }
                                 if (inputsignal_flag == (byte)0)
                                 {
-                                    s = select_from_menu(mctx, "\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", PageNum, pMethCmdVarId, 0, "Yes;No", ref abort_auto_actual);
+                                    s = select_from_menu(mctx, "\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", pPromptIds, pPromptIndices, 0, "Yes;No", ref mode_or_choice);
                                     if (s != 0)
                                     {
                                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
-                                    switch (abort_auto_actual)
+                                    switch (mode_or_choice)
                                     {
                                         case 1:
-                                            inputsignal_wrong = (byte)1;
+                                            try_again = (byte)1;
                                             break;
                                         case 2:
-                                            inputsignal_wrong = (byte)0;
+                                            try_again = (byte)0;
                                             process_aborted = (byte)1;
                                             break;
                                     }
@@ -565,7 +565,7 @@ namespace DeviceDriver.DDMethods
                                     {
                                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
-                                    s = delayfor(mctx, 5, " ", PageNum, pMethCmdVarId, 0);
+                                    s = delayfor(mctx, 5, " ", pPromptIds, pPromptIndices, 0);
                                     if (s != 0)
                                     {
                                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -575,19 +575,19 @@ namespace DeviceDriver.DDMethods
                                     {
                                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
-                                    s = get_acknowledgement(mctx, "High trim point completed...\r\n        ", PageNum, pMethCmdVarId, 0);
+                                    s = get_acknowledgement(mctx, "High trim point completed...\r\n        ", pPromptIds, pPromptIndices, 0);
                                     if (s != 0)
                                     {
                                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
-                                    inputsignal_wrong = (byte)0;
+                                    try_again = (byte)0;
                                 }
                             }
                             if (s != 0)
                             {
                                 method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                        } while (inputsignal_wrong == (byte)1);
+                        } while (try_again == (byte)1);
                         if (process_aborted == (byte)0)
                         {
                             // Items 632, 633 and 634 are edited directly on the device as one-item
@@ -621,33 +621,33 @@ namespace DeviceDriver.DDMethods
                             }
                             // The result of this final acknowledgement is not checked. The very
                             // next menu overwrites s before any check.
-                            s = get_acknowledgement(mctx, "\r\n        The sensor trim is completed.\r\n        Please disconnect your reference signal.\r\n        ", PageNum, pMethCmdVarId, 0);
+                            s = get_acknowledgement(mctx, "\r\n        The sensor trim is completed.\r\n        Please disconnect your reference signal.\r\n        ", pPromptIds, pPromptIndices, 0);
                             // The user is asked about auto mode only when the Yes branch of the
                             // first menu ran. If the block was found already out of service at the
                             // start, this question is skipped.
                             if (auto_mod_flag != (byte)0)
                             {
-                                s = select_from_menu(mctx, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", PageNum, pMethCmdVarId, 0, "Yes;No", ref abort_auto_actual);
+                                s = select_from_menu(mctx, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", pPromptIds, pPromptIndices, 0, "Yes;No", ref mode_or_choice);
                                 if (s != 0)
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                switch (abort_auto_actual)
+                                switch (mode_or_choice)
                                 {
                                     case 1:
-                                        s = display_message(mctx, "\r\n        Reading actual mode....\r\n        ", PageNum, pMethCmdVarId, 0);
+                                        s = display_message(mctx, "\r\n        Reading actual mode....\r\n        ", pPromptIds, pPromptIndices, 0);
                                         if (s != 0)
                                         {
                                             method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
                                         pItemId[0] = __ddc__item_id(199);
                                         pMemberId[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
-                                        s = get_unsigned_value(mctx, pItemId[0], pMemberId[0], ref abort_auto_actual);
+                                        s = get_unsigned_value(mctx, pItemId[0], pMemberId[0], ref mode_or_choice);
                                         if (s != 0)
                                         {
                                             method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
-                                        abort_auto_actual &= (byte)255;
+                                        mode_or_choice &= (byte)255;
                                         if (s != 0)
                                         {
                                             method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -655,7 +655,7 @@ namespace DeviceDriver.DDMethods
                                         // 8 is the value this method writes as the auto-mode
                                         // target. If the actual mode is already 8, nothing is
                                         // sent.
-                                        if (abort_auto_actual != (byte)8)
+                                        if (mode_or_choice != (byte)8)
                                         {
                                             pItemId[0] = __ddc__item_id(199);
                                             pMemberId[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
@@ -664,7 +664,7 @@ namespace DeviceDriver.DDMethods
                                             {
                                                 method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
-                                            s = display_message(mctx, "\r\n        Sending auto mode to device...\r\n        ", PageNum, pMethCmdVarId, 0);
+                                            s = display_message(mctx, "\r\n        Sending auto mode to device...\r\n        ", pPromptIds, pPromptIndices, 0);
                                             if (s != 0)
                                             {
                                                 method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -694,7 +694,7 @@ namespace DeviceDriver.DDMethods
                                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                 }
                                                 pDataValue &= (uint)255;
-                                                s = delayfor(mctx, 1, "Checking device...\r\n        ", PageNum, pMethCmdVarId, 0);
+                                                s = delayfor(mctx, 1, "Checking device...\r\n        ", pPromptIds, pPromptIndices, 0);
                                                 if (s != 0)
                                                 {
                                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -702,7 +702,7 @@ namespace DeviceDriver.DDMethods
                                             } while (!(pDataValue == (uint)8 || checktime_counter >= (short)15));
                                             if (checktime_counter == (short)15)
                                             {
-                                                s = get_acknowledgement(mctx, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", PageNum, pMethCmdVarId, 0);
+                                                s = get_acknowledgement(mctx, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", pPromptIds, pPromptIndices, 0);
                                                 if (s != 0)
                                                 {
                                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -715,7 +715,7 @@ namespace DeviceDriver.DDMethods
                                             }
                                             else
                                             {
-                                                s = get_acknowledgement(mctx, "Completed:\r\n        Block is set to auto mode.\r\n        ", PageNum, pMethCmdVarId, 0);
+                                                s = get_acknowledgement(mctx, "Completed:\r\n        Block is set to auto mode.\r\n        ", pPromptIds, pPromptIndices, 0);
                                                 if (s != 0)
                                                 {
                                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -724,7 +724,7 @@ namespace DeviceDriver.DDMethods
                                         }
                                         else
                                         {
-                                            s = get_acknowledgement(mctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", PageNum, pMethCmdVarId, 0);
+                                            s = get_acknowledgement(mctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", pPromptIds, pPromptIndices, 0);
                                         }
                                         break;
                                     case 2:
@@ -734,7 +734,7 @@ namespace DeviceDriver.DDMethods
                             }
                             if (process_aborted == (byte)0)
                             {
-                                s = get_acknowledgement(mctx, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", PageNum, pMethCmdVarId, 0);
+                                s = get_acknowledgement(mctx, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", pPromptIds, pPromptIndices, 0);
                                 if (s != 0)
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -746,7 +746,7 @@ namespace DeviceDriver.DDMethods
                                 // resetting a trim that has already completed. The error message
                                 // is shown both for a timeout and for a plain No answer.
                                 process_aborted = (byte)0;
-                                s = get_acknowledgement(mctx, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", PageNum, pMethCmdVarId, 0);
+                                s = get_acknowledgement(mctx, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", pPromptIds, pPromptIndices, 0);
                                 if (s != 0)
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -776,7 +776,7 @@ namespace DeviceDriver.DDMethods
                     {
                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
-                    s = get_acknowledgement(mctx, "------------------------------------------------------------\r\n         Method aborted! The Data has been reset to factory trim.\r\n        ------------------------------------------------------------\r\n        ", PageNum, pMethCmdVarId, 0);
+                    s = get_acknowledgement(mctx, "------------------------------------------------------------\r\n         Method aborted! The Data has been reset to factory trim.\r\n        ------------------------------------------------------------\r\n        ", pPromptIds, pPromptIndices, 0);
                     if (s != 0)
                     {
                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -785,32 +785,32 @@ namespace DeviceDriver.DDMethods
                     // put the block out of service can still hand it back.
                     if (auto_mod_flag != (byte)0)
                     {
-                        s = select_from_menu(mctx, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", PageNum, pMethCmdVarId, 0, "Yes;No", ref abort_auto_actual);
+                        s = select_from_menu(mctx, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", pPromptIds, pPromptIndices, 0, "Yes;No", ref mode_or_choice);
                         if (s != 0)
                         {
                             method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
-                        switch (abort_auto_actual)
+                        switch (mode_or_choice)
                         {
                             case 1:
-                                s = display_message(mctx, "\r\n        Reading actual mode....\r\n        ", PageNum, pMethCmdVarId, 0);
+                                s = display_message(mctx, "\r\n        Reading actual mode....\r\n        ", pPromptIds, pPromptIndices, 0);
                                 if (s != 0)
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 pItemId[0] = __ddc__item_id(199);
                                 pMemberId[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
-                                s = get_unsigned_value(mctx, pItemId[0], pMemberId[0], ref abort_auto_actual);
+                                s = get_unsigned_value(mctx, pItemId[0], pMemberId[0], ref mode_or_choice);
                                 if (s != 0)
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                abort_auto_actual &= (byte)255;
+                                mode_or_choice &= (byte)255;
                                 if (s != 0)
                                 {
                                     method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                if (abort_auto_actual != (byte)8)
+                                if (mode_or_choice != (byte)8)
                                 {
                                     pItemId[0] = __ddc__item_id(199);
                                     pMemberId[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
@@ -819,7 +819,7 @@ namespace DeviceDriver.DDMethods
                                     {
                                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
-                                    s = display_message(mctx, "\r\n        Sending auto mode to device...\r\n        ", PageNum, pMethCmdVarId, 0);
+                                    s = display_message(mctx, "\r\n        Sending auto mode to device...\r\n        ", pPromptIds, pPromptIndices, 0);
                                     if (s != 0)
                                     {
                                         method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -846,7 +846,7 @@ namespace DeviceDriver.DDMethods
                                             method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
                                         pDataValue &= (uint)255;
-                                        s = delayfor(mctx, 1, "Checking device...\r\n        ", PageNum, pMethCmdVarId, 0);
+                                        s = delayfor(mctx, 1, "Checking device...\r\n        ", pPromptIds, pPromptIndices, 0);
                                         if (s != 0)
                                         {
                                             method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -854,7 +854,7 @@ namespace DeviceDriver.DDMethods
                                     } while (!(pDataValue == (uint)8 || checktime_counter >= (short)15));
                                     if (checktime_counter == (short)15)
                                     {
-                                        s = get_acknowledgement(mctx, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", PageNum, pMethCmdVarId, 0);
+                                        s = get_acknowledgement(mctx, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", pPromptIds, pPromptIndices, 0);
                                         if (s != 0)
                                         {
                                             method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -865,7 +865,7 @@ namespace DeviceDriver.DDMethods
                                     }
                                     else
                                     {
-                                        s = get_acknowledgement(mctx, "Completed:\r\n        Block is set to auto mode.\r\n        ", PageNum, pMethCmdVarId, 0);
+                                        s = get_acknowledgement(mctx, "Completed:\r\n        Block is set to auto mode.\r\n        ", pPromptIds, pPromptIndices, 0);
                                         if (s != 0)
                                         {
                                             method_abort(mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -874,7 +874,7 @@ namespace DeviceDriver.DDMethods
                                 }
                                 else
                                 {
-                                    s = get_acknowledgement(mctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", PageNum, pMethCmdVarId, 0);
+                                    s = get_acknowledgement(mctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", pPromptIds, pPromptIndices, 0);
                                 }
                                 break;
                             case 2:

@@ -27,7 +27,7 @@ internal static void DDMethod_attrIdx_sensor_transducer_2_0_METHOD5_method_reset
  CDDMethodContext c = new CDDMethodContext (CT, attr, OnOffl,"SENSOR_TRANSDUCER_2.0.METHOD.METHOD_RESET_USER_SENSOR_TRIM");
  try
 		{
-	byte dummy=0;
+	byte modeOrChoice=0;
 	int RC = 0;
 	byte abort=0;
 	short trys=0;
@@ -50,20 +50,20 @@ internal static void DDMethod_attrIdx_sensor_transducer_2_0_METHOD5_method_reset
 	abort=0;
 	idw9[0] = __ddc__item_id (208);
 	idx9[0] = __ddc__member_id (eUsedMemberIds.ACTUAL);
-	// dummy is a byte, so the 0xff mask does not change its value. A mode of 0x80 in ACTUAL skips
+	// modeOrChoice is a byte, so the 0xff mask does not change its value. A mode of 0x80 in ACTUAL skips
 	// the out-of-service prompt, and oos stays 0.
-	RC = get_unsigned_value (c, idw9[0], idx9[0], ref dummy);
+	RC = get_unsigned_value (c, idw9[0], idx9[0], ref modeOrChoice);
 	if (RC != 0) method_abort (c, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-	dummy &= 0xff;
+	modeOrChoice &= 0xff;
 	if (RC != 0) method_abort (c, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-	if (dummy != 0x80)
+	if (modeOrChoice != 0x80)
 	{
-		// select_from_menu writes the chosen entry into dummy, counting from 1: "Yes" gives 1 and
+		// select_from_menu writes the chosen entry into modeOrChoice, counting from 1: "Yes" gives 1 and
 		// "No" gives 2. Any other value falls to default, which leaves abort at 0, so the routine
 		// goes on.
-		RC = select_from_menu (c, "During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", dl1, dl2, 0, "Yes;No", ref dummy);
+		RC = select_from_menu (c, "During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", dl1, dl2, 0, "Yes;No", ref modeOrChoice);
 		if (RC != 0) method_abort (c, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-		switch (dummy)
+		switch (modeOrChoice)
 		{
 		case 1:
 			{
@@ -71,11 +71,11 @@ internal static void DDMethod_attrIdx_sensor_transducer_2_0_METHOD5_method_reset
 				if (RC != 0) method_abort (c, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				idw9[0] = __ddc__item_id (208);
 				idx9[0] = __ddc__member_id (eUsedMemberIds.ACTUAL);
-				RC = get_unsigned_value (c, idw9[0], idx9[0], ref dummy);
+				RC = get_unsigned_value (c, idw9[0], idx9[0], ref modeOrChoice);
 				if (RC != 0) method_abort (c, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-				dummy &= 0xff;
+				modeOrChoice &= 0xff;
 				if (RC != 0) method_abort (c, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-				if (dummy != 0x80)
+				if (modeOrChoice != 0x80)
 				{
 	idw9[0] = __ddc__item_id (208);
 idx9[0] = __ddc__member_id (eUsedMemberIds.TARGET);
@@ -134,9 +134,9 @@ idx9[0] = __ddc__member_id (eUsedMemberIds.ACTUAL);
 	// Reached only when the operator did not decline out-of-service mode and the mode poll did not
 	// give up.
 	if (abort==0) {
-		RC = select_from_menu (c, "This method will restore the factory trim settings.\r\n        ", dl1, dl2, 0, "Yes;No", ref dummy);
+		RC = select_from_menu (c, "This method will restore the factory trim settings.\r\n        ", dl1, dl2, 0, "Yes;No", ref modeOrChoice);
 				if (RC != 0) method_abort (c, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-		switch (dummy)
+		switch (modeOrChoice)
 		{
 		case 1:
 			break;
@@ -164,9 +164,9 @@ idx9[0] = __ddc__member_id (eUsedMemberIds.ACTUAL);
 				// The same confirm, write, poll and acknowledge sequence as the out-of-service
 				// step, but the target is 0x08 and the value 8 is written to TARGET.
 				if (oos != 0) {
-				RC = select_from_menu (c, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", dl1, dl2, 0, "Yes;No", ref dummy);
+				RC = select_from_menu (c, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", dl1, dl2, 0, "Yes;No", ref modeOrChoice);
 				if (RC != 0) method_abort (c, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					switch (dummy)
+					switch (modeOrChoice)
 					{
 					case 1:
 						{
@@ -174,11 +174,11 @@ idx9[0] = __ddc__member_id (eUsedMemberIds.ACTUAL);
 				if (RC != 0) method_abort (c, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 	idw9[0] = __ddc__item_id (208);
 idx9[0] = __ddc__member_id (eUsedMemberIds.ACTUAL);
-	RC = get_unsigned_value (c, idw9[0], idx9[0], ref dummy);
+	RC = get_unsigned_value (c, idw9[0], idx9[0], ref modeOrChoice);
 				if (RC != 0) method_abort (c, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-	dummy &= 0xff;
+	modeOrChoice &= 0xff;
 				if (RC != 0) method_abort (c, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-				if (dummy != 0x08) {
+				if (modeOrChoice != 0x08) {
 	idw9[0] = __ddc__item_id (208);
 idx9[0] = __ddc__member_id (eUsedMemberIds.TARGET);
 	RC = put_unsigned_value (c, idw9[0], idx9[0], 8);
@@ -247,9 +247,9 @@ idx9[0] = __ddc__member_id (eUsedMemberIds.ACTUAL);
 				// return to 0x08. This branch repeats the sequence at line 143 and any change to
 				// one should be made to both.
 				if (oos != 0) {
-				RC = select_from_menu (c, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", dl1, dl2, 0, "Yes;No", ref dummy);
+				RC = select_from_menu (c, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", dl1, dl2, 0, "Yes;No", ref modeOrChoice);
 				if (RC != 0) method_abort (c, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					switch (dummy)
+					switch (modeOrChoice)
 					{
 					case 1:
 						{
@@ -257,11 +257,11 @@ idx9[0] = __ddc__member_id (eUsedMemberIds.ACTUAL);
 				if (RC != 0) method_abort (c, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 	idw9[0] = __ddc__item_id (208);
 idx9[0] = __ddc__member_id (eUsedMemberIds.ACTUAL);
-	RC = get_unsigned_value (c, idw9[0], idx9[0], ref dummy);
+	RC = get_unsigned_value (c, idw9[0], idx9[0], ref modeOrChoice);
 				if (RC != 0) method_abort (c, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-	dummy &= 0xff;
+	modeOrChoice &= 0xff;
 				if (RC != 0) method_abort (c, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-				if (dummy != 0x08) {
+				if (modeOrChoice != 0x08) {
 	idw9[0] = __ddc__item_id (208);
 idx9[0] = __ddc__member_id (eUsedMemberIds.TARGET);
 	RC = put_unsigned_value (c, idw9[0], idx9[0], 8);

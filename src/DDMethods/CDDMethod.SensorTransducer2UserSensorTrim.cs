@@ -11,8 +11,8 @@ namespace DeviceDriver.DDMethods
     #region SENSOR_TRANSDUCER_2.0.METHOD.METHOD_USER_SENSOR_TRIM
     /// <summary>
     /// Runs the two-point user sensor trim as one modal dialog sequence. Every helper call returns
-    /// a status in rc_db, and any nonzero status goes to method_abort with the same text. The flag
-    /// skip_one records that the user declined or a step failed. Once it is set, every later step
+    /// a status in rc, and any nonzero status goes to method_abort with the same text. The flag
+    /// abort records that the user declined or a step failed. Once it is set, every later step
     /// is skipped and control falls through to the revert block near the end.
     /// </summary>
     internal static void DDMethod_attrIdx_sensor_transducer_2_0_METHOD4_method_user_sensor_trim_cil_method_definition_attr(CAttributeComputation me, DeviceDriver.Types.eAttributeIdx attr, global::Types.eOnOfflineIdx OnOffl)
@@ -20,19 +20,19 @@ namespace DeviceDriver.DDMethods
       CProducerConsumer m_Me = (CProducerConsumer)me;
       // The context carries the method name, so the abort text and the error messages can be
       // traced back to this routine.
-      CDDMethodContext CCITT_context = new CDDMethodContext(m_Me, attr, OnOffl, "SENSOR_TRANSDUCER_2.0.METHOD.METHOD_USER_SENSOR_TRIM");
+      CDDMethodContext context = new CDDMethodContext(m_Me, attr, OnOffl, "SENSOR_TRANSDUCER_2.0.METHOD.METHOD_USER_SENSOR_TRIM");
       try
       {
       try
       {
       Byte mode = 0;
-      int rc_db = 0;
-      Byte skip_one = 0;
+      int rc = 0;
+      Byte abort = 0;
       Int16 i = 0;
       Byte auto_flag = 0;
-      UInt32 ack_opt = 0;
-      UInt32[] ack_db_index = new UInt32[1];
-      UInt32[] ack_str_index = new UInt32[1];
+      UInt32 actual_mode = 0;
+      UInt32[] prompt_ids = new UInt32[1];
+      UInt32[] prompt_indices = new UInt32[1];
       UInt32[] id_of_item = new UInt32[1];
       UInt32[] id_of_member = new UInt32[1];
       UInt32 units_id;
@@ -48,20 +48,20 @@ namespace DeviceDriver.DDMethods
       // device before the technician edits them.
       float down_in = (float)-10000;
       float up_in = (float)10000;
-      float diff_in = (float)0;
+      float min_span = (float)0;
       Byte again = 0;
       Byte reading = 0;
-      ack_db_index[0] = 0;
-      ack_str_index[0] = 0;
+      prompt_ids[0] = 0;
+      prompt_indices[0] = 0;
       auto_flag = 0;
-      skip_one = 0;
+      abort = 0;
 
       index_of_units = 0;
 
       // The result of this first prompt has to be checked before anything is read from or written
       // to the block.
-      rc_db = get_acknowledgement(CCITT_context, "Welcome to the user trim wizard.  This wizard will guide you through the trim process of the sensor 1 measurement.\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-      if (rc_db != 0) { method_abort(CCITT_context, @"
+      rc = get_acknowledgement(context, "Welcome to the user trim wizard.  This wizard will guide you through the trim process of the sensor 1 measurement.\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+      if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -69,16 +69,16 @@ namespace DeviceDriver.DDMethods
       id_of_item[0] = __ddc__item_id(208);
       id_of_member[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 
-      rc_db = get_unsigned_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
+      rc = get_unsigned_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
                                              ref mode);
-      if (rc_db != 0) { method_abort(CCITT_context, @"
+      if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
       // Masking with 255 keeps only the low byte. Every mode comparison below works on single-byte
       // values such as 128 and 8.
       mode = (byte)(mode & (Byte)255);
 
-      if (rc_db != 0) { method_abort(CCITT_context, @"
+      if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -89,10 +89,10 @@ namespace DeviceDriver.DDMethods
       {
         {
           // The menu answer goes into mode, so mode holds the choice (1 = Yes, 2 = No) until it is
-          // re-read from the device below. Any other answer leaves skip_one and auto_flag
+          // re-read from the device below. Any other answer leaves abort and auto_flag
           // unchanged.
-          rc_db = select_from_menu(CCITT_context, $"During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", ack_db_index, ack_str_index, (UInt32)(0), $"Yes;No", ref mode);
-          if (rc_db != 0) { method_abort(CCITT_context, @"
+          rc = select_from_menu(context, $"During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", prompt_ids, prompt_indices, (UInt32)(0), $"Yes;No", ref mode);
+          if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -100,10 +100,10 @@ namespace DeviceDriver.DDMethods
           {
             case 1:
               {
-                rc_db = display_message(CCITT_context, @"
+                rc = display_message(context, @"
         Reading actual mode....
-        ", ack_db_index, ack_str_index, (UInt32)(0));
-                if (rc_db != 0) { method_abort(CCITT_context, @"
+        ", prompt_ids, prompt_indices, (UInt32)(0));
+                if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -113,14 +113,14 @@ namespace DeviceDriver.DDMethods
                 id_of_item[0] = __ddc__item_id(208);
                 id_of_member[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 
-                rc_db = get_unsigned_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
+                rc = get_unsigned_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
                                                     ref mode);
-                if (rc_db != 0) { method_abort(CCITT_context, @"
+                if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
                 mode = (byte)(mode & (Byte)255);
 
-                if (rc_db != 0) { method_abort(CCITT_context, @"
+                if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -131,20 +131,20 @@ namespace DeviceDriver.DDMethods
                   id_of_item[0] = __ddc__item_id(208);
                   id_of_member[0] = __ddc__member_id(eUsedMemberIds.TARGET);
 
-                  rc_db = put_unsigned_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]), (UInt32)128);
-                  if (rc_db != 0) { method_abort(CCITT_context, @"
+                  rc = put_unsigned_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]), (UInt32)128);
+                  if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
 
-                  rc_db = display_message(CCITT_context, $"Sending OOS mode to device...\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-                  if (rc_db != 0) { method_abort(CCITT_context, @"
+                  rc = display_message(context, $"Sending OOS mode to device...\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+                  if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
 
-                  rc_db = send_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]));
-                  if (rc_db != 0) { method_abort(CCITT_context, @"
+                  rc = send_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]));
+                  if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -158,44 +158,44 @@ namespace DeviceDriver.DDMethods
                     id_of_item[0] = __ddc__item_id(208);
                     id_of_member[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 
-                    rc_db = read_value(CCITT_context, id_of_item[0], id_of_member[0]);
-                    if (rc_db != 0) { method_abort(CCITT_context, @"
+                    rc = read_value(context, id_of_item[0], id_of_member[0]);
+                    if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
-                    rc_db = get_unsigned_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
-                                                      ref ack_opt);
-                    if (rc_db != 0) { method_abort(CCITT_context, @"
+                    rc = get_unsigned_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
+                                                      ref actual_mode);
+                    if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
                     // Only the low byte is compared, matching the masking applied to mode above.
-                    ack_opt = (UInt32)((UInt32)(ack_opt) & 255);
+                    actual_mode = (UInt32)((UInt32)(actual_mode) & 255);
 
-                    rc_db = delayfor(CCITT_context, (UInt32)((Byte)1), $"Checking device...\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-                    if (rc_db != 0) { method_abort(CCITT_context, @"
+                    rc = delayfor(context, (UInt32)((Byte)1), $"Checking device...\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+                    if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
                   }
-                  while (!((UInt32)(ack_opt) == (UInt32)(128)) && (i < 15));
+                  while (!((UInt32)(actual_mode) == (UInt32)(128)) && (i < 15));
 
 
                   // If the counter reaches 15, the block is treated as having failed to change
-                  // mode. The flag skip_one then sends the routine to the revert path.
+                  // mode. The flag abort then sends the routine to the revert path.
                   if (i == 15)
                   {
-                    rc_db = get_acknowledgement(CCITT_context, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", ack_db_index, ack_str_index, (UInt32)(0));
-                    if (rc_db != 0) { method_abort(CCITT_context, @"
+                    rc = get_acknowledgement(context, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", prompt_ids, prompt_indices, (UInt32)(0));
+                    if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
-                    skip_one = (byte)(1);
+                    abort = (byte)(1);
 
                   }
                   else
                   {
-                    rc_db = get_acknowledgement(CCITT_context, "Completed:\r\n        Block is set to out of service mode.\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-                    if (rc_db != 0) { method_abort(CCITT_context, @"
+                    rc = get_acknowledgement(context, "Completed:\r\n        Block is set to out of service mode.\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+                    if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -204,7 +204,7 @@ namespace DeviceDriver.DDMethods
                 else
                 {
 
-                  rc_db = get_acknowledgement(CCITT_context, "Completed:\r\n        Block was already in out of service mode.\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
+                  rc = get_acknowledgement(context, "Completed:\r\n        Block was already in out of service mode.\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
 
                 }
 
@@ -216,7 +216,7 @@ namespace DeviceDriver.DDMethods
               break;
             case 2:
               {
-                skip_one = (byte)(1);
+                abort = (byte)(1);
               }
               break;
           }
@@ -224,16 +224,16 @@ namespace DeviceDriver.DDMethods
       }
 
 
-      if (((skip_one) == 0))
+      if (((abort) == 0))
       {
         {
           // The abort method is registered only after the mode handling is done. From here on, an
           // abort runs the registered item.
-          add_abort_method(CCITT_context, __ddc__item_id(147));
+          add_abort_method(context, __ddc__item_id(147));
 
-          // The reply reuses mode. Answering No sets skip_one, so no trim value is written.
-          rc_db = select_from_menu(CCITT_context, $"User sensor trim routine will be started. Are you sure?", ack_db_index, ack_str_index, (UInt32)(0), $"Yes;No", ref mode);
-          if (rc_db != 0) { method_abort(CCITT_context, @"
+          // The reply reuses mode. Answering No sets abort, so no trim value is written.
+          rc = select_from_menu(context, $"User sensor trim routine will be started. Are you sure?", prompt_ids, prompt_indices, (UInt32)(0), $"Yes;No", ref mode);
+          if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -246,7 +246,7 @@ namespace DeviceDriver.DDMethods
               break;
             case 2:
               {
-                skip_one = (byte)(1);
+                abort = (byte)(1);
               }
               break;
           }
@@ -254,20 +254,20 @@ namespace DeviceDriver.DDMethods
       }
 
 
-      if (((skip_one) == 0))
+      if (((abort) == 0))
       {
         id_of_item[0] = __ddc__item_id(721);
         id_of_member[0] = (0);
 
         // Item 721 is written with 104 and sent before any range data is read. The revert block
         // near the end writes 103 to the same item instead.
-        rc_db = put_unsigned_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]), (UInt32)104);
-        if (rc_db != 0) { method_abort(CCITT_context, @"
+        rc = put_unsigned_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]), (UInt32)104);
+        if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
-        rc_db = send_all_values(CCITT_context);
-        if (rc_db != 0) { method_abort(CCITT_context, @"
+        rc = send_all_values(context);
+        if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -276,16 +276,16 @@ namespace DeviceDriver.DDMethods
 
         // The unit index selects the label that get_status_string puts into units_label, which is
         // limited to 256 characters.
-        rc_db = get_unsigned_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
+        rc = get_unsigned_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
                                            ref index_of_units);
-        if (rc_db != 0) { method_abort(CCITT_context, @"
+        if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
         units_id = __ddc__item_id(214); units_member = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
 
-        rc_db = get_status_string(CCITT_context, units_id, units_member, index_of_units, units_label, (UInt32)(256));
-        if (rc_db != 0) { method_abort(CCITT_context, @"
+        rc = get_status_string(context, units_id, units_member, index_of_units, units_label, (UInt32)(256));
+        if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -294,18 +294,18 @@ namespace DeviceDriver.DDMethods
 
         // The readings EU_0 and EU_100 give the lower and upper range limits. The user's entries
         // are checked against them and quoted in every prompt.
-        rc_db = get_float_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
+        rc = get_float_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
                                         ref down_range);
-        if (rc_db != 0) { method_abort(CCITT_context, @"
+        if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
         id_of_item[0] = __ddc__item_id(214);
         id_of_member[0] = __ddc__member_id(eUsedMemberIds.EU_100);
 
-        rc_db = get_float_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
+        rc = get_float_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
                                         ref up_range);
-        if (rc_db != 0) { method_abort(CCITT_context, @"
+        if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -313,9 +313,9 @@ namespace DeviceDriver.DDMethods
         id_of_member[0] = (0);
 
         // Item 719 holds the smallest allowed span between the high and low trim points.
-        rc_db = get_float_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
-                                        ref diff_in);
-        if (rc_db != 0) { method_abort(CCITT_context, @"
+        rc = get_float_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
+                                        ref min_span);
+        if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -329,11 +329,11 @@ namespace DeviceDriver.DDMethods
 
 
         // The low-point loop repeats while again is 1. Answering Yes to a retry prompt sets again
-        // to 1. Answering No clears again and sets skip_one, which also skips the high point.
+        // to 1. Answering No clears again and sets abort, which also skips the high point.
         do
         {
-          rc_db = get_acknowledgement(CCITT_context, "\r\n        Connect the low trim reference input signal in the range " + __ddc__ToString(down_range, "") + " to " + __ddc__ToString(up_range, "") + " " + __ddc__ToString(units_label, "") + ":\r\n        Press NEXT when connected...\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-          if (rc_db != 0) { method_abort(CCITT_context, @"
+          rc = get_acknowledgement(context, "\r\n        Connect the low trim reference input signal in the range " + __ddc__ToString(down_range, "") + " to " + __ddc__ToString(up_range, "") + " " + __ddc__ToString(units_label, "") + ":\r\n        Press NEXT when connected...\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+          if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -342,10 +342,10 @@ namespace DeviceDriver.DDMethods
 
           // The stored low value is fetched first so that the editor opens with the current device
           // value.
-          rc_db = get_float_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
+          rc = get_float_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
                                           ref down_in);
-          rc_db = edit_local_value(CCITT_context, "\r\n        Enter low trim reference input value in the range\r\n         " + __ddc__ToString(down_range, "") + " to " + __ddc__ToString(up_range, "") + " " + __ddc__ToString(units_label, "") + ":\r\n        ", ack_db_index, ack_db_index, (UInt32)(0), "cal_value_low", ref down_in);
-          if (rc_db != 0) { method_abort(CCITT_context, @"
+          rc = edit_local_value(context, "\r\n        Enter low trim reference input value in the range\r\n         " + __ddc__ToString(down_range, "") + " to " + __ddc__ToString(up_range, "") + " " + __ddc__ToString(units_label, "") + ":\r\n        ", prompt_ids, prompt_ids, (UInt32)(0), "cal_value_low", ref down_in);
+          if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -353,8 +353,8 @@ namespace DeviceDriver.DDMethods
           // here.
           if (down_in < down_range)
           {
-            rc_db = select_from_menu(CCITT_context, $"\r\n        Value is below the lower sensor range limit. Try again?\r\n        ", ack_db_index, ack_str_index, (UInt32)(0), $"Yes;No", ref mode);
-            if (rc_db != 0) { method_abort(CCITT_context, @"
+            rc = select_from_menu(context, $"\r\n        Value is below the lower sensor range limit. Try again?\r\n        ", prompt_ids, prompt_indices, (UInt32)(0), $"Yes;No", ref mode);
+            if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -369,7 +369,7 @@ namespace DeviceDriver.DDMethods
               case 2:
                 {
                   again = (byte)(0);
-                  skip_one = (byte)(1);
+                  abort = (byte)(1);
 
                 }
                 break;
@@ -378,14 +378,14 @@ namespace DeviceDriver.DDMethods
           else
           {
             again = (byte)(0);
-            rc_db = display_message(CCITT_context, $"\r\n        Detecting input signal on sensor 1 terminals...\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-            if (rc_db != 0) { method_abort(CCITT_context, @"
+            rc = display_message(context, $"\r\n        Detecting input signal on sensor 1 terminals...\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+            if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
             // The delay lets the reference signal settle before the sensor status is read.
-            rc_db = delayfor(CCITT_context, (UInt32)(10), $"System is working, please wait...\r\n        \r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-            if (rc_db != 0) { method_abort(CCITT_context, @"
+            rc = delayfor(context, (UInt32)(10), $"System is working, please wait...\r\n        \r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+            if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -394,22 +394,22 @@ namespace DeviceDriver.DDMethods
 
             // read_value refreshes the status from the device. get_unsigned_value, after the short
             // delay, then reads the refreshed copy.
-            rc_db = read_value(CCITT_context, id_of_item[0], id_of_member[0]);
-            if (rc_db != 0) { method_abort(CCITT_context, @"
+            rc = read_value(context, id_of_item[0], id_of_member[0]);
+            if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
-            rc_db = delayfor(CCITT_context, (UInt32)((Byte)1), $" ", ack_db_index, ack_str_index, (UInt32)(0));
-            if (rc_db != 0) { method_abort(CCITT_context, @"
+            rc = delayfor(context, (UInt32)((Byte)1), $" ", prompt_ids, prompt_indices, (UInt32)(0));
+            if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
             id_of_item[0] = __ddc__item_id(213);
             id_of_member[0] = __ddc__member_id(eUsedMemberIds.STATUS);
 
-            rc_db = get_unsigned_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
+            rc = get_unsigned_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
                                                ref reading);
-            if (rc_db != 0) { method_abort(CCITT_context, @"
+            if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -423,8 +423,8 @@ namespace DeviceDriver.DDMethods
 
             if (reading == 0)
             {
-              rc_db = select_from_menu(CCITT_context, $"\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", ack_db_index, ack_str_index, (UInt32)(0), $"Yes;No", ref mode);
-              if (rc_db != 0) { method_abort(CCITT_context, @"
+              rc = select_from_menu(context, $"\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", prompt_ids, prompt_indices, (UInt32)(0), $"Yes;No", ref mode);
+              if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -438,7 +438,7 @@ namespace DeviceDriver.DDMethods
                 case 2:
                   {
                     again = (byte)(0);
-                    skip_one = (byte)(1);
+                    abort = (byte)(1);
                   }
                   break;
               }
@@ -450,24 +450,24 @@ namespace DeviceDriver.DDMethods
 
               // The entered low value is written to item 718 only after a valid signal has been
               // seen. A rejected entry is never sent.
-              rc_db = put_float_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]), (float)(down_in));
-              if (rc_db != 0) { method_abort(CCITT_context, @"
+              rc = put_float_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]), (float)(down_in));
+              if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
-              rc_db = delayfor(CCITT_context, (UInt32)((Byte)5), $" ", ack_db_index, ack_str_index, (UInt32)(0));
-              if (rc_db != 0) { method_abort(CCITT_context, @"
+              rc = delayfor(context, (UInt32)((Byte)5), $" ", prompt_ids, prompt_indices, (UInt32)(0));
+              if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
               // The low point is sent to the device before the high point is requested.
-              rc_db = send_all_values(CCITT_context);
-              if (rc_db != 0) { method_abort(CCITT_context, @"
+              rc = send_all_values(context);
+              if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
-              rc_db = get_acknowledgement(CCITT_context, "Low trim point completed...\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-              if (rc_db != 0) { method_abort(CCITT_context, @"
+              rc = get_acknowledgement(context, "Low trim point completed...\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+              if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -475,7 +475,7 @@ namespace DeviceDriver.DDMethods
             }
           }
 
-          if (rc_db != 0) { method_abort(CCITT_context, @"
+          if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -483,7 +483,7 @@ namespace DeviceDriver.DDMethods
         while (again == (byte)1);
 
 
-        if (((skip_one) == 0))
+        if (((abort) == 0))
         {
           // The masked cast leaves 10000 unchanged.
           up_in = (short)((int)(10000) & 0xffff);
@@ -495,32 +495,32 @@ namespace DeviceDriver.DDMethods
           do
           {
 
-            rc_db = get_acknowledgement(CCITT_context, "\r\n        Connect the high trim reference input signal in the range " + __ddc__ToString(down_range, "") + " to " + __ddc__ToString(up_range, "") + " " + __ddc__ToString(units_label, "") + ":\r\n        Press NEXT when connected...\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-            if (rc_db != 0) { method_abort(CCITT_context, @"
+            rc = get_acknowledgement(context, "\r\n        Connect the high trim reference input signal in the range " + __ddc__ToString(down_range, "") + " to " + __ddc__ToString(up_range, "") + " " + __ddc__ToString(units_label, "") + ":\r\n        Press NEXT when connected...\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+            if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
             id_of_item[0] = __ddc__item_id(717);
             id_of_member[0] = (0);
 
-            rc_db = get_float_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
+            rc = get_float_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
                                             ref up_in);
-            if (rc_db != 0) { method_abort(CCITT_context, @"
+            if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
-            rc_db = edit_local_value(CCITT_context, "\r\n        Enter high trim reference input value in the range\r\n         " + __ddc__ToString(down_range, "") + " to " + __ddc__ToString(up_range, "") + " " + __ddc__ToString(units_label, "") + ":\r\n        ", ack_db_index, ack_db_index, (UInt32)(0), "cal_value_high", ref up_in);
-            if (rc_db != 0) { method_abort(CCITT_context, @"
+            rc = edit_local_value(context, "\r\n        Enter high trim reference input value in the range\r\n         " + __ddc__ToString(down_range, "") + " to " + __ddc__ToString(up_range, "") + " " + __ddc__ToString(units_label, "") + ":\r\n        ", prompt_ids, prompt_ids, (UInt32)(0), "cal_value_high", ref up_in);
+            if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
             // The span check runs before the range check. For example, low 4 and high 20 give a
             // span of 16, which passes when the minimum span is 2. A span that is NaN also fails,
             // because the comparison is negated.
-            if (!(((float)(((float)((float)(up_in) - (float)(down_in)))) >= (float)(diff_in))))
+            if (!(((float)(((float)((float)(up_in) - (float)(down_in)))) >= (float)(min_span))))
             {
-              rc_db = select_from_menu(CCITT_context, $"\r\n        The span between the calibration poins is too low. Try again?\r\n        ", ack_db_index, ack_str_index, (UInt32)(0), $"Yes;No", ref mode);
-              if (rc_db != 0) { method_abort(CCITT_context, @"
+              rc = select_from_menu(context, $"\r\n        The span between the calibration poins is too low. Try again?\r\n        ", prompt_ids, prompt_indices, (UInt32)(0), $"Yes;No", ref mode);
+              if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -535,7 +535,7 @@ namespace DeviceDriver.DDMethods
                 case 2:
                   {
                     again = (byte)(0);
-                    skip_one = (byte)(1);
+                    abort = (byte)(1);
 
                   }
                   break;
@@ -548,8 +548,8 @@ namespace DeviceDriver.DDMethods
               // the span check against the low point.
               if (((float)(up_in) > (float)(up_range)))
               {
-                rc_db = select_from_menu(CCITT_context, $"\r\n        Value is above the higher sensor range limit. Try again?\r\n        ", ack_db_index, ack_str_index, (UInt32)(0), $"Yes;No", ref mode);
-                if (rc_db != 0) { method_abort(CCITT_context, @"
+                rc = select_from_menu(context, $"\r\n        Value is above the higher sensor range limit. Try again?\r\n        ", prompt_ids, prompt_indices, (UInt32)(0), $"Yes;No", ref mode);
+                if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -564,7 +564,7 @@ namespace DeviceDriver.DDMethods
                   case 2:
                     {
                       again = (byte)(0);
-                      skip_one = (byte)(1);
+                      abort = (byte)(1);
 
                     }
                     break;
@@ -573,35 +573,35 @@ namespace DeviceDriver.DDMethods
               else
               {
                 again = (byte)(0);
-                rc_db = display_message(CCITT_context, $"\r\n        Detecting input signal on sensor 1 terminals...\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-                if (rc_db != 0) { method_abort(CCITT_context, @"
+                rc = display_message(context, $"\r\n        Detecting input signal on sensor 1 terminals...\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+                if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
-                rc_db = delayfor(CCITT_context, (UInt32)(10), $"System is working, please wait...\r\n        \r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-                if (rc_db != 0) { method_abort(CCITT_context, @"
-        Buildin Error. Try to check write lock.
-        "); }
-
-                id_of_item[0] = __ddc__item_id(213);
-                id_of_member[0] = __ddc__member_id(eUsedMemberIds.STATUS);
-
-                rc_db = read_value(CCITT_context, id_of_item[0], id_of_member[0]);
-                if (rc_db != 0) { method_abort(CCITT_context, @"
-        Buildin Error. Try to check write lock.
-        "); }
-
-                rc_db = delayfor(CCITT_context, (UInt32)((Byte)1), $" ", ack_db_index, ack_str_index, (UInt32)(0));
-                if (rc_db != 0) { method_abort(CCITT_context, @"
+                rc = delayfor(context, (UInt32)(10), $"System is working, please wait...\r\n        \r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+                if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
                 id_of_item[0] = __ddc__item_id(213);
                 id_of_member[0] = __ddc__member_id(eUsedMemberIds.STATUS);
 
-                rc_db = get_unsigned_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
+                rc = read_value(context, id_of_item[0], id_of_member[0]);
+                if (rc != 0) { method_abort(context, @"
+        Buildin Error. Try to check write lock.
+        "); }
+
+                rc = delayfor(context, (UInt32)((Byte)1), $" ", prompt_ids, prompt_indices, (UInt32)(0));
+                if (rc != 0) { method_abort(context, @"
+        Buildin Error. Try to check write lock.
+        "); }
+
+                id_of_item[0] = __ddc__item_id(213);
+                id_of_member[0] = __ddc__member_id(eUsedMemberIds.STATUS);
+
+                rc = get_unsigned_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
                                                    ref reading);
-                if (rc_db != 0) { method_abort(CCITT_context, @"
+                if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -612,8 +612,8 @@ namespace DeviceDriver.DDMethods
 
                 if (reading == 0)
                 {
-                  rc_db = select_from_menu(CCITT_context, $"\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", ack_db_index, ack_str_index, (UInt32)(0), $"Yes;No", ref mode);
-                  if (rc_db != 0) { method_abort(CCITT_context, @"
+                  rc = select_from_menu(context, $"\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", prompt_ids, prompt_indices, (UInt32)(0), $"Yes;No", ref mode);
+                  if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -627,7 +627,7 @@ namespace DeviceDriver.DDMethods
                     case 2:
                       {
                         again = (byte)(0);
-                        skip_one = (byte)(1);
+                        abort = (byte)(1);
                       }
                       break;
                   }
@@ -639,23 +639,23 @@ namespace DeviceDriver.DDMethods
 
                   // The high point goes to item 717, following the same write, wait and send order
                   // as the low point.
-                  rc_db = put_float_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]), (float)(up_in));
-                  if (rc_db != 0) { method_abort(CCITT_context, @"
+                  rc = put_float_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]), (float)(up_in));
+                  if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
-                  rc_db = delayfor(CCITT_context, (UInt32)((Byte)5), $" ", ack_db_index, ack_str_index, (UInt32)(0));
-                  if (rc_db != 0) { method_abort(CCITT_context, @"
+                  rc = delayfor(context, (UInt32)((Byte)5), $" ", prompt_ids, prompt_indices, (UInt32)(0));
+                  if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
-                  rc_db = send_all_values(CCITT_context);
-                  if (rc_db != 0) { method_abort(CCITT_context, @"
+                  rc = send_all_values(context);
+                  if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
-                  rc_db = get_acknowledgement(CCITT_context, "High trim point completed...\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-                  if (rc_db != 0) { method_abort(CCITT_context, @"
+                  rc = get_acknowledgement(context, "High trim point completed...\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+                  if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -663,7 +663,7 @@ namespace DeviceDriver.DDMethods
                 }
               }
             }
-            if (rc_db != 0) { method_abort(CCITT_context, @"
+            if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -676,50 +676,50 @@ namespace DeviceDriver.DDMethods
 
 
         // The calibration records are collected only after both trim points have been accepted.
-        if (((skip_one) == 0))
+        if (((abort) == 0))
         {
           id_of_item[0] = __ddc__item_id(722);
           id_of_member[0] = (0);
 
           // The device editor writes directly to items 722 to 724, one prompt each. The values are
           // sent together afterwards.
-          rc_db = edit_device_value(CCITT_context, $"Enter calibration Location:\r\n        ", id_of_item, id_of_member,
+          rc = edit_device_value(context, $"Enter calibration Location:\r\n        ", id_of_item, id_of_member,
                                              (UInt32)(1), (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]));
-          if (rc_db != 0) { method_abort(CCITT_context, @"
+          if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
           id_of_item[0] = __ddc__item_id(723);
           id_of_member[0] = (0);
 
-          rc_db = edit_device_value(CCITT_context, $"Enter calibration date:\r\n        ", id_of_item, id_of_member,
+          rc = edit_device_value(context, $"Enter calibration date:\r\n        ", id_of_item, id_of_member,
                                              (UInt32)(1), (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]));
-          if (rc_db != 0) { method_abort(CCITT_context, @"
+          if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
           id_of_item[0] = __ddc__item_id(724);
           id_of_member[0] = (0);
 
-          rc_db = edit_device_value(CCITT_context, $"Enter person in charge:\r\n        ", id_of_item, id_of_member,
+          rc = edit_device_value(context, $"Enter person in charge:\r\n        ", id_of_item, id_of_member,
                                              (UInt32)(1), (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]));
-          if (rc_db != 0) { method_abort(CCITT_context, @"
+          if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
-          rc_db = send_all_values(CCITT_context);
-          if (rc_db != 0) { method_abort(CCITT_context, @"
+          rc = send_all_values(context);
+          if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
-          rc_db = get_acknowledgement(CCITT_context, "\r\n        The sensor trim is completed.\r\n        Please disconnect your reference signal.\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
+          rc = get_acknowledgement(context, "\r\n        The sensor trim is completed.\r\n        Please disconnect your reference signal.\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
           // The offer to return to auto mode is made only if this routine put the block out of
           // service, or found it already out of service. Otherwise the block is left as it is.
           if (auto_flag != 0)
           {
             {
-              rc_db = select_from_menu(CCITT_context, $"Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", ack_db_index, ack_str_index, (UInt32)(0), $"Yes;No", ref mode);
-              if (rc_db != 0) { method_abort(CCITT_context, @"
+              rc = select_from_menu(context, $"Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", prompt_ids, prompt_indices, (UInt32)(0), $"Yes;No", ref mode);
+              if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -727,24 +727,24 @@ namespace DeviceDriver.DDMethods
               {
                 case 1:
                   {
-                    rc_db = display_message(CCITT_context, @"
+                    rc = display_message(context, @"
         Reading actual mode....
-        ", ack_db_index, ack_str_index, (UInt32)(0));
-                    if (rc_db != 0) { method_abort(CCITT_context, @"
+        ", prompt_ids, prompt_indices, (UInt32)(0));
+                    if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
                     id_of_item[0] = __ddc__item_id(208);
                     id_of_member[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 
-                    rc_db = get_unsigned_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
+                    rc = get_unsigned_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
                                                         ref mode);
-                    if (rc_db != 0) { method_abort(CCITT_context, @"
+                    if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
                     mode = (byte)(mode & (Byte)255);
 
-                    if (rc_db != 0) { method_abort(CCITT_context, @"
+                    if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -755,20 +755,20 @@ namespace DeviceDriver.DDMethods
                       id_of_item[0] = __ddc__item_id(208);
                       id_of_member[0] = __ddc__member_id(eUsedMemberIds.TARGET);
 
-                      rc_db = put_unsigned_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]), (UInt32)8);
-                      if (rc_db != 0) { method_abort(CCITT_context, @"
+                      rc = put_unsigned_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]), (UInt32)8);
+                      if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
 
-                      rc_db = display_message(CCITT_context, $"\r\n        Sending auto mode to device...\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-                      if (rc_db != 0) { method_abort(CCITT_context, @"
+                      rc = display_message(context, $"\r\n        Sending auto mode to device...\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+                      if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
 
-                      rc_db = send_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]));
-                      if (rc_db != 0) { method_abort(CCITT_context, @"
+                      rc = send_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]));
+                      if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -780,43 +780,43 @@ namespace DeviceDriver.DDMethods
                         id_of_item[0] = __ddc__item_id(208);
                         id_of_member[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 
-                        rc_db = read_value(CCITT_context, id_of_item[0], id_of_member[0]);
-                        if (rc_db != 0) { method_abort(CCITT_context, @"
+                        rc = read_value(context, id_of_item[0], id_of_member[0]);
+                        if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
-                        rc_db = get_unsigned_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
-                                                          ref ack_opt);
-                        if (rc_db != 0) { method_abort(CCITT_context, @"
+                        rc = get_unsigned_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
+                                                          ref actual_mode);
+                        if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
-                        ack_opt = (UInt32)((UInt32)(ack_opt) & 255);
+                        actual_mode = (UInt32)((UInt32)(actual_mode) & 255);
 
-                        rc_db = delayfor(CCITT_context, (UInt32)((Byte)1), $"Checking device...\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-                        if (rc_db != 0) { method_abort(CCITT_context, @"
+                        rc = delayfor(context, (UInt32)((Byte)1), $"Checking device...\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+                        if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
                       }
-                      while (!((UInt32)(ack_opt) == (UInt32)(8)) && (i < 15));
+                      while (!((UInt32)(actual_mode) == (UInt32)(8)) && (i < 15));
 
 
-                      // A timeout here sets skip_one, so the run is reported as completed with
+                      // A timeout here sets abort, so the run is reported as completed with
                       // errors.
                       if (i == 15)
                       {
-                        rc_db = get_acknowledgement(CCITT_context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", ack_db_index, ack_str_index, (UInt32)(0));
-                        if (rc_db != 0) { method_abort(CCITT_context, @"
+                        rc = get_acknowledgement(context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", prompt_ids, prompt_indices, (UInt32)(0));
+                        if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
-                        skip_one = (byte)(1);
+                        abort = (byte)(1);
 
                       }
                       else
                       {
-                        rc_db = get_acknowledgement(CCITT_context, "Completed:\r\n        Block is set to auto mode.\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-                        if (rc_db != 0) { method_abort(CCITT_context, @"
+                        rc = get_acknowledgement(context, "Completed:\r\n        Block is set to auto mode.\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+                        if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -825,7 +825,7 @@ namespace DeviceDriver.DDMethods
                     else
                     {
 
-                      rc_db = get_acknowledgement(CCITT_context, "Completed:\r\n        Block was already in auto mode.\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
+                      rc = get_acknowledgement(context, "Completed:\r\n        Block was already in auto mode.\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
 
                     }
 
@@ -833,7 +833,7 @@ namespace DeviceDriver.DDMethods
                   break;
                 case 2:
                   {
-                    skip_one = (byte)(1);
+                    abort = (byte)(1);
                   }
                   break;
               }
@@ -841,22 +841,22 @@ namespace DeviceDriver.DDMethods
           }
 
 
-          if (((skip_one) == 0))
+          if (((abort) == 0))
           {
-            rc_db = get_acknowledgement(CCITT_context, $"------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-            if (rc_db != 0) { method_abort(CCITT_context, @"
+            rc = get_acknowledgement(context, $"------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+            if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
           }
           else
           {
-            // Clearing skip_one here keeps the revert block below from running after a finished
+            // Clearing abort here keeps the revert block below from running after a finished
             // trim. The trim values that were already sent remain in place.
-            skip_one = (byte)(0);
+            abort = (byte)(0);
 
-            rc_db = get_acknowledgement(CCITT_context, $"------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-            if (rc_db != 0) { method_abort(CCITT_context, @"
+            rc = get_acknowledgement(context, $"------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+            if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -867,24 +867,24 @@ namespace DeviceDriver.DDMethods
       // This path is reached when the user declines or a step fails. It writes 103 to item 721 and
       // discards pending values, and the message then tells the user the data has been reset to
       // factory trim.
-      if (((skip_one) != 0))
+      if (((abort) != 0))
       {
         id_of_item[0] = __ddc__item_id(721);
         id_of_member[0] = (0);
 
-        rc_db = put_unsigned_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]), (UInt32)103);
-        if (rc_db != 0) { method_abort(CCITT_context, @"
+        rc = put_unsigned_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]), (UInt32)103);
+        if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
         // Values that are not yet sent are dropped when the method exits.
-        discard_on_exit(CCITT_context);
-        if (rc_db != 0) { method_abort(CCITT_context, @"
+        discard_on_exit(context);
+        if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
-        rc_db = get_acknowledgement(CCITT_context, "------------------------------------------------------------\r\n         Method aborted! The Data has been reset to factory trim.\r\n        ------------------------------------------------------------\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-        if (rc_db != 0) { method_abort(CCITT_context, @"
+        rc = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method aborted! The Data has been reset to factory trim.\r\n        ------------------------------------------------------------\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+        if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -894,8 +894,8 @@ namespace DeviceDriver.DDMethods
         if (((auto_flag) != 0))
         {
           {
-            rc_db = select_from_menu(CCITT_context, $"Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", ack_db_index, ack_str_index, (UInt32)(0), $"Yes;No", ref mode);
-            if (rc_db != 0) { method_abort(CCITT_context, @"
+            rc = select_from_menu(context, $"Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", prompt_ids, prompt_indices, (UInt32)(0), $"Yes;No", ref mode);
+            if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -903,24 +903,24 @@ namespace DeviceDriver.DDMethods
             {
               case 1:
                 {
-                  rc_db = display_message(CCITT_context, @"
+                  rc = display_message(context, @"
         Reading actual mode....
-        ", ack_db_index, ack_str_index, (UInt32)(0));
-                  if (rc_db != 0) { method_abort(CCITT_context, @"
+        ", prompt_ids, prompt_indices, (UInt32)(0));
+                  if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
                   id_of_item[0] = __ddc__item_id(208);
                   id_of_member[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 
-                  rc_db = get_unsigned_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
+                  rc = get_unsigned_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
                                                       ref mode);
-                  if (rc_db != 0) { method_abort(CCITT_context, @"
+                  if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
                   mode = (byte)(mode & (Byte)255);
 
-                  if (rc_db != 0) { method_abort(CCITT_context, @"
+                  if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -929,20 +929,20 @@ namespace DeviceDriver.DDMethods
                     id_of_item[0] = __ddc__item_id(208);
                     id_of_member[0] = __ddc__member_id(eUsedMemberIds.TARGET);
 
-                    rc_db = put_unsigned_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]), (UInt32)8);
-                    if (rc_db != 0) { method_abort(CCITT_context, @"
+                    rc = put_unsigned_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]), (UInt32)8);
+                    if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
 
-                    rc_db = display_message(CCITT_context, $"\r\n        Sending auto mode to device...\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-                    if (rc_db != 0) { method_abort(CCITT_context, @"
+                    rc = display_message(context, $"\r\n        Sending auto mode to device...\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+                    if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
 
-                    rc_db = send_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]));
-                    if (rc_db != 0) { method_abort(CCITT_context, @"
+                    rc = send_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]));
+                    if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -954,41 +954,41 @@ namespace DeviceDriver.DDMethods
                       id_of_item[0] = __ddc__item_id(208);
                       id_of_member[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 
-                      rc_db = read_value(CCITT_context, id_of_item[0], id_of_member[0]);
-                      if (rc_db != 0) { method_abort(CCITT_context, @"
+                      rc = read_value(context, id_of_item[0], id_of_member[0]);
+                      if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
-                      rc_db = get_unsigned_value(CCITT_context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
-                                                        ref ack_opt);
-                      if (rc_db != 0) { method_abort(CCITT_context, @"
+                      rc = get_unsigned_value(context, (UInt32)(id_of_item[0]), (UInt32)(id_of_member[0]),
+                                                        ref actual_mode);
+                      if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
-                      ack_opt = (UInt32)((UInt32)(ack_opt) & 255);
+                      actual_mode = (UInt32)((UInt32)(actual_mode) & 255);
 
-                      rc_db = delayfor(CCITT_context, (UInt32)((Byte)1), $"Checking device...\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-                      if (rc_db != 0) { method_abort(CCITT_context, @"
+                      rc = delayfor(context, (UInt32)((Byte)1), $"Checking device...\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+                      if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
                     }
-                    while (!((UInt32)(ack_opt) == (UInt32)(8)) && (i < 15));
+                    while (!((UInt32)(actual_mode) == (UInt32)(8)) && (i < 15));
 
 
                     if (i == 15)
                     {
-                      rc_db = get_acknowledgement(CCITT_context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", ack_db_index, ack_str_index, (UInt32)(0));
-                      if (rc_db != 0) { method_abort(CCITT_context, @"
+                      rc = get_acknowledgement(context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", prompt_ids, prompt_indices, (UInt32)(0));
+                      if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
-                      skip_one = (byte)(1);
+                      abort = (byte)(1);
 
                     }
                     else
                     {
-                      rc_db = get_acknowledgement(CCITT_context, "Completed:\r\n        Block is set to auto mode.\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
-                      if (rc_db != 0) { method_abort(CCITT_context, @"
+                      rc = get_acknowledgement(context, "Completed:\r\n        Block is set to auto mode.\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
+                      if (rc != 0) { method_abort(context, @"
         Buildin Error. Try to check write lock.
         "); }
 
@@ -997,7 +997,7 @@ namespace DeviceDriver.DDMethods
                   else
                   {
 
-                    rc_db = get_acknowledgement(CCITT_context, "Completed:\r\n        Block was already in auto mode.\r\n        ", ack_db_index, ack_str_index, (UInt32)(0));
+                    rc = get_acknowledgement(context, "Completed:\r\n        Block was already in auto mode.\r\n        ", prompt_ids, prompt_indices, (UInt32)(0));
 
                   }
 
@@ -1005,7 +1005,7 @@ namespace DeviceDriver.DDMethods
                 break;
               case 2:
                 {
-                  skip_one = (byte)(1);
+                  abort = (byte)(1);
                 }
                 break;
             }
@@ -1018,25 +1018,25 @@ namespace DeviceDriver.DDMethods
         // ResetAbort stops the thread abort from propagating. Cleanup in finally then runs
         // normally, and the abort is reported through the exception thrown at the end.
         System.Threading.Thread.ResetAbort();
-        CCITT_context.m_Aborting = true;
+        context.m_Aborting = true;
         me.DeviceInteraction.EmitError("abort DD-Method SENSOR_TRANSDUCER_2.0.METHOD.METHOD_USER_SENSOR_TRIM:  " + ex.Message);
       }
       catch (Exception ex)
       {
         // Any other exception is recorded the same way, so the caller always sees a single kind of
         // abort exception.
-        CCITT_context.m_Aborting = true;
+        context.m_Aborting = true;
         me.DeviceInteraction.EmitError("abort DD-Method SENSOR_TRANSDUCER_2.0.METHOD.METHOD_USER_SENSOR_TRIM:  " + ex.Message);
       }
       }
       finally
       {
         // TerminateMethod runs on every exit path, before the abort is signalled to the caller.
-        CCITT_context.TerminateMethod();
+        context.TerminateMethod();
       }
       // The exception is thrown after finally, so TerminateMethod has already run when the caller
       // sees it.
-      if (CCITT_context.m_Aborting) throw new Exception("Method Aborted !!!");
+      if (context.m_Aborting) throw new Exception("Method Aborted !!!");
     }
     #endregion SENSOR_TRANSDUCER_2.0.METHOD.METHOD_USER_SENSOR_TRIM
   }
