@@ -33,15 +33,15 @@ namespace DeviceDriver.DDMethods
                 short heartbeat_count = 0;
                 byte in_oos = 0;
 
-                uint[] button_1_label = new uint[1];
-                uint[] button_2_label = new uint[1];
+                uint[] prompt_ids = new uint[1];
+                uint[] prompt_indices = new uint[1];
                 uint[] item_id = new uint[1];
                 uint[] member_id = new uint[1];
                 uint actual_mode = 0;
                 byte value_count = 0, channel_no = 0;
 
-                button_1_label[0] = 0;
-                button_2_label[0] = 0;
+                prompt_ids[0] = 0;
+                prompt_indices[0] = 0;
                 in_oos = 0;
                 method_aborted = 0;
 
@@ -50,7 +50,7 @@ namespace DeviceDriver.DDMethods
 
                 // get_acknowledgement waits for the user to confirm. A nonzero return ends the
                 // method through method_abort.
-                retval = get_acknowledgement(context, "Welcome to the setup wizard. This wizard will guide you through the configuration process of the display transducer block.\r\n        ", button_1_label, button_2_label, 0);
+                retval = get_acknowledgement(context, "Welcome to the setup wizard. This wizard will guide you through the configuration process of the display transducer block.\r\n        ", prompt_ids, prompt_indices, 0);
                 if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 item_id[0] = __ddc__item_id(217);
@@ -70,13 +70,13 @@ namespace DeviceDriver.DDMethods
                 {
                     // select_from_menu writes the 1-based index of the chosen option into mode and
                     // overwrites the mode value read above. Here 1 is Yes and 2 is No.
-                    retval = select_from_menu(context, "During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", button_1_label, button_2_label, 0, "Yes;No", ref mode);
+                    retval = select_from_menu(context, "During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", prompt_ids, prompt_indices, 0, "Yes;No", ref mode);
                     if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     switch (mode)
                     {
                         case 1:
-                            retval = display_message(context, "\r\n        Reading actual mode....\r\n        ", button_1_label, button_2_label, 0);
+                            retval = display_message(context, "\r\n        Reading actual mode....\r\n        ", prompt_ids, prompt_indices, 0);
                             if (retval != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                             item_id[0] = __ddc__item_id(217);
@@ -102,7 +102,7 @@ namespace DeviceDriver.DDMethods
                                 retval = put_unsigned_value(context, item_id[0], member_id[0], 128);
                                 if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                                retval = display_message(context, "Sending OOS mode to device...\r\n        ", button_1_label, button_2_label, 0);
+                                retval = display_message(context, "Sending OOS mode to device...\r\n        ", prompt_ids, prompt_indices, 0);
                                 if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                 retval = send_value(context, item_id[0], member_id[0]);
@@ -128,7 +128,7 @@ namespace DeviceDriver.DDMethods
                                     // Only the low 8 bits of the actual mode are compared against
                                     // 128 or 8.
                                     actual_mode = (actual_mode & 255);
-                                    retval = delayfor(context, 1, "Checking device...\r\n        ", button_1_label, button_2_label, 0);
+                                    retval = delayfor(context, 1, "Checking device...\r\n        ", prompt_ids, prompt_indices, 0);
                                     if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                 }
@@ -139,21 +139,21 @@ namespace DeviceDriver.DDMethods
                                 // steps are skipped.
                                 if (heartbeat_count == 15)
                                 {
-                                    retval = get_acknowledgement(context, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", button_1_label, button_2_label, 0);
+                                    retval = get_acknowledgement(context, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", prompt_ids, prompt_indices, 0);
                                     if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                     method_aborted = 1;
                                 }
                                 else
                                 {
-                                    retval = get_acknowledgement(context, "Completed:\r\n        Block is set to out of service mode.\r\n        ", button_1_label, button_2_label, 0);
+                                    retval = get_acknowledgement(context, "Completed:\r\n        Block is set to out of service mode.\r\n        ", prompt_ids, prompt_indices, 0);
                                     if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                 }
                             }
                             else
                             {
-                                retval = get_acknowledgement(context, "Completed:\r\n        Block was already in out of service mode.\r\n        ", button_1_label, button_2_label, 0);
+                                retval = get_acknowledgement(context, "Completed:\r\n        Block was already in out of service mode.\r\n        ", prompt_ids, prompt_indices, 0);
                             }
                             // in_oos is set whenever the user chose Yes, whether the block was
                             // switched here or already reported out of service. It decides whether
@@ -171,7 +171,7 @@ namespace DeviceDriver.DDMethods
                 // the final branch chooses between the success path and the discard path.
                 if (method_aborted == 0)
                 {
-                    retval = select_from_menu(context, "\r\n        How many values do you want to display?\r\n        ", button_1_label, button_2_label, 0, "1;2;3;Abort method\r\n        ", ref mode);
+                    retval = select_from_menu(context, "\r\n        How many values do you want to display?\r\n        ", prompt_ids, prompt_indices, 0, "1;2;3;Abort method\r\n        ", ref mode);
                     if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     // Only menu choices 1 to 4 are handled. Any other result leaves value_count at
@@ -314,7 +314,7 @@ namespace DeviceDriver.DDMethods
                     switch (mode)
                     {
                         case 1:
-                            retval = display_message(context, "\r\n        Sending values...\r\n        ", button_1_label, button_2_label, 0);
+                            retval = display_message(context, "\r\n        Sending values...\r\n        ", prompt_ids, prompt_indices, 0);
                             if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                             // send_all_values downloads every value put or edited in the cache
@@ -337,13 +337,13 @@ namespace DeviceDriver.DDMethods
                     // service step.
                     if (in_oos != 0)
                     {
-                        retval = select_from_menu(context, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", button_1_label, button_2_label, 0, "Yes;No", ref mode);
+                        retval = select_from_menu(context, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", prompt_ids, prompt_indices, 0, "Yes;No", ref mode);
                         if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                         switch (mode)
                         {
                             case 1:
-                                retval = display_message(context, "\r\n        Reading actual mode....\r\n        ", button_1_label, button_2_label, 0);
+                                retval = display_message(context, "\r\n        Reading actual mode....\r\n        ", prompt_ids, prompt_indices, 0);
                                 if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                 item_id[0] = __ddc__item_id(217);
@@ -365,7 +365,7 @@ namespace DeviceDriver.DDMethods
                                     retval = put_unsigned_value(context, item_id[0], member_id[0], 8);
                                     if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                                    retval = display_message(context, "\r\n        Sending auto mode to device...\r\n        ", button_1_label, button_2_label, 0);
+                                    retval = display_message(context, "\r\n        Sending auto mode to device...\r\n        ", prompt_ids, prompt_indices, 0);
                                     if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                     retval = send_value(context, item_id[0], member_id[0]);
@@ -385,7 +385,7 @@ namespace DeviceDriver.DDMethods
                                         if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                         actual_mode = (actual_mode & 255);
-                                        retval = delayfor(context, 1, "Checking device...\r\n        ", button_1_label, button_2_label, 0);
+                                        retval = delayfor(context, 1, "Checking device...\r\n        ", prompt_ids, prompt_indices, 0);
                                         if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                     }
@@ -395,21 +395,21 @@ namespace DeviceDriver.DDMethods
                                     // resets it and shows the completed with errors message.
                                     if (heartbeat_count == 15)
                                     {
-                                        retval = get_acknowledgement(context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", button_1_label, button_2_label, 0);
+                                        retval = get_acknowledgement(context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", prompt_ids, prompt_indices, 0);
                                         if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                         method_aborted = 1;
                                     }
                                     else
                                     {
-                                        retval = get_acknowledgement(context, "Completed:\r\n        Block is set to auto mode.\r\n        ", button_1_label, button_2_label, 0);
+                                        retval = get_acknowledgement(context, "Completed:\r\n        Block is set to auto mode.\r\n        ", prompt_ids, prompt_indices, 0);
                                         if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                     }
                                 }
                                 else
                                 {
-                                    retval = get_acknowledgement(context, "Completed:\r\n        Block was already in auto mode.\r\n        ", button_1_label, button_2_label, 0);
+                                    retval = get_acknowledgement(context, "Completed:\r\n        Block was already in auto mode.\r\n        ", prompt_ids, prompt_indices, 0);
                                 }
                                 break;
                             case 2:
@@ -422,7 +422,7 @@ namespace DeviceDriver.DDMethods
                     if (method_aborted == 0)
                     {
 
-                        retval = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", button_1_label, button_2_label, 0);
+                        retval = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", prompt_ids, prompt_indices, 0);
                         if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     }
@@ -430,7 +430,7 @@ namespace DeviceDriver.DDMethods
                     {
                         //method_aborted == 1
                         method_aborted = 0;
-                        retval = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", button_1_label, button_2_label, 0);
+                        retval = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", prompt_ids, prompt_indices, 0);
                         if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     }
@@ -444,7 +444,7 @@ namespace DeviceDriver.DDMethods
                     discard_on_exit(context);
                     if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                    retval = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", button_1_label, button_2_label, 0);
+                    retval = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", prompt_ids, prompt_indices, 0);
                     if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     // Even after an abort, a block that was put out of service is offered a return
@@ -452,13 +452,13 @@ namespace DeviceDriver.DDMethods
                     // success path.
                     if (in_oos != 0)
                     {
-                        retval = select_from_menu(context, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", button_1_label, button_2_label, 0, "Yes;No", ref mode);
+                        retval = select_from_menu(context, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", prompt_ids, prompt_indices, 0, "Yes;No", ref mode);
                         if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                         switch (mode)
                         {
                             case 1:
-                                retval = display_message(context, "\r\n        Reading actual mode....\r\n        ", button_1_label, button_2_label, 0);
+                                retval = display_message(context, "\r\n        Reading actual mode....\r\n        ", prompt_ids, prompt_indices, 0);
                                 if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                 item_id[0] = __ddc__item_id(217);
@@ -478,7 +478,7 @@ namespace DeviceDriver.DDMethods
                                     retval = put_unsigned_value(context, item_id[0], member_id[0], 8);
                                     if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                                    retval = display_message(context, "\r\n        Sending auto mode to device...\r\n        ", button_1_label, button_2_label, 0);
+                                    retval = display_message(context, "\r\n        Sending auto mode to device...\r\n        ", prompt_ids, prompt_indices, 0);
                                     if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                     retval = send_value(context, item_id[0], member_id[0]);
@@ -498,7 +498,7 @@ namespace DeviceDriver.DDMethods
                                         if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                         actual_mode = (actual_mode & 255);
-                                        retval = delayfor(context, 1, "Checking device...\r\n        ", button_1_label, button_2_label, 0);
+                                        retval = delayfor(context, 1, "Checking device...\r\n        ", prompt_ids, prompt_indices, 0);
                                         if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                     }
@@ -506,21 +506,21 @@ namespace DeviceDriver.DDMethods
 
                                     if (heartbeat_count == 15)
                                     {
-                                        retval = get_acknowledgement(context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", button_1_label, button_2_label, 0);
+                                        retval = get_acknowledgement(context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", prompt_ids, prompt_indices, 0);
                                         if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                         method_aborted = 1;
                                     }
                                     else
                                     {
-                                        retval = get_acknowledgement(context, "Completed:\r\n        Block is set to auto mode.\r\n        ", button_1_label, button_2_label, 0);
+                                        retval = get_acknowledgement(context, "Completed:\r\n        Block is set to auto mode.\r\n        ", prompt_ids, prompt_indices, 0);
                                         if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                     }
                                 }
                                 else
                                 {
-                                    retval = get_acknowledgement(context, "Completed:\r\n        Block was already in auto mode.\r\n        ", button_1_label, button_2_label, 0);
+                                    retval = get_acknowledgement(context, "Completed:\r\n        Block was already in auto mode.\r\n        ", prompt_ids, prompt_indices, 0);
                                 }
                                 break;
                             case 2:
@@ -587,21 +587,21 @@ namespace DeviceDriver.DDMethods
                 byte method_aborted = 0;
                 short heartbeat_count = 0;
 
-                uint[] button_1_label = new uint[1];
-                uint[] button_2_label = new uint[1];
+                uint[] prompt_ids = new uint[1];
+                uint[] prompt_indices = new uint[1];
                 uint[] item_id = new uint[1];
                 uint[] member_id = new uint[1];
                 uint actual_mode = 0;
 
-                button_1_label[0] = 0;
-                button_2_label[0] = 0;
+                prompt_ids[0] = 0;
+                prompt_indices[0] = 0;
                 method_aborted = 0;
 
                 // The return value of this acknowledgement is not checked, so the method goes on
                 // to read the mode regardless of it.
-                retval = get_acknowledgement(context, "Press NEXT to set this block to out of service (OOS) mode", button_1_label, button_2_label, 0);
+                retval = get_acknowledgement(context, "Press NEXT to set this block to out of service (OOS) mode", prompt_ids, prompt_indices, 0);
 
-                retval = display_message(context, "\r\n        Reading actual mode....\r\n        ", button_1_label, button_2_label, 0);
+                retval = display_message(context, "\r\n        Reading actual mode....\r\n        ", prompt_ids, prompt_indices, 0);
                 if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 // This block uses item 225, not 217, and the same ACTUAL and TARGET members.
@@ -625,7 +625,7 @@ namespace DeviceDriver.DDMethods
                     retval = put_unsigned_value(context, item_id[0], member_id[0], 128);
                     if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                    retval = display_message(context, "Sending OOS mode to device...\r\n        ", button_1_label, button_2_label, 0);
+                    retval = display_message(context, "Sending OOS mode to device...\r\n        ", prompt_ids, prompt_indices, 0);
                     if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     retval = send_value(context, item_id[0], member_id[0]);
@@ -647,7 +647,7 @@ namespace DeviceDriver.DDMethods
                         if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                         actual_mode = (actual_mode & 255);
-                        retval = delayfor(context, 1, "Checking device...\r\n        ", button_1_label, button_2_label, 0);
+                        retval = delayfor(context, 1, "Checking device...\r\n        ", prompt_ids, prompt_indices, 0);
                         if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     }
@@ -657,21 +657,21 @@ namespace DeviceDriver.DDMethods
                     // method ends normally after the error message.
                     if (heartbeat_count == 15)
                     {
-                        retval = get_acknowledgement(context, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", button_1_label, button_2_label, 0);
+                        retval = get_acknowledgement(context, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", prompt_ids, prompt_indices, 0);
                         if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                         method_aborted = 1;
                     }
                     else
                     {
-                        retval = get_acknowledgement(context, "Completed:\r\n        Block is set to out of service mode.\r\n        ", button_1_label, button_2_label, 0);
+                        retval = get_acknowledgement(context, "Completed:\r\n        Block is set to out of service mode.\r\n        ", prompt_ids, prompt_indices, 0);
                         if (retval != 0)  method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     }
                 }
                 else
                 {
-                    retval = get_acknowledgement(context, "Completed:\r\n        Block was already in out of service mode.\r\n        ", button_1_label, button_2_label, 0);
+                    retval = get_acknowledgement(context, "Completed:\r\n        Block was already in out of service mode.\r\n        ", prompt_ids, prompt_indices, 0);
                 }
                 /* PLEASE ENSURE THAT YOUR CHANGES TO THE DD METHODS WILL BE IN THE TRY CATCH AREA */
             }
