@@ -15,10 +15,10 @@ namespace DeviceDriver.DDMethods {
   /// </summary>
   internal static void DDMethod_attrIdx___analog_input_block_4_METHOD1_method_set_to_oos_cil_method_definition_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx OnOffl)
   {
-   CProducerConsumer Device = (CProducerConsumer) me;
+   CProducerConsumer producerConsumer = (CProducerConsumer) me;
    // The name given here identifies the routine. Both EmitError texts below repeat it, so keep all
    // three in step if it changes.
-   CDDMethodContext Ctxt    = new CDDMethodContext(Device, attr, OnOffl, "__ANALOG_INPUT_BLOCK.4.METHOD.METHOD_SET_TO_OOS");
+   CDDMethodContext Ctxt    = new CDDMethodContext(producerConsumer, attr, OnOffl, "__ANALOG_INPUT_BLOCK.4.METHOD.METHOD_SET_TO_OOS");
 
    try {
     Byte Value        = new Byte();
@@ -36,7 +36,7 @@ namespace DeviceDriver.DDMethods {
     UInt32 Type             = new UInt32();
     UInt32[] Indices        = new UInt32[2];
     UInt32[] CbStatements   = new UInt32[2];
-    UInt32 Flag             = new UInt32();
+    UInt32 ActualMode       = new UInt32();
     UInt32 Bit              = new UInt32();
 
     // ddMask and Selection go to every prompt and message below, so they are cleared before the
@@ -59,7 +59,7 @@ namespace DeviceDriver.DDMethods {
     ddRetCode    = get_unsigned_value(Ctxt,Item[0],Member[0], ref Value);
     if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
     // Value is already a Byte, so this mask leaves it unchanged. It only keeps the pattern used
-    // for Flag below.
+    // for ActualMode below.
     Value        = (Byte) (Value & 0xFF); /* Recast into original var type */
 
     if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -96,21 +96,21 @@ namespace DeviceDriver.DDMethods {
       // from the device rather than only the value taken before the write.
       ddRetCode    = read_value(Ctxt,Item[0],Member[0]);
       if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-      ddRetCode    = get_unsigned_value(Ctxt,Item[0],Member[0], ref Flag);
+      ddRetCode    = get_unsigned_value(Ctxt,Item[0],Member[0], ref ActualMode);
       if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-      // Flag is a UInt32. The Byte cast keeps the low 8 bits only, so 0x0180 becomes 0x80 (128)
+      // ActualMode is a UInt32. The Byte cast keeps the low 8 bits only, so 0x0180 becomes 0x80 (128)
       // and counts as a match.
-      Flag         = (Byte) (Flag & 0xFF); /* Recast into original var type */
+      ActualMode   = (Byte) (ActualMode & 0xFF); /* Recast into original var type */
 
-      // The delay comes after the read, so it also runs on the pass where Flag already matches. 15
+      // The delay comes after the read, so it also runs on the pass where ActualMode already matches. 15
       // passes therefore mean 15 reads and 15 delays.
       ddRetCode    = delayfor(Ctxt, 1, "Checking device...\r\n        ", ddMask, Selection, 0 );
       if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
      }
-     while (!(( ( (Flag == 128))) || PassCounter >= 15));
+     while (!(( ( (ActualMode == 128))) || PassCounter >= 15));
 
      // A count of 15 is taken as the timeout branch. Any lower count means the loop left because
-     // Flag equalled 128.
+     // ActualMode equalled 128.
      if (PassCounter == 15)
      {
       ddRetCode    = get_acknowledgement(Ctxt,  "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", ddMask, Selection, 0 );
@@ -165,8 +165,8 @@ namespace DeviceDriver.DDMethods {
   /// </summary>
   internal static void DDMethod_attrIdx___analog_input_block_4_METHOD2_method_set_to_auto_cil_method_definition_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx OnOffl)
   {
-   CProducerConsumer Device = (CProducerConsumer) me;
-   CDDMethodContext Ctxt    = new CDDMethodContext(Device, attr, OnOffl, "__ANALOG_INPUT_BLOCK.4.METHOD.METHOD_SET_TO_AUTO");
+   CProducerConsumer producerConsumer = (CProducerConsumer) me;
+   CDDMethodContext Ctxt    = new CDDMethodContext(producerConsumer, attr, OnOffl, "__ANALOG_INPUT_BLOCK.4.METHOD.METHOD_SET_TO_AUTO");
 
    try {
     Byte Value        = new Byte();
@@ -184,7 +184,7 @@ namespace DeviceDriver.DDMethods {
     UInt32 Type             = new UInt32();
     UInt32[] Indices        = new UInt32[2];
     UInt32[] CbStatements   = new UInt32[2];
-    UInt32 Flag             = new UInt32();
+    UInt32 ActualMode       = new UInt32();
     UInt32 Bit              = new UInt32();
 
     ddMask[0] = 0x00000000;
@@ -235,18 +235,18 @@ namespace DeviceDriver.DDMethods {
       Member[0]    = __ddc__member_id(eUsedMemberIds.ACTUAL);
       ddRetCode    = read_value(Ctxt,Item[0],Member[0]);
       if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-      ddRetCode    = get_unsigned_value(Ctxt,Item[0],Member[0], ref Flag);
+      ddRetCode    = get_unsigned_value(Ctxt,Item[0],Member[0], ref ActualMode);
       if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
       // The Byte cast keeps the low 8 bits, so 0x0108 becomes 8 and ends the loop.
-      Flag         = (Byte) (Flag & 0xFF); /* Recast into original var type */
+      ActualMode   = (Byte) (ActualMode & 0xFF); /* Recast into original var type */
 
       // The delay follows the read, so it also runs on the pass that finds 8.
       ddRetCode    = delayfor(Ctxt, 1, "Checking device...\r\n        ", ddMask, Selection, 0 );
       if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
      }
-     while (!(( ( (Flag == 8))) || PassCounter >= 15));
+     while (!(( ( (ActualMode == 8))) || PassCounter >= 15));
 
-     // A count of 15 takes the timeout branch. Lower counts mean Flag reached 8.
+     // A count of 15 takes the timeout branch. Lower counts mean ActualMode reached 8.
      if (PassCounter == 15)
      {
       ddRetCode    = get_acknowledgement(Ctxt,  "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", ddMask, Selection, 0 );
@@ -297,8 +297,8 @@ namespace DeviceDriver.DDMethods {
   /// </summary>
   internal static void DDMethod_attrIdx___analog_input_block_5_METHOD1_method_set_to_oos_cil_method_definition_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx OnOffl)
   {
-   CProducerConsumer Device = (CProducerConsumer) me;
-   CDDMethodContext Ctxt    = new CDDMethodContext(Device, attr, OnOffl, "__ANALOG_INPUT_BLOCK.5.METHOD.METHOD_SET_TO_OOS");
+   CProducerConsumer producerConsumer = (CProducerConsumer) me;
+   CDDMethodContext Ctxt    = new CDDMethodContext(producerConsumer, attr, OnOffl, "__ANALOG_INPUT_BLOCK.5.METHOD.METHOD_SET_TO_OOS");
 
    try {
     Byte Value        = new Byte();
@@ -316,7 +316,7 @@ namespace DeviceDriver.DDMethods {
     UInt32 Type             = new UInt32();
     UInt32[] Indices        = new UInt32[2];
     UInt32[] CbStatements   = new UInt32[2];
-    UInt32 Flag             = new UInt32();
+    UInt32 ActualMode       = new UInt32();
     UInt32 Bit              = new UInt32();
 
     ddMask[0] = 0x00000000;
@@ -361,15 +361,15 @@ namespace DeviceDriver.DDMethods {
       Member[0]    = __ddc__member_id(eUsedMemberIds.ACTUAL);
       ddRetCode    = read_value(Ctxt,Item[0],Member[0]);
       if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-      ddRetCode    = get_unsigned_value(Ctxt,Item[0],Member[0], ref Flag);
+      ddRetCode    = get_unsigned_value(Ctxt,Item[0],Member[0], ref ActualMode);
       if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
       // The cast keeps the low byte only, so 0x0180 compares equal to 128.
-      Flag         = (Byte) (Flag & 0xFF); /* Recast into original var type */
+      ActualMode   = (Byte) (ActualMode & 0xFF); /* Recast into original var type */
 
       ddRetCode    = delayfor(Ctxt, 1, "Checking device...\r\n        ", ddMask, Selection, 0 );
       if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
      }
-     while (!(( ( (Flag == 128))) || PassCounter >= 15));
+     while (!(( ( (ActualMode == 128))) || PassCounter >= 15));
 
      // Reaching 15 passes is treated as the block not changing mode.
      if (PassCounter == 15)
@@ -419,8 +419,8 @@ namespace DeviceDriver.DDMethods {
   /// </summary>
   internal static void DDMethod_attrIdx___analog_input_block_5_METHOD2_method_set_to_auto_cil_method_definition_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx OnOffl)
   {
-   CProducerConsumer Device = (CProducerConsumer) me;
-   CDDMethodContext Ctxt    = new CDDMethodContext(Device, attr, OnOffl, "__ANALOG_INPUT_BLOCK.5.METHOD.METHOD_SET_TO_AUTO");
+   CProducerConsumer producerConsumer = (CProducerConsumer) me;
+   CDDMethodContext Ctxt    = new CDDMethodContext(producerConsumer, attr, OnOffl, "__ANALOG_INPUT_BLOCK.5.METHOD.METHOD_SET_TO_AUTO");
 
    try {
     Byte Value        = new Byte();
@@ -438,7 +438,7 @@ namespace DeviceDriver.DDMethods {
     UInt32 Type             = new UInt32();
     UInt32[] Indices        = new UInt32[2];
     UInt32[] CbStatements   = new UInt32[2];
-    UInt32 Flag             = new UInt32();
+    UInt32 ActualMode       = new UInt32();
     UInt32 Bit              = new UInt32();
 
     ddMask[0] = 0x00000000;
@@ -484,15 +484,15 @@ namespace DeviceDriver.DDMethods {
       Member[0]    = __ddc__member_id(eUsedMemberIds.ACTUAL);
       ddRetCode    = read_value(Ctxt,Item[0],Member[0]);
       if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-      ddRetCode    = get_unsigned_value(Ctxt,Item[0],Member[0], ref Flag);
+      ddRetCode    = get_unsigned_value(Ctxt,Item[0],Member[0], ref ActualMode);
       if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
       // Only the low byte is compared, so 0x0108 counts as 8.
-      Flag         = (Byte) (Flag & 0xFF); /* Recast into original var type */
+      ActualMode   = (Byte) (ActualMode & 0xFF); /* Recast into original var type */
 
       ddRetCode    = delayfor(Ctxt, 1, "Checking device...\r\n        ", ddMask, Selection, 0 );
       if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
      }
-     while (!(( ( (Flag == 8))) || PassCounter >= 15));
+     while (!(( ( (ActualMode == 8))) || PassCounter >= 15));
 
      // A count of 15 is the timeout branch. Any lower count means 8 was seen.
      if (PassCounter == 15)
@@ -543,8 +543,8 @@ namespace DeviceDriver.DDMethods {
   /// </summary>
   internal static void DDMethod_attrIdx___input_selector_0_METHOD1_method_set_to_oos_cil_method_definition_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx OnOffl)
   {
-   CProducerConsumer Device = (CProducerConsumer) me;
-   CDDMethodContext Ctxt    = new CDDMethodContext(Device, attr, OnOffl, "__INPUT_SELECTOR.0.METHOD.METHOD_SET_TO_OOS");
+   CProducerConsumer producerConsumer = (CProducerConsumer) me;
+   CDDMethodContext Ctxt    = new CDDMethodContext(producerConsumer, attr, OnOffl, "__INPUT_SELECTOR.0.METHOD.METHOD_SET_TO_OOS");
 
    try {
     Byte Value        = new Byte();
@@ -562,7 +562,7 @@ namespace DeviceDriver.DDMethods {
     UInt32 Type             = new UInt32();
     UInt32[] Indices        = new UInt32[2];
     UInt32[] CbStatements   = new UInt32[2];
-    UInt32 Flag             = new UInt32();
+    UInt32 ActualMode       = new UInt32();
     UInt32 Bit              = new UInt32();
 
     ddMask[0] = 0x00000000;
@@ -606,15 +606,15 @@ namespace DeviceDriver.DDMethods {
       Member[0]    = __ddc__member_id(eUsedMemberIds.ACTUAL);
       ddRetCode    = read_value(Ctxt,Item[0],Member[0]);
       if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-      ddRetCode    = get_unsigned_value(Ctxt,Item[0],Member[0], ref Flag);
+      ddRetCode    = get_unsigned_value(Ctxt,Item[0],Member[0], ref ActualMode);
       if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
       // Only the low byte is compared, so 0x0180 counts as 128.
-      Flag         = (Byte) (Flag & 0xFF); /* Recast into original var type */
+      ActualMode   = (Byte) (ActualMode & 0xFF); /* Recast into original var type */
 
       ddRetCode    = delayfor(Ctxt, 1, "Checking device...\r\n        ", ddMask, Selection, 0 );
       if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
      }
-     while (!(( ( (Flag == 128))) || PassCounter >= 15));
+     while (!(( ( (ActualMode == 128))) || PassCounter >= 15));
 
      // Reaching 15 passes means ACTUAL never read 128 in time.
      if (PassCounter == 15)
@@ -665,8 +665,8 @@ namespace DeviceDriver.DDMethods {
   /// </summary>
   internal static void DDMethod_attrIdx___input_selector_0_METHOD2_method_set_to_auto_cil_method_definition_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx OnOffl)
   {
-   CProducerConsumer Device = (CProducerConsumer) me;
-   CDDMethodContext Ctxt    = new CDDMethodContext(Device, attr, OnOffl, "__INPUT_SELECTOR.0.METHOD.METHOD_SET_TO_AUTO");
+   CProducerConsumer producerConsumer = (CProducerConsumer) me;
+   CDDMethodContext Ctxt    = new CDDMethodContext(producerConsumer, attr, OnOffl, "__INPUT_SELECTOR.0.METHOD.METHOD_SET_TO_AUTO");
 
    try {
     Byte Value        = new Byte();
@@ -684,7 +684,7 @@ namespace DeviceDriver.DDMethods {
     UInt32 Type             = new UInt32();
     UInt32[] Indices        = new UInt32[2];
     UInt32[] CbStatements   = new UInt32[2];
-    UInt32 Flag             = new UInt32();
+    UInt32 ActualMode       = new UInt32();
     UInt32 Bit              = new UInt32();
 
     ddMask[0] = 0x00000000;
@@ -729,15 +729,15 @@ namespace DeviceDriver.DDMethods {
       Member[0]    = __ddc__member_id(eUsedMemberIds.ACTUAL);
       ddRetCode    = read_value(Ctxt,Item[0],Member[0]);
       if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-      ddRetCode    = get_unsigned_value(Ctxt,Item[0],Member[0], ref Flag);
+      ddRetCode    = get_unsigned_value(Ctxt,Item[0],Member[0], ref ActualMode);
       if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
       // Only the low byte is compared, so 0x0108 counts as 8.
-      Flag         = (Byte) (Flag & 0xFF); /* Recast into original var type */
+      ActualMode   = (Byte) (ActualMode & 0xFF); /* Recast into original var type */
 
       ddRetCode    = delayfor(Ctxt, 1, "Checking device...\r\n        ", ddMask, Selection, 0 );
       if (ddRetCode != 0)  method_abort(Ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
      }
-     while (!(( ( (Flag == 8))) || PassCounter >= 15));
+     while (!(( ( (ActualMode == 8))) || PassCounter >= 15));
 
      // A count of 15 is the timeout branch. Any lower count means ACTUAL reached 8.
      if (PassCounter == 15)

@@ -273,7 +273,7 @@ namespace DeviceDriver
                 {
                     // These are status codes. They must match the codes the item at id 1808 uses
                     // to look up its status text.
-                    byte FAILED = 0; byte SUCCESS = 0; byte Q_MANUFACTURER_ID = 0; byte Q_DEVICE_TYPE_CODE = 0; byte Q_DEVICE_REVISION = 0; byte Q_MAX_REQU_LENGTH_EXCEEDED = 0;
+                    byte CHECK_RESULT = 0; byte SUCCESS = 0; byte Q_MANUFACTURER_ID = 0; byte Q_DEVICE_TYPE_CODE = 0; byte Q_DEVICE_REVISION = 0; byte Q_MAX_REQU_LENGTH_EXCEEDED = 0;
                     byte DISABLE_IDENT_CHECK = 0; byte Q_ROOT_ID_NOT_FOUND = 0; int readResult = 0; int READ_FAILED = 0;
 
                     SUCCESS = (byte)1;
@@ -288,41 +288,41 @@ namespace DeviceDriver
 
                     // The result is 5 unless a later branch assigns another code. It stays 5 on
                     // any read that returns READ_FAILED.
-                    FAILED = (byte)Q_MAX_REQU_LENGTH_EXCEEDED;
+                    CHECK_RESULT = (byte)Q_MAX_REQU_LENGTH_EXCEEDED;
 
                     get_unsigned_value(__ddc__ctx, __ddc__item_id(1809), 0, ref DISABLE_IDENT_CHECK);
 
                     // When the item at id 1809 equals 6, no identity reads are made and 6 is
                     // stored as the result.
-                    if (DISABLE_IDENT_CHECK == Q_ROOT_ID_NOT_FOUND) FAILED = (byte)DISABLE_IDENT_CHECK;
+                    if (DISABLE_IDENT_CHECK == Q_ROOT_ID_NOT_FOUND) CHECK_RESULT = (byte)DISABLE_IDENT_CHECK;
                     else {
                         uint manufacturerId = 0;
                         // Each value is first read from the device. Only if that read does not
                         // return READ_FAILED is it fetched and compared with the value the driver
                         // declares for itself.
                         readResult = read_value(__ddc__ctx, __ddc__item_id(464), 0);
-                        if (readResult == READ_FAILED) FAILED = (byte)Q_MAX_REQU_LENGTH_EXCEEDED;
+                        if (readResult == READ_FAILED) CHECK_RESULT = (byte)Q_MAX_REQU_LENGTH_EXCEEDED;
                         else {
                             get_unsigned_value(__ddc__ctx, __ddc__item_id(464), 0, ref manufacturerId);
                             // The checks stop at the first mismatch, in this order: manufacturer,
                             // then device type, then revision. Only the first failing field is
                             // reported.
-                            if (manufacturerId != __DDC__DD_MANUFAC_ID(__ddc__ctx)) FAILED = (byte)Q_MANUFACTURER_ID;
+                            if (manufacturerId != __DDC__DD_MANUFAC_ID(__ddc__ctx)) CHECK_RESULT = (byte)Q_MANUFACTURER_ID;
                             else {
                                 uint deviceType = 0;
                                 readResult = read_value(__ddc__ctx, __ddc__item_id(465), 0);
-                                if (readResult == READ_FAILED) FAILED = (byte)Q_MAX_REQU_LENGTH_EXCEEDED;
+                                if (readResult == READ_FAILED) CHECK_RESULT = (byte)Q_MAX_REQU_LENGTH_EXCEEDED;
                                 else {
                                     get_unsigned_value(__ddc__ctx, __ddc__item_id(465), 0, ref deviceType);
-                                    if (deviceType != __DDC__DD_DEV_TYPE(__ddc__ctx)) FAILED = (byte)Q_DEVICE_TYPE_CODE;
+                                    if (deviceType != __DDC__DD_DEV_TYPE(__ddc__ctx)) CHECK_RESULT = (byte)Q_DEVICE_TYPE_CODE;
                                     else {
                                         uint deviceRevision = 0;
                                         readResult = read_value(__ddc__ctx, __ddc__item_id(466), 0);
-                                        if (readResult == READ_FAILED) FAILED = (byte)Q_MAX_REQU_LENGTH_EXCEEDED;
+                                        if (readResult == READ_FAILED) CHECK_RESULT = (byte)Q_MAX_REQU_LENGTH_EXCEEDED;
                                         else {
                                             get_unsigned_value(__ddc__ctx, __ddc__item_id(466), 0, ref deviceRevision);
-                                            if (deviceRevision != __DDC__DD_DEV_REV(__ddc__ctx)) FAILED = (byte)Q_DEVICE_REVISION;
-                                            else FAILED = (byte)SUCCESS;
+                                            if (deviceRevision != __DDC__DD_DEV_REV(__ddc__ctx)) CHECK_RESULT = (byte)Q_DEVICE_REVISION;
+                                            else CHECK_RESULT = (byte)SUCCESS;
                                         }
                                     }
                                 }
@@ -331,15 +331,15 @@ namespace DeviceDriver
                     }
                     // The result is always stored, also when it is 1, so the item reflects the
                     // latest check.
-                    put_unsigned_value(__ddc__ctx, __ddc__item_id(1808), 0, FAILED);
+                    put_unsigned_value(__ddc__ctx, __ddc__item_id(1808), 0, CHECK_RESULT);
                     // A message is built only for codes other than 1. It combines the status text
                     // for the code with the string item at id 1810.
-                    if (FAILED != SUCCESS)
+                    if (CHECK_RESULT != SUCCESS)
                     {
                         sbyte[] s5 = new sbyte[255];
                         sbyte[] s6 = new sbyte[10240];
                         int itemComplexLen5 = 0;
-                        get_status_string(__ddc__ctx, __ddc__item_id(1808), 0, FAILED, s5, 255);
+                        get_status_string(__ddc__ctx, __ddc__item_id(1808), 0, CHECK_RESULT, s5, 255);
                         // The length is set to the buffer size before the call, so the read is
                         // bounded by the 10240 byte array.
                         itemComplexLen5 = 10240;

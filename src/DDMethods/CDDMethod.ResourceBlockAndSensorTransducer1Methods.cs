@@ -43,7 +43,7 @@ namespace DeviceDriver.DDMethods
 				uint varSelectedMenuItemSize = 0;
 				uint[] HelpStringItemId = new uint[2];
 				uint[] HelpStringMemberId = new uint[2];
-				uint varStringIsValued = 0;
+				uint varPolledMode = 0;
 				uint varHelpLength = 0;
 				uint varHelpMaxLen = 0;
 				MenuItemsItemId[0] = 0;
@@ -115,18 +115,18 @@ namespace DeviceDriver.DDMethods
 						if (intReturnCode != 0) //Buildin return error
 							method_abort(l, "\r\n        Buildin Error. Try to check write lock.\r\n        "); 
 						//Let command return from device
-						intReturnCode = get_unsigned_value(l, MenuSizeItemId[0], MenuSizeMemberId[0], ref varStringIsValued);
+						intReturnCode = get_unsigned_value(l, MenuSizeItemId[0], MenuSizeMemberId[0], ref varPolledMode);
 						if (intReturnCode != 0) //Buildin return error
 							method_abort(l, "\r\n        Buildin Error. Try to check write lock.\r\n        "); 
 						// Masked to the low byte so the comparison with 128 ignores any upper
 						// bits.
-						varStringIsValued = (varStringIsValued & 0xff);
+						varPolledMode = (varPolledMode & 0xff);
 						intReturnCode = delayfor(l, 1, "Checking device...\r\n        ", MenuItemsItemId, MenuItemsMemberId, 0);
 						if (intReturnCode != 0) //Buildin return error
 							method_abort(l, "\r\n        Buildin Error. Try to check write lock.\r\n        "); 
 						//Let message return from operator interface
 					}
-					while (!(varStringIsValued == 128) && loopcount1 < 15);
+					while (!(varPolledMode == 128) && loopcount1 < 15);
 					
 					// A count of 15 is treated as a timeout. The operator is told the block did
 					// not change, and varCommErrors is set.
@@ -217,7 +217,7 @@ namespace DeviceDriver.DDMethods
 				uint varSelectedMenuItemSize = 0;
 				uint[] HelpStringItemId = new uint[2];
 				uint[] HelpStringMemberId = new uint[2];
-				uint varStringIsValued = 0;
+				uint varPolledMode = 0;
 				uint varHelpLength = 0;
 				uint varHelpMaxLen = 0;
 				MenuItemsItemId[0] = 0;
@@ -283,16 +283,16 @@ namespace DeviceDriver.DDMethods
 						if (intReturnCode != 0) //Buildin return error
 							method_abort(l, "\r\n        Buildin Error. Try to check write lock.\r\n        "); 
 						//Let command return from device
-						intReturnCode = get_unsigned_value(l, MenuSizeItemId[0], MenuSizeMemberId[0], ref varStringIsValued);
+						intReturnCode = get_unsigned_value(l, MenuSizeItemId[0], MenuSizeMemberId[0], ref varPolledMode);
 						if (intReturnCode != 0) //Buildin return error
 							method_abort(l, "\r\n        Buildin Error. Try to check write lock.\r\n        "); 
-						varStringIsValued = (varStringIsValued & 0xff);
+						varPolledMode = (varPolledMode & 0xff);
 						intReturnCode = delayfor(l, 1, "Checking device...\r\n        ", MenuItemsItemId, MenuItemsMemberId, 0);
 						if (intReturnCode != 0) //Buildin return error
 							method_abort(l, "\r\n        Buildin Error. Try to check write lock.\r\n        "); 
 						//Let message return from operator interface
 					}
-					while (!(varStringIsValued == 8) && loopcount1 < 15);
+					while (!(varPolledMode == 8) && loopcount1 < 15);
 					
 					// 15 counts as timeout, and the operator sees the failure message.
 					if (loopcount1 == 15)
@@ -616,7 +616,7 @@ namespace DeviceDriver.DDMethods
 				uint varSelectedMenuItemSize = 0;
 				uint[] HelpStringItemId = new uint[2];
 				uint[] HelpStringMemberId = new uint[2];
-				uint varStringIsValued = 0;
+				uint varPolledMode = 0;
 				uint varHelpLength = 0;
 				uint varHelpMaxLen = 0;
 				MenuItemsItemId[0] = 0;
@@ -682,16 +682,16 @@ namespace DeviceDriver.DDMethods
 						if (intReturnCode != 0) //Buildin return error
 							method_abort(l, "\r\n        Buildin Error. Try to check write lock.\r\n        "); 
 						//Let command return from device
-						intReturnCode = get_unsigned_value(l, MenuSizeItemId[0], MenuSizeMemberId[0], ref varStringIsValued);
+						intReturnCode = get_unsigned_value(l, MenuSizeItemId[0], MenuSizeMemberId[0], ref varPolledMode);
 						if (intReturnCode != 0) //Buildin return error
 							method_abort(l, "\r\n        Buildin Error. Try to check write lock.\r\n        "); 
-						varStringIsValued = (varStringIsValued & 0xff);
+						varPolledMode = (varPolledMode & 0xff);
 						intReturnCode = delayfor(l, 1, "Checking device...\r\n        ", MenuItemsItemId, MenuItemsMemberId, 0);
 						if (intReturnCode != 0) //Buildin return error
 							method_abort(l, "\r\n        Buildin Error. Try to check write lock.\r\n        "); 
 						//Let message return from operator interface
 					}
-					while (!(varStringIsValued == 128) && loopcount1 < 15);
+					while (!(varPolledMode == 128) && loopcount1 < 15);
 					
 					// Reaching 15 is reported to the operator as a failed change.
 					if (loopcount1 == 15)
@@ -774,7 +774,7 @@ namespace DeviceDriver.DDMethods
 				uint varSelectedMenuItemSize = 0;
 				uint[] HelpStringItemId = new uint[2];
 				uint[] HelpStringMemberId = new uint[2];
-				uint varStringIsValued = 0;
+				uint varPolledMode = 0;
 				uint varHelpLength = 0;
 				uint varHelpMaxLen = 0;
 				MenuItemsItemId[0] = 0;
@@ -840,16 +840,16 @@ namespace DeviceDriver.DDMethods
 						if (intReturnCode != 0) //Buildin return error
 							method_abort(l, "\r\n        Buildin Error. Try to check write lock.\r\n        "); 
 						//Let command return from device
-						intReturnCode = get_unsigned_value(l, MenuSizeItemId[0], MenuSizeMemberId[0], ref varStringIsValued);
+						intReturnCode = get_unsigned_value(l, MenuSizeItemId[0], MenuSizeMemberId[0], ref varPolledMode);
 						if (intReturnCode != 0) //Buildin return error
 							method_abort(l, "\r\n        Buildin Error. Try to check write lock.\r\n        "); 
-						varStringIsValued = (varStringIsValued & 0xff);
+						varPolledMode = (varPolledMode & 0xff);
 						intReturnCode = delayfor(l, 1, "Checking device...\r\n        ", MenuItemsItemId, MenuItemsMemberId, 0);
 						if (intReturnCode != 0) //Buildin return error
 							method_abort(l, "\r\n        Buildin Error. Try to check write lock.\r\n        "); 
 						//Let message return from operator interface
 					}
-					while (!(varStringIsValued == 8) && loopcount1 < 15);
+					while (!(varPolledMode == 8) && loopcount1 < 15);
 					
 					// 15 is treated as timeout, and varCommErrors is set after the operator
 					// acknowledges.

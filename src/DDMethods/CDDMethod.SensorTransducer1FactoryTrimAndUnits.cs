@@ -27,8 +27,8 @@ namespace DeviceDriver.DDMethods
                 short _i;
                 byte _initialmode;
                 uint _label;
-                uint[] _progress = new uint[1];
-                uint[] _confirmation = new uint[1];
+                uint[] _messageIds = new uint[1];
+                uint[] _messageIndices = new uint[1];
                 uint[] _item_id = new uint[1];
                 uint[] _member_id = new uint[1];
                 uint _actualmode = 0;
@@ -43,15 +43,15 @@ namespace DeviceDriver.DDMethods
 
                 // Initialize Method variables
 
-                _progress[0] = 0;
-                _confirmation[0] = 0;
+                _messageIds[0] = 0;
+                _messageIndices[0] = 0;
 
                 _initialmode = 0;
                 _fail        = 0;
 
                 // Every helper returns nonzero on failure. method_abort then ends the routine,
                 // which lands in the catch blocks below.
-                _ret = get_acknowledgement(ctx, "Executing abort wizard\r\n        \r\n        Restoring factory settings...\r\n        \r\n        ", _progress, _confirmation, 0);
+                _ret = get_acknowledgement(ctx, "Executing abort wizard\r\n        \r\n        Restoring factory settings...\r\n        \r\n        ", _messageIds, _messageIndices, 0);
                 if (_ret != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 _item_id[0] = __ddc__item_id(631);
@@ -64,19 +64,19 @@ namespace DeviceDriver.DDMethods
                 _ret = send_value(ctx, _item_id[0], _member_id[0]);
                 if (_ret != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                _ret = get_acknowledgement(ctx, "\r\n        Factory settings restored.\r\n        ", _progress, _confirmation, 0);
+                _ret = get_acknowledgement(ctx, "\r\n        Factory settings restored.\r\n        ", _messageIds, _messageIndices, 0);
                 if (_ret != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 // The auto-mode offer runs only when _initialmode is nonzero.
                 if (_initialmode != 0)
                 {
-                    _ret = select_from_menu(ctx, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", _progress, _confirmation, 0, "Yes;No", ref _result);
+                    _ret = select_from_menu(ctx, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", _messageIds, _messageIndices, 0, "Yes;No", ref _result);
                     if (_ret != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // The menu result is 1-based in the order of "Yes;No": 1 is Yes and 2 is No.
                     switch (_result)
                     {
                         case 1:
-                            _ret = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", _progress, _confirmation, 0);
+                            _ret = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", _messageIds, _messageIndices, 0);
                             if (_ret != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             _item_id[0] = __ddc__item_id(199);
                             _member_id[0] = __ddc__member_id(eUsedMemberIds.ACTUAL); // ACTUAL
@@ -96,7 +96,7 @@ namespace DeviceDriver.DDMethods
                                 // send_value call below.
                                 _ret = put_unsigned_value(ctx, _item_id[0], _member_id[0], 8);
                                 if (_ret != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                _ret = display_message(ctx, "\r\n        Sending auto mode to device...\r\n        ", _progress, _confirmation, 0);
+                                _ret = display_message(ctx, "\r\n        Sending auto mode to device...\r\n        ", _messageIds, _messageIndices, 0);
                                 if (_ret != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 _ret = send_value(ctx, _item_id[0], _member_id[0]);
                                 if (_ret != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -117,7 +117,7 @@ namespace DeviceDriver.DDMethods
                                     _ret = get_unsigned_value(ctx, _item_id[0], _member_id[0], ref _actualmode);
                                     if (_ret != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     _actualmode &= 255; // mask;
-                                    _ret = delayfor(ctx, 1, "Checking device...\r\n        ", _progress, _confirmation, 0);
+                                    _ret = delayfor(ctx, 1, "Checking device...\r\n        ", _messageIds, _messageIndices, 0);
                                     if (_ret != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 while ((_actualmode != 8 && _i < 15));
@@ -125,19 +125,19 @@ namespace DeviceDriver.DDMethods
                                 // change to auto mode.
                                 if (_i == 15)
                                 {
-                                    _ret = get_acknowledgement(ctx, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", _progress, _confirmation, 0);
+                                    _ret = get_acknowledgement(ctx, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", _messageIds, _messageIndices, 0);
                                     if (_ret != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     _fail = 1;
                                 }
                                 else
                                 {
-                                    _ret = get_acknowledgement(ctx, "Completed:\r\n        Block is set to auto mode.\r\n        ", _progress, _confirmation, 0);
+                                    _ret = get_acknowledgement(ctx, "Completed:\r\n        Block is set to auto mode.\r\n        ", _messageIds, _messageIndices, 0);
                                     if (_ret != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                             }
                             else
                             {
-                                _ret = get_acknowledgement(ctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", _progress, _confirmation, 0);
+                                _ret = get_acknowledgement(ctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", _messageIds, _messageIndices, 0);
                             }
                             break;
                         // Choosing "No" leaves the mode untouched and only sets _fail.

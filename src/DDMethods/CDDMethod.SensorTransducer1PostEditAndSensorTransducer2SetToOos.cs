@@ -24,7 +24,7 @@ namespace DeviceDriver.DDMethods
          UInt32 sensor_connection_no = 0 ;
          UInt32 sensor_type = 0 ;
          UInt32 unit_index = 0 ;
-         byte retVal = 0 ;
+         byte block_is_awake = 0 ;
          UInt32 sensor_subtype = 0 ;
          CDDMethodContext ctx = new CDDMethodContext( pc__, attr, OnOffl, "SENSOR_TRANSDUCER_1.0.METHOD.METHOD_POST_EDIT_SENSOR_CONNECTION_1" ) ;
          try
@@ -32,7 +32,7 @@ namespace DeviceDriver.DDMethods
              int errcode = 0;
              // Item 581 is the flag that later decides whether the edited values are also sent to
              // the device.
-             errcode = get_unsigned_value(ctx,  __ddc__item_id(581) , 0,  ref retVal );
+             errcode = get_unsigned_value(ctx,  __ddc__item_id(581) , 0,  ref block_is_awake );
              errcode = get_unsigned_value(ctx,  __ddc__item_id(616) , 0,  ref sensor_type );
              errcode = get_unsigned_value(ctx,  __ddc__item_id(705) , 0,  ref sensor_subtype);
              errcode = get_unsigned_value(ctx,  __ddc__item_id(609) , 0,  ref sensor_connection_no );
@@ -87,7 +87,7 @@ namespace DeviceDriver.DDMethods
                          save_on_exit(ctx);
                          // Values go to the device only when item 581 reads 1; otherwise they stay
                          // local until a later download.
-                         if (retVal == 1) send_all_values(ctx);
+                         if (block_is_awake == 1) send_all_values(ctx);
                          break;
                  }   
               }
@@ -730,13 +730,13 @@ namespace DeviceDriver.DDMethods
       internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD22_methodDownloadSetTimer_cil_method_definition_attr( CAttributeComputation me,  eAttributeIdx attr,  eOnOfflineIdx OnOffl )
       {
          CProducerConsumer  pc__ = (CProducerConsumer) me ;
-         UInt32 resTim ;
+         UInt32 iItemId ;
          CDDMethodContext ctx = new CDDMethodContext( pc__, attr, OnOffl, "SENSOR_TRANSDUCER_1.0.METHOD.METHODDOWNLOADSETTIMER" ) ;
          try
          {
-             resTim = __ddc__item_id(1790);
+             iItemId = __ddc__item_id(1790);
              // The value is written as a signed integer, so the item must accept a signed value.
-             put_signed_value(ctx,  resTim , 0,  300000);
+             put_signed_value(ctx,  iItemId , 0,  300000);
              save_on_exit(ctx);
          }
          catch (ThreadAbortException e)
@@ -765,12 +765,12 @@ namespace DeviceDriver.DDMethods
       internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD23_methodDownloadResetTimer_cil_method_definition_attr( CAttributeComputation me,  eAttributeIdx attr,  eOnOfflineIdx OnOffl )
       {
          CProducerConsumer  pc__ = (CProducerConsumer) me ;
-         UInt32 resTim ;
+         UInt32 iItemId ;
          CDDMethodContext ctx = new CDDMethodContext( pc__, attr, OnOffl, "SENSOR_TRANSDUCER_1.0.METHOD.METHODDOWNLOADRESETTIMER" ) ;
          try
          {
-             resTim = __ddc__item_id(1790);
-             put_signed_value(ctx,  resTim , 0,  4000);
+             iItemId = __ddc__item_id(1790);
+             put_signed_value(ctx,  iItemId , 0,  4000);
              save_on_exit(ctx);
          }
          catch (ThreadAbortException e)
@@ -801,25 +801,25 @@ namespace DeviceDriver.DDMethods
       internal static void DDMethod_attrIdx_sensor_transducer_2_0_METHOD1_method_set_to_oos_cil_method_definition_attr( CAttributeComputation me,  eAttributeIdx attr,  eOnOfflineIdx OnOffl )
       {
          CProducerConsumer  pc__ = (CProducerConsumer) me ;
-         byte OOSMode = 0 ;
+         byte mode = 0 ;
          Int32 retVal = 0 ;
          byte b_status = 0 ;
          Int16 count = 0 ;
          byte errCode = 0 ;
-         UInt32 [] MEMBER = new UInt32[1] ;
+         UInt32 [] ids = new UInt32[1] ;
          UInt32 [] ITEM_ID = new UInt32[1] ;
-         UInt32 [] MY_VALUE4 = new UInt32[1] ;
-         UInt32 [] my_v3 = new UInt32[1] ;
+         UInt32 [] indices = new UInt32[1] ;
+         UInt32 [] MEMBER_ID = new UInt32[1] ;
          UInt32 actualMode = 0 ;
          CDDMethodContext ctx = new CDDMethodContext( pc__, attr, OnOffl, "SENSOR_TRANSDUCER_2.0.METHOD.METHOD_SET_TO_OOS" ) ;
          try
          {
-         MEMBER[0] = ( UInt32 ) 0;
-         MY_VALUE4[0] = ( UInt32 ) 0;
+         ids[0] = ( UInt32 ) 0;
+         indices[0] = ( UInt32 ) 0;
          errCode = 0;
          b_status = 0;
-         retVal = get_acknowledgement(ctx,  "Press NEXT to set this block to out of service (OOS) mode", MEMBER, MY_VALUE4, 0);
-         retVal = display_message(ctx,  "\r\n        Reading actual mode....\r\n        ", MEMBER, MY_VALUE4, 0);
+         retVal = get_acknowledgement(ctx,  "Press NEXT to set this block to out of service (OOS) mode", ids, indices, 0);
+         retVal = display_message(ctx,  "\r\n        Reading actual mode....\r\n        ", ids, indices, 0);
          // Any nonzero result from a call in this method ends the method through method_abort with
          // the same message.
          if (retVal != 0)
@@ -827,38 +827,38 @@ namespace DeviceDriver.DDMethods
             method_abort(ctx,  "\r\n        Buildin Error. Try to check write lock.\r\n        " ) ;
          }
          ITEM_ID[0] = __ddc__item_id(208);
-         my_v3[0] = __ddc__member_id( eUsedMemberIds.ACTUAL );
-         retVal = get_unsigned_value(ctx,  ITEM_ID[0] , my_v3[0] ,  ref OOSMode );
+         MEMBER_ID[0] = __ddc__member_id( eUsedMemberIds.ACTUAL );
+         retVal = get_unsigned_value(ctx,  ITEM_ID[0] , MEMBER_ID[0] ,  ref mode );
          if (retVal != 0)
          {
             method_abort(ctx,  "\r\n        Buildin Error. Try to check write lock.\r\n        " ) ;
          }
          // Only the low byte of the mode is compared, so bits above 255 can never stop the value
          // from matching 128.
-         OOSMode = ( byte) (OOSMode & 255);
+         mode = ( byte) (mode & 255);
          if (retVal != 0)
          {
             method_abort(ctx,  "\r\n        Buildin Error. Try to check write lock.\r\n        " ) ;
          }
          // If the block is already at 128, nothing is written and the user is only told that it
          // was already in that mode.
-         if (OOSMode != 128)
+         if (mode != 128)
          {
             ITEM_ID[0] = __ddc__item_id(208);
-            my_v3[0] = __ddc__member_id( eUsedMemberIds.TARGET );
+            MEMBER_ID[0] = __ddc__member_id( eUsedMemberIds.TARGET );
             // The target is first put into the local value and only afterwards sent with
             // send_value, so the mode is written to the device exactly once.
-            retVal = put_unsigned_value(ctx,  ITEM_ID[0] , my_v3[0] , 128);
+            retVal = put_unsigned_value(ctx,  ITEM_ID[0] , MEMBER_ID[0] , 128);
             if (retVal != 0)
             {
                method_abort(ctx,  "\r\n        Buildin Error. Try to check write lock.\r\n        " ) ;
             }
-            retVal = display_message(ctx,  "Sending OOS mode to device...\r\n        " , MEMBER, MY_VALUE4, 0);
+            retVal = display_message(ctx,  "Sending OOS mode to device...\r\n        " , ids, indices, 0);
             if (retVal != 0)
             {
                method_abort(ctx,  "\r\n        Buildin Error. Try to check write lock.\r\n        " ) ;
             }
-            retVal = send_value(ctx,  ITEM_ID[0] , my_v3[0] );
+            retVal = send_value(ctx,  ITEM_ID[0] , MEMBER_ID[0] );
             if (retVal != 0)
             {
                method_abort(ctx,  "\r\n        Buildin Error. Try to check write lock.\r\n        " ) ;
@@ -870,21 +870,21 @@ namespace DeviceDriver.DDMethods
             {
                count = ( Int16) (count + 1);
                ITEM_ID[0] = __ddc__item_id(208);
-               my_v3[0] = __ddc__member_id( eUsedMemberIds.ACTUAL );
+               MEMBER_ID[0] = __ddc__member_id( eUsedMemberIds.ACTUAL );
                // The actual mode is read again on every pass so that the device's current mode is
                // seen, rather than the value read before the write.
-               retVal = read_value(ctx,  ITEM_ID[0] , my_v3[0] );
+               retVal = read_value(ctx,  ITEM_ID[0] , MEMBER_ID[0] );
                if (retVal != 0)
                {
                   method_abort(ctx,  "\r\n        Buildin Error. Try to check write lock.\r\n        " ) ;
                }
-               retVal = get_unsigned_value(ctx,  ITEM_ID[0] , my_v3[0] ,  ref actualMode );
+               retVal = get_unsigned_value(ctx,  ITEM_ID[0] , MEMBER_ID[0] ,  ref actualMode );
                if (retVal != 0)
                {
                   method_abort(ctx,  "\r\n        Buildin Error. Try to check write lock.\r\n        " ) ;
                }
                actualMode = ( UInt32) (actualMode & 255);
-               retVal = delayfor(ctx,  1, "Checking device...\r\n        " , MEMBER, MY_VALUE4, 0);
+               retVal = delayfor(ctx,  1, "Checking device...\r\n        " , ids, indices, 0);
                if (retVal != 0)
                {
                   method_abort(ctx,  "\r\n        Buildin Error. Try to check write lock.\r\n        " ) ;
@@ -895,7 +895,7 @@ namespace DeviceDriver.DDMethods
             // throwing an exception.
             if (count == 15)
             {
-               retVal = get_acknowledgement(ctx,  "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", MEMBER, MY_VALUE4, 0);
+               retVal = get_acknowledgement(ctx,  "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", ids, indices, 0);
                if (retVal != 0)
                {
                   method_abort(ctx,  "\r\n        Buildin Error. Try to check write lock.\r\n        " ) ;
@@ -904,7 +904,7 @@ namespace DeviceDriver.DDMethods
             }
             else
             {
-               retVal = get_acknowledgement(ctx,  "Completed:\r\n        Block is set to out of service mode.\r\n        ", MEMBER, MY_VALUE4, 0);
+               retVal = get_acknowledgement(ctx,  "Completed:\r\n        Block is set to out of service mode.\r\n        ", ids, indices, 0);
                if (retVal != 0)
                {
                   method_abort(ctx,  "\r\n        Buildin Error. Try to check write lock.\r\n        " ) ;
@@ -913,7 +913,7 @@ namespace DeviceDriver.DDMethods
          }
          else
          {
-            retVal = get_acknowledgement(ctx,  "Completed:\r\n        Block was already in out of service mode.\r\n        ", MEMBER, MY_VALUE4, 0);
+            retVal = get_acknowledgement(ctx,  "Completed:\r\n        Block was already in out of service mode.\r\n        ", ids, indices, 0);
          }
          }
          catch (ThreadAbortException e)

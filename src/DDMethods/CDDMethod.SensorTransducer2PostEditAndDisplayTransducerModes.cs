@@ -284,8 +284,8 @@ namespace DeviceDriver.DDMethods
 				short Count                                       = 0;
 				byte Step                                         = 0;
 				uint tActTime                                     = 0;
-				uint[] tAck                                       = new uint[1];
-				uint[] tHelptextId                                = new uint[1];
+				uint[] ids                                        = new uint[1];
+				uint[] indices                                    = new uint[1];
 				uint[] itemIds                                    = new uint[1];
 				uint[] memberIds                                  = new uint[1];
 				uint unTimerStartWrite                            = 0;
@@ -295,12 +295,12 @@ namespace DeviceDriver.DDMethods
 				uint tempValue                                    = 0;
 				uint tempModeActual                               = 0;
 				uint tempModeTarget                               = 0;
-				tAck[0] = 0;
-				tHelptextId[0] = 0;
+				ids[0] = 0;
+				indices[0] = 0;
 				Step = 0;
 				bytAbortParameter = 0;
-				retVal = get_acknowledgement(ctx, "Press NEXT to set this block to out of service (OOS) mode", tAck, tHelptextId, 0);
-				retVal = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", tAck, tHelptextId, 0);
+				retVal = get_acknowledgement(ctx, "Press NEXT to set this block to out of service (OOS) mode", ids, indices, 0);
+				retVal = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", ids, indices, 0);
 				// This check tests the result of display_message, not the acknowledgement before
 				// it, so a failed acknowledgement does not stop the routine here.
 				if (retVal != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -322,7 +322,7 @@ namespace DeviceDriver.DDMethods
 					// ACTUAL, which the loop below watches.
 					retVal = put_unsigned_value(ctx, itemIds[0], memberIds[0], 128);
 					if (retVal != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					retVal = display_message(ctx, "Sending OOS mode to device...\r\n        ", tAck, tHelptextId, 0);
+					retVal = display_message(ctx, "Sending OOS mode to device...\r\n        ", ids, indices, 0);
 					if (retVal != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					// put_unsigned_value only changes the local copy; this sends the target to the
 					// device.
@@ -342,13 +342,13 @@ namespace DeviceDriver.DDMethods
 						retVal = get_unsigned_value(ctx, itemIds[0], memberIds[0], ref tempModeActual);
 						if (retVal != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						tempModeActual &= 255;
-						retVal = delayfor(ctx, 1, "Checking device...\r\n        ", tAck, tHelptextId, 0);
+						retVal = delayfor(ctx, 1, "Checking device...\r\n        ", ids, indices, 0);
 						if (retVal != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
 					while (tempModeActual != 128 && Count < 15); 
 					if (Count == 15)
 					{
-						retVal = get_acknowledgement(ctx, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", tAck, tHelptextId, 0);
+						retVal = get_acknowledgement(ctx, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", ids, indices, 0);
 						if (retVal != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						// Flag is set on timeout but is not read afterwards; the routine ends
 						// normally after the user acknowledges the error.
@@ -356,13 +356,13 @@ namespace DeviceDriver.DDMethods
 					}
 					else
 					{
-						retVal = get_acknowledgement(ctx, "Completed:\r\n        Block is set to out of service mode.\r\n        ", tAck, tHelptextId, 0);
+						retVal = get_acknowledgement(ctx, "Completed:\r\n        Block is set to out of service mode.\r\n        ", ids, indices, 0);
 						if (retVal != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
 				}
 				else
 				{
-					retVal = get_acknowledgement(ctx, "Completed:\r\n        Block was already in out of service mode.\r\n        ", tAck, tHelptextId, 0);
+					retVal = get_acknowledgement(ctx, "Completed:\r\n        Block was already in out of service mode.\r\n        ", ids, indices, 0);
 				}
 				;
 			}
@@ -405,8 +405,8 @@ namespace DeviceDriver.DDMethods
 				short Count                                       = 0;
 				byte Step                                         = 0;
 				uint tActTime                                     = 0;
-				uint[] tAck                                       = new uint[1];
-				uint[] tHelptextId                                = new uint[1];
+				uint[] ids                                        = new uint[1];
+				uint[] indices                                    = new uint[1];
 				uint[] itemIds                                    = new uint[1];
 				uint[] memberIds                                  = new uint[1];
 				uint unTimerStartWrite                            = 0;
@@ -416,14 +416,14 @@ namespace DeviceDriver.DDMethods
 				uint tempValue                                    = 0;
 				uint tempModeActual                               = 0;
 				uint tempModeTarget                               = 0;
-				tAck[0] = 0;
-				tHelptextId[0] = 0;
+				ids[0] = 0;
+				indices[0] = 0;
 				Step = 0;
 				bytAbortParameter = 0;
-				retVal = get_acknowledgement(ctx, "Press NEXT to set this block to auto mode", tAck, tHelptextId, 0);
+				retVal = get_acknowledgement(ctx, "Press NEXT to set this block to auto mode", ids, indices, 0);
 				// Unlike the out-of-service routine, a failed initial acknowledgement aborts here.
 				if (retVal != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-				retVal = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", tAck, tHelptextId, 0);
+				retVal = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", ids, indices, 0);
 				if (retVal != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				itemIds[0] = __ddc__item_id(217);
 				memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
@@ -439,7 +439,7 @@ namespace DeviceDriver.DDMethods
 					memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);
 					retVal = put_unsigned_value(ctx, itemIds[0], memberIds[0], 8);
 					if (retVal != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					retVal = display_message(ctx, "\r\n        Sending auto mode to device...\r\n        ", tAck, tHelptextId, 0);
+					retVal = display_message(ctx, "\r\n        Sending auto mode to device...\r\n        ", ids, indices, 0);
 					if (retVal != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					// Push the changed target to the device; the earlier put only changes the
 					// local copy.
@@ -458,13 +458,13 @@ namespace DeviceDriver.DDMethods
 						retVal = get_unsigned_value(ctx, itemIds[0], memberIds[0], ref tempModeActual);
 						if (retVal != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						tempModeActual &= 255;
-						retVal = delayfor(ctx, 1, "Checking device...\r\n        ", tAck, tHelptextId, 0);
+						retVal = delayfor(ctx, 1, "Checking device...\r\n        ", ids, indices, 0);
 						if (retVal != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
 					while (tempModeActual != 8 && Count < 15); 
 					if (Count == 15)
 					{
-						retVal = get_acknowledgement(ctx, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", tAck, tHelptextId, 0);
+						retVal = get_acknowledgement(ctx, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", ids, indices, 0);
 						if (retVal != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						// Flag is set on timeout but is not read afterwards; the routine ends
 						// normally after acknowledgement.
@@ -472,13 +472,13 @@ namespace DeviceDriver.DDMethods
 					}
 					else
 					{
-						retVal = get_acknowledgement(ctx, "Completed:\r\n        Block is set to auto mode.\r\n        ", tAck, tHelptextId, 0);
+						retVal = get_acknowledgement(ctx, "Completed:\r\n        Block is set to auto mode.\r\n        ", ids, indices, 0);
 						if (retVal != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
 				}
 				else
 				{
-					retVal = get_acknowledgement(ctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", tAck, tHelptextId, 0);
+					retVal = get_acknowledgement(ctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", ids, indices, 0);
 				}
 				;
 			}

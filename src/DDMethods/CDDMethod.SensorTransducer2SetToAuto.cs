@@ -27,8 +27,8 @@ namespace DeviceDriver.DDMethods
                         byte   Loop_ends_5            =0;
                         UInt32 returncode_6           =0;
             // 9.2    Local Variable Declarations
-                        uint[] method_id_7            =new uint[1];
-                        uint[] param_list_8           =new uint[1];
+                        uint[] ids_7                  =new uint[1];
+                        uint[] indices_8              =new uint[1];
                         uint[] prompt_9               =new uint[1];
                         uint[] help_10                =new uint[1];
                         UInt32 item_id_11             =0;
@@ -39,19 +39,19 @@ namespace DeviceDriver.DDMethods
                         UInt32 value_unsigned_15      =0;
                         UInt32 fstat_counter_16       =0;
                         UInt32 delay_17               =0;
-                        method_id_7[0                ]=0x0;
-                        param_list_8[0               ]=0x0;
+                        ids_7[0                      ]=0x0;
+                        indices_8[0                  ]=0x0;
           // 10    Algorithm
           // Perform auto mode conditional
                 fstat_3 = 0;
                 Loop_ends_5 = 0;
                 // Any nonzero return from a built-in call is treated as fatal and sends the
                 // routine through method_abort.
-                returncode_2 = get_acknowledgement(Ctx, "Press NEXT to set this block to auto mode", method_id_7, param_list_8, 0);
+                returncode_2 = get_acknowledgement(Ctx, "Press NEXT to set this block to auto mode", ids_7, indices_8, 0);
                 if (returncode_2 != 0){
                         method_abort(Ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
-                returncode_2 = display_message(Ctx, "\r\n        Reading actual mode....\r\n        ", method_id_7, param_list_8, 0);
+                returncode_2 = display_message(Ctx, "\r\n        Reading actual mode....\r\n        ", ids_7, indices_8, 0);
                 if (returncode_2 != 0){
                         method_abort(Ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
@@ -79,7 +79,7 @@ namespace DeviceDriver.DDMethods
                 if (returncode_2 != 0){
                         method_abort(Ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
-                returncode_2 = display_message(Ctx, "\r\n        Sending auto mode to device...\r\n        ", method_id_7, param_list_8, 0);
+                returncode_2 = display_message(Ctx, "\r\n        Sending auto mode to device...\r\n        ", ids_7, indices_8, 0);
                 if (returncode_2 != 0){
                         method_abort(Ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
@@ -110,7 +110,7 @@ namespace DeviceDriver.DDMethods
                         // Only the low byte carries the mode, so the upper bits are masked off
                         // before comparing with 8. For example, 0x108 becomes 0x08.
                         value_unsigned_15 = value_unsigned_15 & 255;
-                        returncode_2 = delayfor(Ctx, 1, "Checking device...\r\n        ", method_id_7, param_list_8, 0);
+                        returncode_2 = delayfor(Ctx, 1, "Checking device...\r\n        ", ids_7, indices_8, 0);
                         if (returncode_2 != 0){
                                 method_abort(Ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			}
@@ -119,7 +119,7 @@ namespace DeviceDriver.DDMethods
                 // counter of exactly 15 means every check ran. If the mode arrives on the
                 // fifteenth read, the counter is also 15 and the error branch is still taken.
                 if (fstat_counter_4 == 15 ){
-                        returncode_2 = get_acknowledgement(Ctx, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", method_id_7, param_list_8, 0);
+                        returncode_2 = get_acknowledgement(Ctx, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", ids_7, indices_8, 0);
                         if (returncode_2 != 0){
                                 method_abort(Ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
@@ -127,14 +127,14 @@ namespace DeviceDriver.DDMethods
                         fstat_3 = 1;
                 }
                 else {
-                        returncode_2 = get_acknowledgement(Ctx, "Completed:\r\n        Block is set to auto mode.\r\n        ", method_id_7, param_list_8, 0);
+                        returncode_2 = get_acknowledgement(Ctx, "Completed:\r\n        Block is set to auto mode.\r\n        ", ids_7, indices_8, 0);
                         if (returncode_2 != 0){
                                 method_abort(Ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         }
                         }
                         else{
-        returncode_2 = get_acknowledgement(Ctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", method_id_7, param_list_8, 0);
+        returncode_2 = get_acknowledgement(Ctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", ids_7, indices_8, 0);
     }
 } 
             catch (System.Threading.ThreadAbortException ex)     {  
