@@ -21,7 +21,7 @@ namespace DeviceDriver.DDMethods
             // The context carries the method name used in the error texts below. It must be
             // created before the try block so that the finally clause can always call
             // TerminateMethod on it.
-            CDDMethod.CDDMethodContext mctx = new CDDMethod.CDDMethodContext((CProducerConsumer)(object)me, attr, OnOffl, "SENSOR_TRANSDUCER_1.0.METHOD.METHOD_USER_SENSOR_TRIM");
+            CDDMethod.CDDMethodContext mctx = new CDDMethod.CDDMethodContext((CProducerConsumer)me, attr, OnOffl, "SENSOR_TRANSDUCER_1.0.METHOD.METHOD_USER_SENSOR_TRIM");
             try
             {
                 // mode_or_choice is reused for two kinds of value: the block mode byte read

@@ -16,7 +16,7 @@ namespace DeviceDriver {
             internal static void DDMethod_attrIdx_sensor_transducer_2_0_METHOD7_method_polynom_copper_cil_method_definition_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx OnOffl) {
                 // The computation object is cast to the producer-consumer type that the method
                 // context needs.
-                CProducerConsumer CAC = (CProducerConsumer)(object)me;
+                CProducerConsumer CAC = (CProducerConsumer)me;
                 // The context carries the method name, which also appears in the error text
                 // emitted below.
                 CDDMethodContext context = new CDDMethodContext(CAC, attr, OnOffl, "SENSOR_TRANSDUCER_2.0.METHOD.METHOD_POLYNOM_COPPER");
