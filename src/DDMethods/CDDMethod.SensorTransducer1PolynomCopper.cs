@@ -618,7 +618,7 @@ namespace DeviceDriver.DDMethods
 
 
           // abort cannot change between the check above and this one, so this branch always runs
-          // here and the else branch below is never reached.
+          // here.
           if (abort == 0)
           {
             //================================================================================
@@ -1035,18 +1035,6 @@ namespace DeviceDriver.DDMethods
             }//complete
 
           }// Sensor Set
-          else
-          {
-
-            abort=(byte)0x0;
-
-            lRetVal = get_acknowledgement(_context,"------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ",
-              method_id, // variable id that should be aborted when the user selects the 'Abort' button
-              transaction_nr, // id of method call for abort
-              0); // transaction number for user aborted call
-
-            if (lRetVal != 0)method_abort(_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-          }
         }//abort 
 
 

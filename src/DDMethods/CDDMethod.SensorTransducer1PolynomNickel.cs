@@ -630,17 +630,6 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD8_method_polyn
                             method_abort(context , "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                    }
-                else
-                  {
-                    // The flag is cleared here so that this branch reports on its own and does not
-                    // also run the abort block below.
-                    criticalErrorOccured = 0;
-
-                    ErrorCode = get_acknowledgement (context , "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        " , aIdx , varSubIdx , 0 ) ;
-
-                        if(ErrorCode != 0)
-                            method_abort(context , "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                  }
                 }
 
                 }
