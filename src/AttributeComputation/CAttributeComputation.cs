@@ -559,9 +559,13 @@ namespace DeviceDriver.AttributeComputation
                             ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__bar__Attr2011__UTChat;
                             break;
                 case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mbar:
+                            ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mbar__Attr2011__UTChat;
+                            break;
                 case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______inHg_0c:
+                            ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__inHg_0c__Attr2011__UTChat;
+                            break;
                 case (ushort)gVal.metricModeStd_GETDEF__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat_output_TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat______mmHg_0c:
-                            ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__degF__Attr2011__UTChat;
+                            ((CAttrValueStringId)me.AttributeGetValue(attr, idx)).value = (UInt32)eStdString.eStdString__TRANSDUCER_SENSOR_UNIT_SELECT_Attr2011_UTChat__units__mmHg_0c__Attr2011__UTChat;
                             break;
                 }
             //----------------------------------------

@@ -101,6 +101,9 @@ namespace DeviceDriver.Tests
 			BlockingCollection<string> label = Observe(eAttributeIdx.attrIdx_sensor_transducer_2_0_PARAM18_PV_MAX_INDICATOR_cil_constant_unit_attr, Off);
 			Set(eParamIdx.idxParam_sensor_transducer_2_0_PARAM16_PRIMARY_VALUE_UNIT, Off, 1003);
 			Told(label, Label("degR"));
+			BlockingCollection<string> devtemp = Observe(eAttributeIdx.attrIdx_sensor_transducer_1_0_PARAM50_DEVTEMP_VALUE2_VALUE_cil_constant_unit_attr, Off);
+			Set(eParamIdx.idxParam_sensor_transducer_1_0_PARAM16_PRIMARY_VALUE_UNIT, Off, 1138);
+			Told(devtemp, Label("mbar"));
 		}
 
 		[Fact]
