@@ -39,7 +39,7 @@ namespace DeviceDriver.DDMethods
 			{
 				Int32		   rc = 0		/* return code of a method */	;
 				float	   _local_min_temp		/* MIN temperature according to sensor type */	= 0	;
-				Int32	   _iRoundingValue		/* rounding value */	= 0	;
+				Int64	   _iRoundingValue		/* rounding value */	= 0	;
 				UInt32	   sensor_type_act		/*  */	= 0	;
 				UInt32	   sensor_type		/*  */	= 0	;
 				UInt32	   sensor_type_check		/*  */	= 0	;
@@ -2203,19 +2203,19 @@ namespace DeviceDriver.DDMethods
 						switch (sensor_type_act)
 						{
 						case 1000: // Sensor Temperature Unit is º C
-							_local_min_temp	= 4294967295;
+							_local_min_temp	= -1000000000;
 							_local_min_temp	+= (float)( 273.15f );
 
 							if (_local_min_temp>=0)
 							{
 								_local_min_temp	*= 100;
-								_iRoundingValue	= (Int32)(_local_min_temp+0.5f);
+								_iRoundingValue	= (Int64)(_local_min_temp+0.5f);
 								_local_min_temp	= _iRoundingValue/100f;
 							}
 							else
 							{
 								_local_min_temp	*= 100;
-								_iRoundingValue	= (Int32)(_local_min_temp-0.5f);
+								_iRoundingValue	= (Int64)(_local_min_temp-0.5f);
 								_local_min_temp	= _iRoundingValue/100f;
 							}
 
@@ -2223,19 +2223,19 @@ namespace DeviceDriver.DDMethods
 
 							rc	= put_float_value (l, __ddc__item_id (205), __ddc__member_id (eUsedMemberIds.EU_0), _local_min_temp);
 
-							_local_min_temp	= -1000000000;
+							_local_min_temp	= 4294967295;
 							_local_min_temp	+= (float)( 273.15f );
 
 							if (_local_min_temp>=0)
 							{
 								_local_min_temp	*= 100;
-								_iRoundingValue	= (Int32)(_local_min_temp+0.5f);
+								_iRoundingValue	= (Int64)(_local_min_temp+0.5f);
 								_local_min_temp	= _iRoundingValue/100f;
 							}
 							else
 							{
 								_local_min_temp	*= 100;
-								_iRoundingValue	= (Int32)(_local_min_temp-0.5f);
+								_iRoundingValue	= (Int64)(_local_min_temp-0.5f);
 								_local_min_temp	= _iRoundingValue/100f;
 							}
 
@@ -2245,19 +2245,19 @@ namespace DeviceDriver.DDMethods
 							break;
 
 						case 1002: // Sensor Temperature Unit is º F
-							_local_min_temp	= 4294967295;
+							_local_min_temp	= -1000000000;
 							_local_min_temp	= _local_min_temp  * 1.8f + 32;
 
 							if (_local_min_temp>=0)
 							{
 								_local_min_temp	*= 100;
-								_iRoundingValue	= (Int32)(_local_min_temp+0.5f);
+								_iRoundingValue	= (Int64)(_local_min_temp+0.5f);
 								_local_min_temp	= _iRoundingValue/100f;
 							}
 							else
 							{
 								_local_min_temp	*= 100;
-								_iRoundingValue	= (Int32)(_local_min_temp-0.5f);
+								_iRoundingValue	= (Int64)(_local_min_temp-0.5f);
 								_local_min_temp	= _iRoundingValue/100f;
 							}
 
@@ -2265,19 +2265,19 @@ namespace DeviceDriver.DDMethods
 
 							rc	= put_float_value (l, __ddc__item_id (205), __ddc__member_id (eUsedMemberIds.EU_0), _local_min_temp);
 
-							_local_min_temp	= -1000000000;
+							_local_min_temp	= 4294967295;
 							_local_min_temp	= _local_min_temp  * 1.8f + 32;
 
 							if (_local_min_temp>=0)
 							{
 								_local_min_temp	*= 100;
-								_iRoundingValue	= (Int32)(_local_min_temp+0.5f);
+								_iRoundingValue	= (Int64)(_local_min_temp+0.5f);
 								_local_min_temp	= _iRoundingValue/100f;
 							}
 							else
 							{
 								_local_min_temp	*= 100;
-								_iRoundingValue	= (Int32)(_local_min_temp-0.5f);
+								_iRoundingValue	= (Int64)(_local_min_temp-0.5f);
 								_local_min_temp	= _iRoundingValue/100f;
 							}
 
@@ -2287,19 +2287,19 @@ namespace DeviceDriver.DDMethods
 							break;
 
 						case 1003: // Sensor Temperature Unit is R
-							_local_min_temp	= 4294967295;
+							_local_min_temp	= -1000000000;
 							_local_min_temp	= (_local_min_temp + 273.15f)  *  1.8f;
 
 							if (_local_min_temp>=0)
 							{
 								_local_min_temp	*= 100;
-								_iRoundingValue	= (Int32)(_local_min_temp+0.5f);
+								_iRoundingValue	= (Int64)(_local_min_temp+0.5f);
 								_local_min_temp	= _iRoundingValue/100f;
 							}
 							else
 							{
 								_local_min_temp	*= 100;
-								_iRoundingValue	= (Int32)(_local_min_temp-0.5f);
+								_iRoundingValue	= (Int64)(_local_min_temp-0.5f);
 								_local_min_temp	= _iRoundingValue/100f;
 							}
 
@@ -2307,19 +2307,19 @@ namespace DeviceDriver.DDMethods
 
 							rc	= put_float_value (l, __ddc__item_id (205), __ddc__member_id (eUsedMemberIds.EU_0), _local_min_temp);
 
-							_local_min_temp	= -1000000000;
+							_local_min_temp	= 4294967295;
 							_local_min_temp	= (_local_min_temp + 273.15f)  *  1.8f;
 
 							if (_local_min_temp>=0)
 							{
 								_local_min_temp	*= 100;
-								_iRoundingValue	= (Int32)(_local_min_temp+0.5f);
+								_iRoundingValue	= (Int64)(_local_min_temp+0.5f);
 								_local_min_temp	= _iRoundingValue/100f;
 							}
 							else
 							{
 								_local_min_temp	*= 100;
-								_iRoundingValue	= (Int32)(_local_min_temp-0.5f);
+								_iRoundingValue	= (Int64)(_local_min_temp-0.5f);
 								_local_min_temp	= _iRoundingValue/100f;
 							}
 
@@ -2330,8 +2330,8 @@ namespace DeviceDriver.DDMethods
 
 						default:
 							// Sensor Temperature Unit is either K or Ohm
-							rc	= put_float_value (l, __ddc__item_id (205), __ddc__member_id (eUsedMemberIds.EU_0), 4294967295.0);
-							rc	= put_float_value (l, __ddc__item_id (205), __ddc__member_id (eUsedMemberIds.EU_100), -1000000000.0);
+							rc	= put_float_value (l, __ddc__item_id (205), __ddc__member_id (eUsedMemberIds.EU_0), -1000000000.0);
+							rc	= put_float_value (l, __ddc__item_id (205), __ddc__member_id (eUsedMemberIds.EU_100), 4294967295.0);
 							break;
 						}
 

@@ -161,7 +161,7 @@ namespace DeviceDriver.DDMethods
                         	PostEditSensorType_PutRange(context, pv_unit, -70, 270); 
                         	break; 
                     	case 133: 
-                        	PostEditSensorType_PutRange(context, pv_unit, 4.294967295e+09, -1e+09); 
+                        	PostEditSensorType_PutRange(context, pv_unit, -1e+09, 4.294967295e+09); 
                         	break; 
                     	case 65531: 
                         	PostEditSensorType_PutRange(context, pv_unit, 0, 100); 
@@ -403,21 +403,21 @@ namespace DeviceDriver.DDMethods
                 default:
                     return celsius;
             }
-            int scaled;
+            long scaled;
             // This rounds half away from zero to two decimals. For example, 21.3 °C in unit 1002
             // gives 70.34, and -200 °C in unit 1000 gives 73.15. Both signs are rounded by
             // magnitude, so -0.005 becomes -0.01 rather than 0.
             if (value >= 0f)
             {
                 value *= 100f;
-                scaled = (int)(value + 0.5f);
+                scaled = (long)(value + 0.5f);
             }
             else
             {
                 value *= 100f;
-                scaled = (int)(value - 0.5f);
+                scaled = (long)(value - 0.5f);
             }
-            // Dividing an int by 100f yields a float, which widens to double on return. The result
+            // Dividing a long by 100f yields a float, which widens to double on return. The result
             // may differ from the exact decimal in the last bits.
             return scaled / 100f;
         }

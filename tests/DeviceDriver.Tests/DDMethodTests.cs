@@ -315,6 +315,15 @@ namespace DeviceDriver.Tests
 			Assert.Equal(1243, Get(eParamIdx.idxParam_sensor_transducer_2_0_PARAM16_PRIMARY_VALUE_UNIT, Offline));
 			Assert.Equal(1243, Get(eParamIdx.idxParam_sensor_transducer_2_0_PARAM23_SENSOR_RANGE3_UNITS_INDEX, Offline));
 			Assert.Equal("100", Value(CAttributeIdx.ParamIdx2ValueAttrIdx(eParamIdx.idxParam_sensor_transducer_2_0_PARAM23_SENSOR_RANGE1_EU_100), Offline).GetValueString());
+			foreach (string sensor in new[] { "1", "2" })
+			{
+				Set((eParamIdx)Enum.Parse(typeof(eParamIdx), "idxParam_sensor_transducer_" + sensor + "_0_PARAM16_PRIMARY_VALUE_UNIT"), Offline, 1000);
+				Set((eParamIdx)Enum.Parse(typeof(eParamIdx), "idxParam_sensor_transducer_" + sensor + "_0_PARAM21_SENSOR_TYPE"), Offline, 133);
+				Assert.Equal(Ended, Run("SENSOR_TRANSDUCER_" + sensor + ".0.METHOD.METHOD_POST_EDIT_SENSOR_TYPE", Offline));
+				Func<string, double> range = member => Convert.ToDouble(Value(CAttributeIdx.ParamIdx2ValueAttrIdx((eParamIdx)Enum.Parse(typeof(eParamIdx), "idxParam_sensor_transducer_" + sensor + "_0_PARAM23_SENSOR_RANGE" + member)), Offline).GetValueAnyType());
+				Assert.InRange(range("2_EU_0"), -1.01e9, -0.99e9);
+				Assert.InRange(range("1_EU_100"), 4.29e9, 4.3e9);
+			}
 		}
 
 		[Fact]
