@@ -251,23 +251,39 @@ namespace DeviceDriver.AttributeComputation
               }
               // The lock is held for the whole pass, including every StartCompute call.
               m_ComputationQueue.QueueLock();
-              for (Types.eOnOfflineIdx idx = Types.eOnOfflineIdx.OFFLINE_INDEX; (int) idx < 2; idx += 1)
+              try
               {
-                eAttributeIdx attr = m_ComputationQueue.DestructiveGetFirst(idx);
-                // Ends when DestructiveGetNext returns noAttribute, which this test relies on
-                // converting to a negative int.
-                while ((int) attr >= 0)
+                for (Types.eOnOfflineIdx idx = Types.eOnOfflineIdx.OFFLINE_INDEX; (int) idx < 2; idx += 1)
                 {
-                  global::DeviceDriver.Types.tStartCompute trigger = CAttributeComputation.Attribute_const[(int)attr].StartCompute;
-                  if (trigger != null)
-                    trigger(m_AttributeComputation, attr, idx);
-                  else
-                    log.Error ("About to call Attribute-Compute -- but ComputeMethod is not set:  " + attr);
-                  m_AttributeComputation.EmitAttributeStatus (attr, idx, "post-compute ");
-                  attr = m_ComputationQueue.DestructiveGetNext(attr, idx);
+                  eAttributeIdx attr = m_ComputationQueue.DestructiveGetFirst(idx);
+                  try
+                  {
+                    // Ends when DestructiveGetNext returns noAttribute, which this test relies on
+                    // converting to a negative int.
+                    while ((int) attr >= 0)
+                    {
+                      global::DeviceDriver.Types.tStartCompute trigger = CAttributeComputation.Attribute_const[(int)attr].StartCompute;
+                      if (trigger != null)
+                        trigger(m_AttributeComputation, attr, idx);
+                      else
+                        log.Error ("About to call Attribute-Compute -- but ComputeMethod is not set:  " + attr);
+                      m_AttributeComputation.EmitAttributeStatus (attr, idx, "post-compute ");
+                      attr = m_ComputationQueue.DestructiveGetNext(attr, idx);
+                    }
+                  }
+                  finally
+                  {
+                    // After a computation that threw, the rest of the list is unlinked, so that
+                    // its attributes can be queued again.
+                    while ((int) attr >= 0)
+                      attr = m_ComputationQueue.DestructiveGetNext(attr, idx);
+                  }
                 }
               }
-              m_ComputationQueue.QueueUnlock();
+              finally
+              {
+                m_ComputationQueue.QueueUnlock();
+              }
               // From the signalled case downward every later queue is drained, so a wake on
               // evDefault services all queues in this order.
               goto case eventArrayIdx.evTriggerGetOD;
